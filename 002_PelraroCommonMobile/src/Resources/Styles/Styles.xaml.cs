@@ -1,0 +1,14 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace Pelraro.Common.Mobile.Resources.Styles;
+
+[XamlFilePath("Resources/Styles/Styles.xaml")]
+public partial class Styles : ResourceDictionary
+{
+    public Styles()
+    { 
+        // Loads the entries from Styles.xaml; without it the dictionary stays empty.
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,24 @@
+using System.Runtime.Serialization;
+using Pelraro.Jalmenia.Common.Models.Integration.InjuryReport.Base;
+
+namespace Pelraro.Jalmenia.Common.Models.Integration.InjuryReport.Responses
+{
+    /// <summary>
+    /// Inherits the empty base type so the serializer can resolve it through the known types listed
+    /// there.
+    /// </summary>
+    public class AddInjuryReportToClaimRecordsResponse : AddInjuryReportToClaimRecords
+    {
+        /// <summary>
+        /// When this is false, read ErrorCode and ErrorMessage for the reason.
+        /// </summary>
+        [DataMember]
+        public bool Success { get; set; }
+
+        [DataMember]
+        public string ErrorCode { get; set; }
+
+        [DataMember]
+        public string ErrorMessage { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+using Microsoft.Maui.Controls;
+using Pelraro.Jalmenia.Mobile.Helpers;
+using Pelraro.Jalmenia.Mobile.Interfaces;
+using Pelraro.Jalmenia.Mobile.resx;
+using Pelraro.Jalmenia.Mobile.Services.Helpers;
+using Pelraro.Jalmenia.Mobile.Services.Interfaces;
+
+namespace Pelraro.Jalmenia.Mobile.ViewModels;
+
+public class GeneralContactViewModel : BaseViewModel
+{
+    public Command SendEmailAddressCommand { get; set; }
+
+    public GeneralContactViewModel(INavigationService navigationService, IAppInfoHelper appInfoHelper, INetworkCancellationService networkCancellationService, AnalyticsService analyticsService)
+    : base(navigationService, appInfoHelper, networkCancellationService, analyticsService)
+    {
+    }
+
+    public override void InitializeViewModel()
+    {
+        Title = GarvorioResources.GeneralContact_Title;
+
+        // Built here rather than in the constructor, so the command stays null until
+        // InitializeViewModel runs.
+        SendEmailAddressCommand = new Command(x =>
+        {
+            // The parameter must be non-null; a null tap parameter throws on ToString. The
+            // returned task is discarded, so failures surface only inside the helper.
+            _ = EmailHelper.OpenEmailClient(x.ToString().Trim(), "myPELRARO mobile app technical assistance", string.Empty);
+        });
+    }
+}

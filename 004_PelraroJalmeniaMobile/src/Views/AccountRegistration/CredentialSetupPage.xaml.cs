@@ -1,0 +1,21 @@
+using Pelraro.Jalmenia.Mobile.ViewModels.AccountRegistration;
+using Pelraro.Jalmenia.Mobile.Views.BasePages;
+
+namespace Pelraro.Jalmenia.Mobile.Views.AccountRegistration;
+
+public partial class CredentialSetupPage : BaseTemplatedPage
+{
+    public CredentialSetupPage(CredentialSetupViewModel credentialSetupViewModel)
+    {
+        InitializeComponent();
+        // The XAML bindings are compiled against CredentialSetupViewModel.
+        BindingContext = credentialSetupViewModel;
+    }
+
+    protected override bool OnBackButtonPressed()
+    {
+        // Hardware back defers to the view model; returning true stops MAUI's default back
+        // navigation.
+        return BaseViewModel.OnBackButtonPressed();
+    }
+}

@@ -1,0 +1,8 @@
+using Pelraro.Jalmenia.Mobile.ViewModels;
+using Pelraro.Jalmenia.Mobile.Views.BasePages;
+
+namespace Pelraro.Jalmenia.Mobile.Views;
+
+public partial class DetailHomePage : BaseNavbarPage
+{
+}
