@@ -14,7 +14,7 @@ namespace Pelraro.Jalmenia.Common.Models.Responses
         /// The data protection information
         /// </summary>
         [DataMember]
-        public DataProtection DataProtection { get; set; }
+        public DataProtection.DataProtection DataProtection { get; set; }
 
         /// <summary>
         /// The response code of the GetDataProtectionOperation

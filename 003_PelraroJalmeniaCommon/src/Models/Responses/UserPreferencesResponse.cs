@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Pelraro.Jalmenia.ApplicationServices.DataAccess.Codes;
 using Pelraro.Jalmenia.ApplicationServices.Responses;
-using Pelraro.Jalmenia.ApplicationServices.Utility;
 using Pelraro.Jalmenia.Common.Models.Responses;
 
 

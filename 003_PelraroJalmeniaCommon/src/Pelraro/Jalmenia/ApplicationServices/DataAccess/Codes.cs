@@ -5,7 +5,7 @@ namespace Pelraro.Jalmenia.ApplicationServices.DataAccess
     /// that integer is what gets compared or stored, so renumbering changes meaning. Where members
     /// are unnumbered, the order sets the values, so inserting a member shifts every later one.
     /// </summary>
-    public static class Codes
+    namespace Codes
     {
         /// <summary>
         /// Represents the <see cref= "Codes" /> that specifies the potential values that the AddNotificationPermissionResponseCode can have.
