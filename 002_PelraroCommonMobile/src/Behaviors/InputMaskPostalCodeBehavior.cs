@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Pelraro.Common.Mobile.Base;
-using Pelraro.Common.Mobile.Base.Constants;
+using static Pelraro.Common.Mobile.Base.Constants;
 using Pelraro.Common.Mobile.Controls;
 
 namespace Pelraro.Common.Mobile.Behaviors;

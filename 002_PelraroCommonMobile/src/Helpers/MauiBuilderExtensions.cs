@@ -1,8 +1,8 @@
 using Microsoft.Maui.Handlers;
-using Pelraro.Common.Mobile.Platforms;
 using Pelraro.Common.Mobile.Controls;
 using Microsoft.Maui.Hosting;
 #if ANDROID
+using Pelraro.Common.Mobile.Platforms;
 using Android.Content.Res;
 #endif
 

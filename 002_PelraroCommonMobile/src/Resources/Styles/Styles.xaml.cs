@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace Pelraro.Common.Mobile.Resources.Styles;
 
-[XamlFilePath("Resources/Styles/Styles.xaml")]
 public partial class Styles : ResourceDictionary
 {
     public Styles()
