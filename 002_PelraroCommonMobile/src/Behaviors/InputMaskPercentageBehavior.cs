@@ -114,7 +114,7 @@ public class InputMaskPercentageBehavior : Behavior<MaterialEntry>
             if (decimal.TryParse(input, NumberStyles.Any, provider.NumberFormat, out decimal value))
             {                                
                 // A value that fails to parse leaves the stripped text as it stands, without "%".
-                entry.Text = $"{value}%";
+                entry.Text = $"{value.ToString(provider)}%";
             }
 
         }

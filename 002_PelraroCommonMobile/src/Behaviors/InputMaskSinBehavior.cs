@@ -86,7 +86,7 @@ public class InputMaskSinBehavior : Behavior<MaterialEntry>
         if (value.Length >= 10)
         {
             // Digits past nine are dropped: "1234567890" becomes "123 456 789".
-            value = Regex.Replace(value, @"(\d{3})(\d{3})(\d{3})", "$1 $2 $3");
+            value = Regex.Replace(value, @"(\d{3})(\d{3})(\d{3})(\d*)", "$1 $2 $3");
         }
         else if (value.Length > 6)
         {

@@ -15,8 +15,8 @@ public class InputMaskWholeCurrencyMaterialEntryBehavior : Behavior<MaterialEntr
         bindable.EntryUnfocused += OnEntryUnfocused;
         bindable.TextChanged += OnTextChanged;
 
-        // The entry's MaxLength is used as the cap on whole digits, overriding the default of 15.
-        _maxWholeDigits = bindable.MaxLength;
+        // The entry's MaxLength, when set, is used as the cap on whole digits, overriding the default of 15.
+        if (bindable.MaxLength > 0) _maxWholeDigits = bindable.MaxLength;
 
         // Formats any bound value at attach time; the null args are never read.
         OnEntryUnfocused(bindable, null);
