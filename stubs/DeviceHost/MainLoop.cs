@@ -68,6 +68,7 @@ sealed class MainLoop : IDispatcher, IDispatcherProvider
         while (true)
         {
             if (RunOneDue() || OnIdle()) { lastWork = Now; continue; }
+            if (HttpWatch.InFlight > 0) lastWork = Now; // an answer is on its way: not idle yet
             if (Now - lastWork >= quietMs || Now - start >= maxMs) return;
             WaitUntil(Math.Min(lastWork + quietMs, start + maxMs));
         }
@@ -108,6 +109,28 @@ sealed class MainLoop : IDispatcher, IDispatcherProvider
             if (IsRunning && IsRepeating && generation == _generation) Schedule(generation);
         });
     }
+}
+
+/// <summary>
+/// Counts the app's HTTP requests in flight (HttpClient's own diagnostic events), so that "idle"
+/// waits for the server's answer as a user watching a spinner would.
+/// </summary>
+sealed class HttpWatch : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+{
+    static int _inFlight;
+    public static int InFlight => Volatile.Read(ref _inFlight);
+    public static void Start() => DiagnosticListener.AllListeners.Subscribe(new HttpWatch());
+    public void OnNext(DiagnosticListener listener)
+    {
+        if (listener.Name == "HttpHandlerDiagnosticListener") listener.Subscribe(this);
+    }
+    public void OnNext(KeyValuePair<string, object> e)
+    {
+        if (e.Key == "System.Net.Http.HttpRequestOut.Start") Interlocked.Increment(ref _inFlight);
+        else if (e.Key == "System.Net.Http.HttpRequestOut.Stop") Interlocked.Decrement(ref _inFlight);
+    }
+    public void OnCompleted() { }
+    public void OnError(Exception error) { }
 }
 
 /// <summary>Posts `await` continuations and async-void exceptions back to the main loop.</summary>

@@ -5,7 +5,8 @@
 //   show | type TARGET TEXT | tap TARGET | pick TARGET ITEM | date TARGET yyyy-MM-dd
 //   check TARGET on|off | back | answer BUTTON [TEXT] | wait [ms] | quit
 // TARGET is an x:Name, an AutomationId or the element's visible text ("quote" it when it has spaces
-// and more follows). Data: $DEVICEHOST_DATA or ~/.devicehost; --reset clears it first.
+// and more follows). Data: $DEVICEHOST_DATA or ~/.devicehost; --reset clears it first. --server URL
+// gives the app the server stand-in's address; $DEVICEHOST_CULTURE is the locale (en-CA).
 using System.Linq.Expressions;
 using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
@@ -31,10 +32,23 @@ static class Program
         }
         Directory.CreateDirectory(dataDir);
 
+        // The phone's settings: its locale, and with --server URL the app's launch settings that
+        // point it at the server stand-in.
+        var culture = new System.Globalization.CultureInfo(Environment.GetEnvironmentVariable("DEVICEHOST_CULTURE") is { Length: > 0 } c ? c : "en-CA");
+        System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = culture;
+        System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.CurrentUICulture = culture;
+        var server = Array.IndexOf(args, "--server");
+        if (server >= 0 && server + 1 < args.Length)
+        {
+            Environment.SetEnvironmentVariable("LaunchSettings__ApiBaseAddress", args[server + 1]);
+            Environment.SetEnvironmentVariable("LaunchSettings__OktaDomain", args[server + 1]);
+        }
+
         // The UI thread: this one.
         Loop = new MainLoop { OnError = e => Console.WriteLine(Describe(e)), OnIdle = OnIdle };
         SynchronizationContext.SetSynchronizationContext(new LoopSyncContext(Loop));
         DispatcherProvider.SetCurrent(Loop);
+        HttpWatch.Start();
         try
         {
             var start = FindStart();
@@ -115,11 +129,13 @@ static class Program
     sealed class NoAnimationTicker : Ticker { public NoAnimationTicker() => SystemEnabled = false; }
 
     /// <summary>The app's services, with the phone's animation manager in front.</summary>
-    sealed class PhoneServices(IServiceProvider inner) : IServiceProvider
+    sealed class PhoneServices(IServiceProvider inner) : IKeyedServiceProvider
     {
         readonly IAnimationManager _animations = new AnimationManager(new NoAnimationTicker());
         public object GetService(Type t) =>
             t == typeof(IAnimationManager) ? _animations : t == typeof(ITicker) ? _animations.Ticker : inner.GetService(t);
+        public object GetKeyedService(Type t, object key) => ((IKeyedServiceProvider)inner).GetKeyedService(t, key);
+        public object GetRequiredKeyedService(Type t, object key) => ((IKeyedServiceProvider)inner).GetRequiredKeyedService(t, key);
     }
 
     static void StartApp(MauiApp mauiApp)
@@ -167,6 +183,13 @@ static class Program
     static readonly List<Dialog> Alerts = new();
     static object _alertSubscription;
 
+    /// <summary>A dialog is on screen; the list belongs to the UI thread.</summary>
+    static void Open(Dialog d)
+    {
+        if (Loop.IsDispatchRequired) Loop.Dispatch(() => Alerts.Add(d));
+        else Alerts.Add(d);
+    }
+
     static bool Eq(string a, string b) => a != null && b != null && string.Equals(a.Trim(), b.Trim(), StringComparison.OrdinalIgnoreCase);
 
     /// <summary>
@@ -184,7 +207,7 @@ static class Program
         Func<Page, AlertArguments, Task<bool>> alert = (page, a) =>
         {
             var done = new TaskCompletionSource<bool>();
-            Alerts.Add(new Dialog
+            Open(new Dialog
             {
                 Kind = "Alert", Title = a.Title, Message = a.Message,
                 Buttons = new[] { a.Accept, a.Cancel }.Where(b => !string.IsNullOrEmpty(b)).ToArray(),
@@ -197,7 +220,7 @@ static class Program
         {
             var done = new TaskCompletionSource<string>();
             var buttons = (a.Buttons ?? Enumerable.Empty<string>()).Append(a.Destruction).Append(a.Cancel).Where(b => !string.IsNullOrEmpty(b)).ToArray();
-            Alerts.Add(new Dialog
+            Open(new Dialog
             {
                 Kind = "ActionSheet", Title = a.Title, Buttons = buttons,
                 Answer = (b, _) => buttons.FirstOrDefault(x => Eq(x, b)) is { } hit && done.TrySetResult(hit),
@@ -208,7 +231,7 @@ static class Program
         Func<Page, PromptArguments, Task<string>> prompt = (page, a) =>
         {
             var done = new TaskCompletionSource<string>();
-            Alerts.Add(new Dialog
+            Open(new Dialog
             {
                 Kind = "Prompt",
                 Title = a.Title,
@@ -246,22 +269,30 @@ static class Program
     static bool OnIdle()
     {
         if (Win == null) return false;
-        EnsureAlertSubscription();
-        bool did = false;
-        // A shell's pages are made when the platform first shows them (ContentTemplate): make the shown one.
-        if (Win.Page is Shell { CurrentItem.CurrentItem.CurrentItem: IShellContentController content } && content.Page == null)
+        try
         {
-            content.GetOrCreateContent();
-            did = true;
-        }
-        foreach (var page in Pages().Distinct().ToList())
-            if (page.Window != null && PendingField?.GetValue(page) is List<Action> { Count: > 0 })
+            EnsureAlertSubscription();
+            // A shell's pages are made when the platform first shows them (ContentTemplate): make the shown one.
+            if (Win.Page is Shell { CurrentItem.CurrentItem.CurrentItem: IShellContentController content }
+                && content.Page == null && FailedContent.Add(content))
             {
-                FlushPending.Invoke(page, new object[] { page, EventArgs.Empty });
-                did = true;
+                content.GetOrCreateContent();
+                FailedContent.Remove(content);
+                return true;
             }
-        return did;
+            foreach (var page in Pages().Distinct().ToList())
+                if (page.Window != null && PendingField?.GetValue(page) is List<Action> { Count: > 0 })
+                {
+                    FlushPending.Invoke(page, new object[] { page, EventArgs.Empty });
+                    return true;
+                }
+        }
+        catch (Exception e) { Console.WriteLine(Describe(e)); }
+        return false;
     }
+
+    /// <summary>Shell contents whose page could not be made: not tried again.</summary>
+    static readonly HashSet<object> FailedContent = new();
 
     static IEnumerable<Page> Pages()
     {
@@ -285,21 +316,21 @@ static class Program
     }
 
     // ======== POPUP HOOK: CommunityToolkit.Maui stand-in (stubs/CommunityToolkit.Maui) ========
-    // To wire: OpenPopups returns the stand-in's open popups, oldest first; ClosePopup closes one
-    // with a result (what `answer BUTTON` and `back` do when no button in it carries that text).
-    static IReadOnlyList<Element> OpenPopups() => Array.Empty<Element>();
-    static void ClosePopup(Element popup, object result) { }
+    // OpenPopups returns the stand-in's open popups, oldest first; ClosePopup closes one with a
+    // result (what `answer BUTTON` and `back` do when no button in it carries that text).
+    static readonly Type PopupType = Type.GetType("CommunityToolkit.Maui.Views.Popup, CommunityToolkit.Maui");
+    static IReadOnlyList<Element> OpenPopups() => PopupType?.GetProperty("OpenPopups")?.GetValue(null) as IReadOnlyList<Element> ?? Array.Empty<Element>();
+    static void ClosePopup(Element popup, object result) => PopupType.GetMethod("Close").Invoke(popup, new[] { result });
     // ======== end of popup hook ========
 
     static List<Dialog> OpenDialogs()
     {
-        Alerts.RemoveAll(d => d.Answer == null);
         var popups = OpenPopups().Select(p => new Dialog
         {
             Kind = "Popup " + p.GetType().Name, Popup = p,
             Answer = (b, _) =>
             {
-                var hit = Screen.Walk(p).FirstOrDefault(n => Eq(n.Text, b) || Eq(n.El.StyleId, b));
+                var hit = Screen.Walk(p).FirstOrDefault(n => Eq(n.Text, b) || Eq(Screen.XName(n.El), b));
                 if (hit != null) return Tap(hit) == null;
                 ClosePopup(p, b);
                 return true;
@@ -320,11 +351,11 @@ static class Program
             }
             else
             {
-                var text = string.Join(": ", new[] { d.Title, d.Message }.Where(s => !string.IsNullOrEmpty(s)));
+                var text = Screen.OneLine(string.Join(": ", new[] { d.Title, d.Message }.Where(s => !string.IsNullOrEmpty(s))));
                 Console.WriteLine($"[{d.Kind}] {text}  (answer: {string.Join(" | ", d.Buttons)})");
             }
         }
-        if (title) Console.WriteLine("page: " + Screen.Title(Screen.CurrentPage(Win)));
+        if (title) Console.WriteLine("page: " + Screen.Title(Screen.CurrentPage(Win)) + (Environment.GetEnvironmentVariable("DEVICEHOST_TRACE") == "1" && Shell.Current is Shell sh ? $"  [{sh.CurrentState?.Location} stack={sh.CurrentItem?.CurrentItem?.Stack.Count}]" : ""));
     }
 
     // ---------------------------------------------------------------- commands
@@ -355,6 +386,7 @@ static class Program
                     if (input.MaxLength >= 0 && text.Length > input.MaxLength) text = text[..input.MaxLength];
                     Focus(input, () => input.Text = text);
                     if (enter && input is Entry en) en.SendCompleted();
+                    if (enter && input is SearchBar sb) ((ISearchBarController)sb).OnSearchButtonPressed();
                     break;
                 }
                 case "pick":
@@ -421,6 +453,7 @@ static class Program
     {
         var page = Screen.CurrentPage(Win);
         Console.WriteLine("page: " + Screen.Title(page));
+        if (page?.IsBusy == true) Console.WriteLine("  [Busy]");
         foreach (var n in PageNodes(page).Where(n => n.Line != null))
         {
             var indent = new string(' ', 2 * n.Level);
@@ -431,11 +464,14 @@ static class Program
     /// <summary>What the page shows: toolbar, content, and the shell's tabs and flyout.</summary>
     static List<Node> PageNodes(Page page)
     {
-        var nodes = new List<Node>();
-        if (page == null) return nodes;
-        foreach (var t in page.ToolbarItems)
-            nodes.Add(new Node { El = t, Text = t.Text, Line = $"[ToolbarItem{(string.IsNullOrEmpty(t.StyleId) ? "" : " " + t.StyleId)}] \"{t.Text}\"" });
-        nodes.AddRange(Screen.Walk(page));
+        if (page == null) return new List<Node>();
+        var content = Screen.Walk(page); // first: it learns the page's x:Names
+        var nodes = page.ToolbarItems.Select(t => new Node
+        {
+            El = t, Text = t.Text,
+            Line = $"[ToolbarItem{(string.IsNullOrEmpty(Screen.XName(t)) ? "" : " " + Screen.XName(t))}] \"{t.Text}\"",
+        }).ToList();
+        nodes.AddRange(content);
         if (Win.Page is Shell shell && Win.Navigation.ModalStack.Count == 0)
         {
             var item = shell.CurrentItem;
@@ -475,9 +511,9 @@ static class Program
         var nodes = dialogs.Count > 0 ? Screen.Walk(dialogs[^1].Popup) : PageNodes(Screen.CurrentPage(Win));
         var tiers = new Func<Node, bool>[]
         {
-            n => n.El.StyleId == target,
+            n => Screen.XName(n.El) == target,
             n => n.El.AutomationId == target,
-            n => Eq(n.El.StyleId, target) || Eq(n.El.AutomationId, target),
+            n => Eq(Screen.XName(n.El), target) || Eq(n.El.AutomationId, target),
             n => Eq(n.Text, target),
             n => n.Text?.Contains(target, StringComparison.OrdinalIgnoreCase) == true,
         };
@@ -501,7 +537,7 @@ static class Program
             if (found.Count == 1) return (T)found[0];
             if (found.Count > 1) break;
         }
-        throw new Oops($"\"{node.Text ?? node.El.StyleId}\" is no {typeof(T).Name.Replace("InputView", "text field")}");
+        throw new Oops($"\"{node.Text ?? Screen.XName(node.El)}\" is no {typeof(T).Name.Replace("InputView", "text field")}");
     }
 
     /// <summary>As the user's finger does: focus the control, change it, move on.</summary>
@@ -520,7 +556,7 @@ static class Program
         if (node.OnTap != null) { node.OnTap(); return null; }
         for (var x = node.El; x != null && x is not Page; x = x.Parent)
         {
-            if (x is VisualElement { IsEnabled: false }) return $"\"{node.Text ?? x.StyleId}\" is disabled";
+            if (x is VisualElement { IsEnabled: false }) return $"\"{node.Text ?? Screen.XName(x)}\" is disabled";
             switch (x)
             {
                 case Button b: b.SendPressed(); b.SendReleased(); b.SendClicked(); return null;
@@ -546,7 +582,7 @@ static class Program
             }
             if (Screen.ItemOf.TryGetValue(x, out var item)) return Select(item.Item1, item.Item2);
         }
-        return $"nothing to tap at \"{node.Text ?? node.El.StyleId}\"";
+        return $"nothing to tap at \"{node.Text ?? Screen.XName(node.El)}\"";
     }
 
     static T FindParent<T>(Element e) where T : Element

@@ -2,6 +2,8 @@
 // elements in order, list items rendered through their item templates) into lines for `show`, and
 // finds the element a command names (x:Name, AutomationId or visible text).
 using System.Collections;
+using System.Reflection;
+using Microsoft.Maui.Controls.Internals;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 
@@ -32,11 +34,15 @@ static class Screen
     }
 
     static void Add(List<Node> nodes, Element el, int level, string line, string text = null) =>
-        nodes.Add(new Node { El = el, Line = line, Text = text ?? line, Level = level });
+        nodes.Add(new Node { El = el, Line = OneLine(line), Text = OneLine(text ?? line), Level = level });
+
+    /// <summary>One element, one line: line breaks inside a text become spaces.</summary>
+    public static string OneLine(string s) => s == null ? null : Regex.Replace(s, @"\s*\r?\n\s*", " ");
 
     static void Walk(Element e, int level, List<Node> nodes)
     {
         if (e is VisualElement { IsVisible: false }) return;
+        LearnNames(e);
         var (line, text) = Describe(e);
         Add(nodes, e, level, line, text);
         switch (e)
@@ -139,7 +145,9 @@ static class Screen
     // ---- lines ----
 
     public static string LabelText(Label l) =>
-        l.FormattedText is { Spans.Count: > 0 } f ? string.Concat(f.Spans.Select(s => s.Text)) : l.Text;
+        l.FormattedText is { Spans.Count: > 0 } f ? string.Concat(f.Spans.Select(s => s.Text))
+        : l.TextType == TextType.Html && l.Text != null ? System.Net.WebUtility.HtmlDecode(Regex.Replace(l.Text, "<[^>]*>", " ")).Trim()
+        : l.Text;
 
     static string Quote(string s) => "\"" + (s ?? "") + "\"";
     static string OnOff(bool b) => b ? "on" : "off";
@@ -197,6 +205,24 @@ static class Screen
 
     // ---- names ----
 
+    static readonly FieldInfo ScopeValues = typeof(NameScope).GetField("_values", BindingFlags.Instance | BindingFlags.NonPublic);
+    /// <summary>Element -> (x:Name, depth of the XAML root that named it): the outermost XAML's name wins.</summary>
+    static readonly ConditionalWeakTable<Element, Tuple<string, int>> Names = new();
+
+    /// <summary>A XAML root (page, custom control, template) carries the x:Names given inside it.</summary>
+    static void LearnNames(Element root)
+    {
+        if (NameScope.GetNameScope(root) is not NameScope scope || ScopeValues?.GetValue(scope) is not Dictionary<object, string> values) return;
+        int depth = 0;
+        for (var p = root.Parent; p != null; p = p.Parent) depth++;
+        foreach (var (obj, name) in values)
+            if (obj is Element el && (!Names.TryGetValue(el, out var known) || depth < known.Item2))
+                Names.AddOrUpdate(el, Tuple.Create(name, depth));
+    }
+
+    /// <summary>The element's x:Name as the outermost XAML that names it gives it.</summary>
+    public static string XName(Element e) => Names.TryGetValue(e, out var n) ? n.Item1 : e.StyleId;
+
     /// <summary>
     /// The x:Name a page knows an element by. A control inside a custom control (say an Entry inside a
     /// MaterialEntry ContentView) shows the custom control's x:Name when it is that control's only input.
@@ -204,10 +230,10 @@ static class Screen
     public static string NameOf(Element e)
     {
         var composite = CompositeOf(e);
-        if (composite != null && !string.IsNullOrEmpty(composite.StyleId) && IsInput(e)
+        if (composite != null && !string.IsNullOrEmpty(XName(composite)) && IsInput(e)
             && CountInputs(composite) == 1)
-            return composite.StyleId;
-        return e.StyleId ?? e.AutomationId ?? "";
+            return XName(composite);
+        return XName(e) ?? e.AutomationId ?? "";
     }
 
     static int CountInputs(Element e) => e is VisualElement { IsVisible: false } ? 0

@@ -11,7 +11,6 @@ using Pelraro.Jalmenia.Mobile.resx;
 
 namespace Pelraro.Jalmenia.Mobile.Views;
 
-[XamlFilePath("Views/DetailHomePage.xaml")]
 public partial class DetailHomePage : BasePages.BaseNavbarPage
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Pelraro.Jalmenia.Mobile.Controls.Bubbles;
 
 namespace Pelraro.Jalmenia.Mobile.Controls.Pages;
 

@@ -5,7 +5,6 @@ namespace Pelraro.Jalmenia.Mobile.Services.Interfaces
     /// <summary>
     /// Contract for the app's file cache; each member takes a bare file name, not a full path.
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public interface IFileService
     {
         string BuildFilePath(string fileName);

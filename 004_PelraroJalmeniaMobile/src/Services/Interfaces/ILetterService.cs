@@ -8,7 +8,6 @@ namespace Pelraro.Jalmenia.Mobile.Services.Interfaces
     /// <summary>
     /// Contract for fetching claim letters and their document bytes.
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public interface ILetterService
     {
         /// <summary>

@@ -5,7 +5,6 @@ namespace Pelraro.Jalmenia.Mobile.Services.Interfaces
     /// <summary>
     /// Contract for one shared cancellation token across network calls.
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public interface INetworkCancellationService
     {
         CancellationToken GetCurrentToken();

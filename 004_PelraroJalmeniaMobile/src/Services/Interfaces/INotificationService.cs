@@ -6,7 +6,6 @@ namespace Pelraro.Jalmenia.Mobile.Services.Interfaces
     /// <summary>
     /// Contract for reading, marking and deleting notifications and registering the push player id.
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public interface INotificationService
     {
         Task<int> GetNonViewedNotificationCount();

@@ -5,7 +5,6 @@ namespace Pelraro.Jalmenia.Mobile.Services.Interfaces
     /// <summary>
     /// Contract for opening a PDF in the iOS viewer.
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public interface IPDFViewerService
     {
         void IosViewPdf(string filePath, string fileName);

@@ -6,7 +6,6 @@ namespace Pelraro.Jalmenia.Mobile.Services.Interfaces
     /// <summary>
     /// Contract for return-to-work options, eligibility, reminders and medical assessment.
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public interface IReturnToWorkService
     {
         Task<List<ModifiedWorkOption>> GetModifiedWorkOptions();

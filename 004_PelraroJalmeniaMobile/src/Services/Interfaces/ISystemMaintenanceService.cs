@@ -7,7 +7,6 @@ namespace Pelraro.Jalmenia.Mobile.Services.Interfaces
     /// <summary>
     /// Contract for client configuration, shared phone numbers and the medical assessment switch.
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public interface ISystemMaintenanceService
     {
         Task<GetSystemInformationResponse> GetClientConfiguration();

@@ -1,12 +1,10 @@
 using System.Diagnostics.CodeAnalysis;
-using Pelraro.Common.Mobile.Models;
 
 namespace Pelraro.Jalmenia.Mobile.Services.Interfaces
 {
     /// <summary>
     /// Contract for HTTP clients and Okta token setup and revocation.
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public interface ISystemService
     {
         /// <summary>

@@ -7,7 +7,6 @@ namespace Pelraro.Jalmenia.Mobile.Services.Interfaces
     /// <summary>
     /// Contract for listing tax forms and requesting a T5 reprint.
     /// </summary>
-    [ExcludeFromCodeCoverage]
     public interface ITaxService
     {
         Task<GetTaxFormListResponse> GetTaxFormList();

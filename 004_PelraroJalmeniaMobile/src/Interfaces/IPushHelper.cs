@@ -1,0 +1,10 @@
+namespace Pelraro.Jalmenia.Mobile.Interfaces
+{
+    /// <summary>
+    /// Registration of the device for push notifications.
+    /// </summary>
+    public interface IPushHelper
+    {
+        void OnStartup();
+    }
+}

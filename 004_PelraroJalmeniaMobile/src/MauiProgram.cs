@@ -1,0 +1,68 @@
+using CommunityToolkit.Maui;
+using CommunityToolkit.Mvvm.DependencyInjection;
+using Pelraro.Common.Mobile.Helpers;
+using Pelraro.Jalmenia.Mobile.Helpers;
+using Pelraro.Jalmenia.Mobile.Interfaces;
+using Pelraro.Jalmenia.Mobile.Services;
+using Pelraro.Jalmenia.Mobile.Services.Helpers;
+using Pelraro.Jalmenia.Mobile.Services.Interfaces;
+using Pelraro.Jalmenia.Mobile.ViewModels;
+using Pelraro.Jalmenia.Mobile.Views;
+using Pelraro.Jalmenia.Mobile.Views.Welcome;
+
+namespace Pelraro.Jalmenia.Mobile;
+
+/// <summary>
+/// The app's start: builds the MauiApp with App and every service, view model and page the app
+/// resolves.
+/// </summary>
+public static class MauiProgram
+{
+    public static MauiApp CreateMauiApp()
+    {
+        var builder = MauiApp.CreateBuilder();
+        builder
+            .UseMauiApp<App>()
+            .UseMauiCommunityToolkit()
+            .RegisterCommonHandlers();
+
+        // Services
+        builder.Services.AddSingleton<ISystemService, SystemService>();
+        builder.Services.AddSingleton<IAccountService, AccountService>();
+        builder.Services.AddSingleton<ISystemMaintenanceService, SystemMaintenanceService>();
+        builder.Services.AddSingleton<IDashboardService, DashboardService>();
+        builder.Services.AddSingleton<INotificationService, NotificationService>();
+        builder.Services.AddSingleton<INavigationService, NavigationService>();
+        builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
+        builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();
+        builder.Services.AddSingleton<IConnectivityService, ConnectivityService>();
+        builder.Services.AddSingleton<IMultiAlert, MultiAlert>();
+        builder.Services.AddSingleton<IPushHelper, PushHelper>();
+        builder.Services.AddSingleton<AnalyticsService>();
+
+        // View models and their pages; each page's route is its type name. The shell's root pages
+        // are shell contents of that name (NavigationService.ShellPushRootAsync), so a pushed
+        // route of the same name would make routes ambiguous.
+        builder.Services.AddSingleton<ShellViewModel>();
+        builder.AddPage<WelcomePage, WelcomeViewModel>();
+        builder.AddPage<LoginPage, LoginViewModel>(isRoot: true);
+        builder.AddPage<ForgotPasswordPage, ForgotPasswordViewModel>();
+        builder.AddPage<LoginHelpPage, LoginHelpViewModel>();
+        builder.AddPage<DetailHomePage, DetailHomeViewModel>(isRoot: true);
+        builder.AddPage<NotificationsPage, NotificationsViewModel>();
+        builder.Services.AddTransient<NetworkDataPage>();
+        Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
+
+        var app = builder.Build();
+        Ioc.Default.ConfigureServices(app.Services);
+        return app;
+    }
+
+    private static void AddPage<TPage, TViewModel>(this MauiAppBuilder builder, bool isRoot = false) where TPage : Page where TViewModel : class
+    {
+        builder.Services.AddTransient<TPage>();
+        builder.Services.AddTransient<TViewModel>();
+        if (!isRoot)
+            Routing.RegisterRoute(typeof(TPage).Name, typeof(TPage));
+    }
+}

@@ -1,0 +1,331 @@
+namespace Pelraro.Jalmenia.Mobile.resx;
+
+
+// The keys between pieces 5 and 6 (ReturnToWork_Title to UpdateUs_Other_*), which no other piece holds.
+public partial class GarvorioResources {
+
+    public static string ReturnToWork_Title {
+        get {
+            return ResourceManager.GetString("ReturnToWork_Title", resourceCulture);
+        }
+    }
+
+    public static string RightToElect_AcceptButton {
+        get {
+            return ResourceManager.GetString("RightToElect_AcceptButton", resourceCulture);
+        }
+    }
+
+    public static string RightToElect_AcceptanceLabelText {
+        get {
+            return ResourceManager.GetString("RightToElect_AcceptanceLabelText", resourceCulture);
+        }
+    }
+
+    public static string RightToElect_ExternalFormLink {
+        get {
+            return ResourceManager.GetString("RightToElect_ExternalFormLink", resourceCulture);
+        }
+    }
+
+    public static string RightToElect_ExtractLinkText {
+        get {
+            return ResourceManager.GetString("RightToElect_ExtractLinkText", resourceCulture);
+        }
+    }
+
+    public static string RightToElect_Or {
+        get {
+            return ResourceManager.GetString("RightToElect_Or", resourceCulture);
+        }
+    }
+
+    public static string RightToElect_SignatureHeadingText {
+        get {
+            return ResourceManager.GetString("RightToElect_SignatureHeadingText", resourceCulture);
+        }
+    }
+
+    public static string RightToElect_SignatureText {
+        get {
+            return ResourceManager.GetString("RightToElect_SignatureText", resourceCulture);
+        }
+    }
+
+    public static string RightToElect_UnverifiedInstructionsText {
+        get {
+            return ResourceManager.GetString("RightToElect_UnverifiedInstructionsText", resourceCulture);
+        }
+    }
+
+    public static string SelectT5Request_CancelButtonText {
+        get {
+            return ResourceManager.GetString("SelectT5Request_CancelButtonText", resourceCulture);
+        }
+    }
+
+    public static string SelectT5Request_ConfirmButtonText {
+        get {
+            return ResourceManager.GetString("SelectT5Request_ConfirmButtonText", resourceCulture);
+        }
+    }
+
+    public static string SendUpdate_CancelButtonText {
+        get {
+            return ResourceManager.GetString("SendUpdate_CancelButtonText", resourceCulture);
+        }
+    }
+
+    public static string SendUpdate_ClaimPickerLabel {
+        get {
+            return ResourceManager.GetString("SendUpdate_ClaimPickerLabel", resourceCulture);
+        }
+    }
+
+    public static string SendUpdate_SubmitUpdateButton {
+        get {
+            return ResourceManager.GetString("SendUpdate_SubmitUpdateButton", resourceCulture);
+        }
+    }
+
+    public static string T5_ConfirmAddress_ConfirmMailingAddress_LabelText {
+        get {
+            return ResourceManager.GetString("T5_ConfirmAddress_ConfirmMailingAddress_LabelText", resourceCulture);
+        }
+    }
+
+    public static string T5_ConfirmAddress_Edit_LabelText {
+        get {
+            return ResourceManager.GetString("T5_ConfirmAddress_Edit_LabelText", resourceCulture);
+        }
+    }
+
+    public static string T5_ConfirmAddress_MailingAddress_LabelText {
+        get {
+            return ResourceManager.GetString("T5_ConfirmAddress_MailingAddress_LabelText", resourceCulture);
+        }
+    }
+
+    public static string T5_ConfirmAddress_Warning_LabelText {
+        get {
+            return ResourceManager.GetString("T5_ConfirmAddress_Warning_LabelText", resourceCulture);
+        }
+    }
+
+    public static string T5_SelectionConfirmation_BackButtonText {
+        get {
+            return ResourceManager.GetString("T5_SelectionConfirmation_BackButtonText", resourceCulture);
+        }
+    }
+
+    public static string T5_SelectionConfirmation_ClaimsLabel {
+        get {
+            return ResourceManager.GetString("T5_SelectionConfirmation_ClaimsLabel", resourceCulture);
+        }
+    }
+
+    public static string T5_SelectionConfirmation_MailingAddress_LabelText {
+        get {
+            return ResourceManager.GetString("T5_SelectionConfirmation_MailingAddress_LabelText", resourceCulture);
+        }
+    }
+
+    public static string T5_SelectionConfirmation_RequestedForYearsLabel {
+        get {
+            return ResourceManager.GetString("T5_SelectionConfirmation_RequestedForYearsLabel", resourceCulture);
+        }
+    }
+
+    public static string T5_SelectionConfirmation_ReviewDetailsLabel {
+        get {
+            return ResourceManager.GetString("T5_SelectionConfirmation_ReviewDetailsLabel", resourceCulture);
+        }
+    }
+
+    public static string T5_SelectionConfirmation_SubmitRequestButtonText {
+        get {
+            return ResourceManager.GetString("T5_SelectionConfirmation_SubmitRequestButtonText", resourceCulture);
+        }
+    }
+
+    public static string TandC_Content {
+        get {
+            return ResourceManager.GetString("TandC_Content", resourceCulture);
+        }
+    }
+
+    public static string TandC_Title {
+        get {
+            return ResourceManager.GetString("TandC_Title", resourceCulture);
+        }
+    }
+
+    public static string TechnicalAssistance_MessageFieldLabel {
+        get {
+            return ResourceManager.GetString("TechnicalAssistance_MessageFieldLabel", resourceCulture);
+        }
+    }
+
+    public static string TechnicalAssistance_SubmitButton {
+        get {
+            return ResourceManager.GetString("TechnicalAssistance_SubmitButton", resourceCulture);
+        }
+    }
+
+    public static string TreatmentPlans_ClaimLabel {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_ClaimLabel", resourceCulture);
+        }
+    }
+
+    public static string TreatmentPlans_ContactBodyText {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_ContactBodyText", resourceCulture);
+        }
+    }
+
+    public static string TreatmentPlans_ContactButton {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_ContactButton", resourceCulture);
+        }
+    }
+
+    public static string TreatmentPlans_ContactTitle {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_ContactTitle", resourceCulture);
+        }
+    }
+
+    public static string TreatmentPlans_NoTreatmentPlansText {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_NoTreatmentPlansText", resourceCulture);
+        }
+    }
+
+    public static string TreatmentPlans_RecentHistoryLabel {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_RecentHistoryLabel", resourceCulture);
+        }
+    }
+
+    public static string TreatmentPlans_StatusLabel {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_StatusLabel", resourceCulture);
+        }
+    }
+
+    public static string TreatmentPlans_Title {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_Title", resourceCulture);
+        }
+    }
+
+    public static string TreatmentPlans_TreatmentLabel {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_TreatmentLabel", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_Category_MedicalTreatmentUpdate {
+        get {
+            return ResourceManager.GetString("UpdateUs_Category_MedicalTreatmentUpdate", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_Category_MileageRequest {
+        get {
+            return ResourceManager.GetString("UpdateUs_Category_MileageRequest", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_Category_ModifiedWork {
+        get {
+            return ResourceManager.GetString("UpdateUs_Category_ModifiedWork", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_Category_Other {
+        get {
+            return ResourceManager.GetString("UpdateUs_Category_Other", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_Category_ReturnToWork {
+        get {
+            return ResourceManager.GetString("UpdateUs_Category_ReturnToWork", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_CheckboxText_Unknown {
+        get {
+            return ResourceManager.GetString("UpdateUs_CheckboxText_Unknown", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_MedicalTreatment_PlaceHolder_DateOfAppointment {
+        get {
+            return ResourceManager.GetString("UpdateUs_MedicalTreatment_PlaceHolder_DateOfAppointment", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_MedicalTreatment_PlaceHolder_DateOfFollowUpAppointment {
+        get {
+            return ResourceManager.GetString("UpdateUs_MedicalTreatment_PlaceHolder_DateOfFollowUpAppointment", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_MedicalTreatment_PlaceHolder_ProviderName {
+        get {
+            return ResourceManager.GetString("UpdateUs_MedicalTreatment_PlaceHolder_ProviderName", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_MedicalTreatment_PlaceHolder_Recommendation {
+        get {
+            return ResourceManager.GetString("UpdateUs_MedicalTreatment_PlaceHolder_Recommendation", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_ModifiedWork_Question_WhenDoYou {
+        get {
+            return ResourceManager.GetString("UpdateUs_ModifiedWork_Question_WhenDoYou", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_Other_ContactMessage_FirstParagraph {
+        get {
+            return ResourceManager.GetString("UpdateUs_Other_ContactMessage_FirstParagraph", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_Other_ErrorMessage_AdditionalDetails_NotEmpty {
+        get {
+            return ResourceManager.GetString("UpdateUs_Other_ErrorMessage_AdditionalDetails_NotEmpty", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_Other_PageDescription {
+        get {
+            return ResourceManager.GetString("UpdateUs_Other_PageDescription", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_PlaceHolder_Additional_Details {
+        get {
+            return ResourceManager.GetString("UpdateUs_PlaceHolder_Additional_Details", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_RadioButtonOptions_FullHours {
+        get {
+            return ResourceManager.GetString("UpdateUs_RadioButtonOptions_FullHours", resourceCulture);
+        }
+    }
+
+    public static string UpdateUs_RadioButtonOptions_ModifiedDuties {
+        get {
+            return ResourceManager.GetString("UpdateUs_RadioButtonOptions_ModifiedDuties", resourceCulture);
+        }
+    }
+
+}
