@@ -51,6 +51,16 @@ public partial class ShellViewModel : BaseViewModel
         return NavigationService.ShellPushRootAsync<DetailHomePage>();
     }
 
+    /// <summary>
+    /// Opens the first page of an area, named by its route.
+    /// </summary>
+    [RelayCommand]
+    private Task GoToArea(string route)
+    {
+        Shell.Current.FlyoutIsPresented = false;
+        return SafePushAsync(route);
+    }
+
     [RelayCommand(CanExecute = nameof(CanExecute))]
     private Task Notifications()
     {

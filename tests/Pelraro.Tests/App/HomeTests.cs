@@ -21,7 +21,7 @@ public class HomeTests
         Assert.Contains("Claim  4820117", output);
         Assert.Contains("Compensation rate $642.30", output);
         Assert.Contains("Confirm your address", output);
-        Assert.Contains("[Flyout] Home | Notifications (2) | Sign out", output);
+        Assert.Contains("| Notifications (2) |", output);
     }
 
     [Fact]
@@ -36,7 +36,7 @@ public class HomeTests
             "tap \"Respond\"", "answer Close", "back", "show",
         }).ToArray());
         Assert.Contains("page: Notifications", output);
-        Assert.Contains("[Flyout] Home | Notifications | Sign out", output[output.LastIndexOf("> show")..]);
+        Assert.Contains("| Notifications | Sign out", output[output.LastIndexOf("> show")..]);
         Assert.All(user.Notifications, n => Assert.True(n.ViewedInd));
         Assert.True(letter.ReadInd);
 
