@@ -28,6 +28,8 @@ static class Essentials
         Set(typeof(Browser), "SetDefault", outside);
         Set(typeof(Email), "SetDefault", outside);
         Set(typeof(PhoneDialer), "SetDefault", outside);
+        // Named font sizes ("Small", "Large") come from the platform's font settings.
+        Microsoft.Maui.Controls.DependencyService.RegisterSingleton<Microsoft.Maui.Controls.Internals.IFontNamedSizeService>(new PhoneFontSizes());
         // MAUI bridges MainThread to the app's dispatcher when the app is built; set it now too, so
         // code that runs before that (MauiProgram itself) finds it.
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
@@ -196,4 +198,22 @@ static class Essentials
         public bool IsSupported => true;
         public void Open(string number) => Say($"phone dialer opened {number}");
     }
+}
+
+/// <summary>A phone's named font sizes, in device-independent units.</summary>
+sealed class PhoneFontSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeService
+{
+    public double GetNamedSize(Microsoft.Maui.Controls.NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+    {
+        Microsoft.Maui.Controls.NamedSize.Micro => 10,
+        Microsoft.Maui.Controls.NamedSize.Small => 14,
+        Microsoft.Maui.Controls.NamedSize.Medium => 17,
+        Microsoft.Maui.Controls.NamedSize.Large => 22,
+        Microsoft.Maui.Controls.NamedSize.Body => 16,
+        Microsoft.Maui.Controls.NamedSize.Header => 14,
+        Microsoft.Maui.Controls.NamedSize.Title => 24,
+        Microsoft.Maui.Controls.NamedSize.Subtitle => 16,
+        Microsoft.Maui.Controls.NamedSize.Caption => 12,
+        _ => 14,
+    };
 }

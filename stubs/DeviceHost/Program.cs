@@ -3,7 +3,7 @@
 // (a UI thread, Essentials, answers to alerts and popups), starts the app through its own
 // MauiProgram.CreateMauiApp(), creates the window, sends start, then reads commands from stdin:
 //   show | type TARGET TEXT | tap TARGET | pick TARGET ITEM | date TARGET yyyy-MM-dd
-//   check TARGET on|off | back | answer BUTTON [TEXT] | wait [ms] | quit
+//   check TARGET on|off | scroll TARGET | back | answer BUTTON [TEXT] | wait [ms] | quit
 // TARGET is an x:Name, an AutomationId or the element's visible text ("quote" it when it has spaces
 // and more follows). Data: $DEVICEHOST_DATA or ~/.devicehost; --reset clears it first. --server URL
 // gives the app the server stand-in's address; $DEVICEHOST_CULTURE is the locale (en-CA).
@@ -372,6 +372,13 @@ static class Program
                 case "quit": case "exit": return true;
                 case "show": Show(); showTitle = false; break;
                 case "wait": Loop.RunFor(int.TryParse(rest, out var ms) ? ms : 1000); break;
+                case "scroll":
+                {
+                    // Scrolls a scroll view (or the one inside TARGET) to its end, as a finger would.
+                    var scroll = Control<ScrollView>(Find(rest, e => e is ScrollView), e => e is ScrollView);
+                    ((IScrollViewController)scroll).SetScrolledPosition(0, Math.Max(scroll.ContentSize.Height - scroll.Height, 0));
+                    break;
+                }
                 case "answer": Answer(rest); break;
                 case "back": Back(); break;
                 case "tap": Report(Tap(Find(rest, e => e is Button or ImageButton or MenuItem or BaseShellItem || e is View { GestureRecognizers.Count: > 0 }))); break;

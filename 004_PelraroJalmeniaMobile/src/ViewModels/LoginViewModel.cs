@@ -10,6 +10,7 @@ using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.Settings;
 using Pelraro.Jalmenia.Mobile.Views;
+using Pelraro.Jalmenia.Mobile.Views.AccountRegistration;
 
 namespace Pelraro.Jalmenia.Mobile.ViewModels;
 
@@ -59,7 +60,7 @@ public partial class LoginViewModel : BaseViewModel
         _systemMaintenanceService = systemMaintenanceService;
         _accountService = accountService;
         _notificationService = notificationService;
-        Commands.AddRange(new List<IAsyncRelayCommand> { LoginCommand, ForgotPasswordCommand, LoginHelpCommand });
+        Commands.AddRange(new List<IAsyncRelayCommand> { LoginCommand, ForgotPasswordCommand, LoginHelpCommand, RegisterCommand });
     }
 
     public override void InitializeViewModel()
@@ -180,4 +181,7 @@ public partial class LoginViewModel : BaseViewModel
 
     [RelayCommand(CanExecute = nameof(CanExecute))]
     private Task LoginHelp() => SafePushAsync<LoginHelpPage>();
+
+    [RelayCommand(CanExecute = nameof(CanExecute))]
+    private Task Register() => SafePushAsync<ClaimVerificationPage>();
 }

@@ -5,6 +5,7 @@ using Pelraro.Jalmenia.Mobile.resx;
 using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.Views;
+using Pelraro.Jalmenia.Mobile.Views.AccountRegistration;
 
 namespace Pelraro.Jalmenia.Mobile.ViewModels;
 
@@ -40,7 +41,7 @@ public partial class WelcomeViewModel : BaseViewModel
         AnalyticsService analyticsService)
         : base(navigationService, appInfoHelper, networkCancellationService, analyticsService)
     {
-        Commands.AddRange(new List<IAsyncRelayCommand> { SignInCommand });
+        Commands.AddRange(new List<IAsyncRelayCommand> { SignInCommand, CreateAccountCommand });
     }
 
     public override void InitializeViewModel()
@@ -53,6 +54,16 @@ public partial class WelcomeViewModel : BaseViewModel
     {
         if (!IsLastSlide)
             SlideIndex++;
+    }
+
+    /// <summary>
+    /// Registration starts over the sign-in page, where it returns when done.
+    /// </summary>
+    [RelayCommand(CanExecute = nameof(CanExecute))]
+    private async Task CreateAccount()
+    {
+        await SignIn();
+        await SafePushAsync<ClaimVerificationPage>();
     }
 
     [RelayCommand(CanExecute = nameof(CanExecute))]

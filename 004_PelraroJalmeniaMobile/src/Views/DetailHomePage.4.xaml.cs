@@ -18,6 +18,9 @@ public partial class DetailHomePage : BaseNavbarPage
     public DetailHomePage(DetailHomeViewModel detailHomeViewModel) : base(detailHomeViewModel)
     {
         InitializeComponent();
+        // The required actions' cards, with the button that takes the action and the option to
+        // remove it.
+        BindableLayout.SetItemTemplate(RequiredActionsLayout, LoadDataTemplate());
     }
 
     /// <summary>

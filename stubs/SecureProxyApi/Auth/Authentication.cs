@@ -35,6 +35,10 @@ public static class Authentication
     /// <summary>The access token of a request that passed RequireSignedInUser.</summary>
     public static string AccessToken(this HttpContext http) => (string)http.Items[TokenKey];
 
+    /// <summary>The user whose access token the request carries, if any; null otherwise.</summary>
+    public static UserRecord SignedInUserIfAny(this HttpContext http) =>
+        http.RequestServices.GetRequiredService<TokenService>().FindUser(BearerToken(http.Request));
+
     private static string BearerToken(HttpRequest request)
     {
         var header = request.Headers.Authorization.ToString();

@@ -14,6 +14,7 @@ public class DataStore
         Data.Settings ??= new ServerSettings();
         Data.System ??= new SystemData();
         Data.Users ??= new List<UserRecord>();
+        Data.Claimants ??= new List<ClaimantRecord>();
         foreach (var user in Data.Users)
         {
             Complete(user);
@@ -21,6 +22,9 @@ public class DataStore
     }
 
     public SecureProxyData Data { get; }
+
+    /// <summary>Failed claim checks by claim number (registration) or user name (verification).</summary>
+    public Dictionary<string, int> FailedClaimChecks { get; } = new(StringComparer.OrdinalIgnoreCase);
 
     /// <summary>Held while reading or changing the data.</summary>
     public object Sync { get; } = new();
@@ -62,7 +66,7 @@ public class DataStore
 
     /// <summary>Fills what the file leaves to be derived: the profile's user name and display name,
     /// and the owner of each notification.</summary>
-    private static void Complete(UserRecord user)
+    public static void Complete(UserRecord user)
     {
         if (user.UserId == Guid.Empty)
         {

@@ -16,6 +16,21 @@ public class SecureProxyData
     public SystemData System { get; set; } = new();
 
     public List<UserRecord> Users { get; set; } = new();
+
+    /// <summary>Workers the claim system knows, with their claims, who have no account yet.</summary>
+    public List<ClaimantRecord> Claimants { get; set; } = new();
+}
+
+/// <summary>A worker with claims and no account: registration with a claim makes theirs.</summary>
+public class ClaimantRecord
+{
+    public string FirstName { get; set; }
+
+    public string LastName { get; set; }
+
+    public DateTime BirthDate { get; set; }
+
+    public Claims Claims { get; set; } = new();
 }
 
 /// <summary>Sign-in rules; every value has a default, so the section may be left out.</summary>
@@ -26,6 +41,9 @@ public class ServerSettings
     public int MaxFailedSignIns { get; set; } = 5;
 
     public int LockoutMinutes { get; set; } = 15;
+
+    /// <summary>Failed claim checks allowed for one claim (registration) or one account (verification).</summary>
+    public int MaxRegistrationAttempts { get; set; } = 3;
 }
 
 /// <summary>What the System routes answer before anyone signs in.</summary>
