@@ -7,8 +7,10 @@ using Pelraro.Jalmenia.Mobile.Services;
 using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.ViewModels;
+using Pelraro.Jalmenia.Mobile.ViewModels.Provider;
 using Pelraro.Jalmenia.Mobile.ViewModels.AccountRegistration;
 using Pelraro.Jalmenia.Mobile.Views;
+using Pelraro.Jalmenia.Mobile.Views.Provider;
 using Pelraro.Jalmenia.Mobile.Views.AccountRegistration;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
@@ -34,6 +36,7 @@ public static class MauiProgram
         builder.Services.AddSingleton<ISystemMaintenanceService, SystemMaintenanceService>();
         builder.Services.AddSingleton<IDashboardService, DashboardService>();
         builder.Services.AddSingleton<INotificationService, NotificationService>();
+        builder.Services.AddSingleton<IProviderService, ProviderService>();
         builder.Services.AddSingleton<IRegistrationService, RegistrationService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
@@ -53,6 +56,8 @@ public static class MauiProgram
         builder.AddPage<LoginHelpPage, LoginHelpViewModel>();
         builder.AddPage<DetailHomePage, DetailHomeViewModel>(isRoot: true);
         builder.AddPage<NotificationsPage, NotificationsViewModel>();
+        builder.AddPage<FindProviderLandingPage, FindProviderLandingViewModel>();
+        builder.AddPage<ProviderSearchPage, ProviderSearchViewModel>();
         builder.AddPage<ClaimVerificationPage, ClaimVerificationViewModel>();
         builder.AddPage<ClaimVerificationDobPage, ClaimVerificationDobViewModel>();
         builder.AddPage<CredentialSetupPage, CredentialSetupViewModel>();

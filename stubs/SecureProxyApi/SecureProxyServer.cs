@@ -76,6 +76,7 @@ public static class SecureProxyServer
         app.MapTokenRoutes();
         app.MapAccountRoutes();
         app.MapSystemRoutes();
+        app.MapProviderRoutes();
         app.MapRegistrationRoutes();
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();

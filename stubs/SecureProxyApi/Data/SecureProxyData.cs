@@ -17,6 +17,9 @@ public class SecureProxyData
 
     public List<UserRecord> Users { get; set; } = new();
 
+    /// <summary>The clinics the provider search finds (006 Providers).</summary>
+    public List<Providers> Providers { get; set; } = new();
+
     /// <summary>Workers the claim system knows, with their claims, who have no account yet.</summary>
     public List<ClaimantRecord> Claimants { get; set; } = new();
 }

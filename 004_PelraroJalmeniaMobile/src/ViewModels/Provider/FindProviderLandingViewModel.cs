@@ -40,6 +40,12 @@ public partial class FindProviderLandingViewModel : BaseViewModel
     /// <summary>
     /// Both commands share the base CanExecute check.
     /// </summary>
+    [RelayCommand]
+    private void FindProviderAppearing()
+    {
+        AnalyticsService.TrackCustomEvent(nameof(FindProviderLandingViewModel), "Appearing");
+    }
+
     [RelayCommand(CanExecute = nameof(CanExecute))]
     public async Task GoToPhysiotherapyPage()
     {
