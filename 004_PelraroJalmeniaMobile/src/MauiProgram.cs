@@ -7,7 +7,9 @@ using Pelraro.Jalmenia.Mobile.Services;
 using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.ViewModels;
+using Pelraro.Jalmenia.Mobile.ViewModels.ContactUs;
 using Pelraro.Jalmenia.Mobile.Views;
+using Pelraro.Jalmenia.Mobile.Views.ContactUs;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
 namespace Pelraro.Jalmenia.Mobile;
@@ -32,6 +34,8 @@ public static class MauiProgram
         builder.Services.AddSingleton<ISystemMaintenanceService, SystemMaintenanceService>();
         builder.Services.AddSingleton<IDashboardService, DashboardService>();
         builder.Services.AddSingleton<INotificationService, NotificationService>();
+        builder.Services.AddSingleton<IEmailService, EmailService>();
+        builder.Services.AddSingleton<ISystemEventService, SystemEventService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
         builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();
@@ -50,6 +54,14 @@ public static class MauiProgram
         builder.AddPage<LoginHelpPage, LoginHelpViewModel>();
         builder.AddPage<DetailHomePage, DetailHomeViewModel>(isRoot: true);
         builder.AddPage<NotificationsPage, NotificationsViewModel>();
+        builder.AddPage<ContactUsLandingPage, ContactUsLandingViewModel>();
+        builder.AddPage<ContactUsSendUpdatePage, ContactUsSendUpdateViewModel>();
+        builder.AddPage<ContactUsTechnicalIssuesPage, ContactUsTechnicalIssuesViewModel>();
+        builder.AddPage<UpdateUsMedicalTreatmentUpdatePage, UpdateUsMedicalTreatmentUpdateViewModel>();
+        builder.AddPage<UpdateUsMileageRequestPage, UpdateUsMileageRequestViewModel>();
+        builder.AddPage<UpdateUsModifiedWorkPage, UpdateUsModifiedWorkViewModel>();
+        builder.AddPage<UpdateUsOtherPage, UpdateUsOtherViewModel>();
+        builder.AddPage<UpdateUsReturnToWorkPage, UpdateUsReturnToWorkViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

@@ -28,6 +28,8 @@ static class Essentials
         Set(typeof(Browser), "SetDefault", outside);
         Set(typeof(Email), "SetDefault", outside);
         Set(typeof(PhoneDialer), "SetDefault", outside);
+        // Named font sizes (FontSize="Small" in XAML) are the platform's to give.
+        DependencyService.RegisterSingleton<Microsoft.Maui.Controls.Internals.IFontNamedSizeService>(new PhoneFontSizes());
         // MAUI bridges MainThread to the app's dispatcher when the app is built; set it now too, so
         // code that runs before that (MauiProgram itself) finds it.
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
@@ -179,6 +181,24 @@ static class Essentials
         public Task<Stream> OpenAppPackageFileAsync(string filename) =>
             Task.FromResult<Stream>(File.OpenRead(PackagePath(filename) ?? throw new FileNotFoundException(filename)));
         public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(PackagePath(filename) != null);
+    }
+
+    /// <summary>The named font sizes, in device-independent units, as a phone platform gives them.</summary>
+    sealed class PhoneFontSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeService
+    {
+#pragma warning disable CS0612, CS0618 // NamedSize is obsolete, but XAML still names its sizes
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+        {
+            NamedSize.Micro => 10,
+            NamedSize.Small or NamedSize.Header => 14,
+            NamedSize.Medium => 17,
+            NamedSize.Large => 22,
+            NamedSize.Body or NamedSize.Subtitle => 16,
+            NamedSize.Title => 24,
+            NamedSize.Caption => 12,
+            _ => 14,
+        };
+#pragma warning restore CS0612, CS0618
     }
 
     /// <summary>What leaves the app for another app on the phone: recorded and printed.</summary>

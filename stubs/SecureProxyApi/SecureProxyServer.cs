@@ -78,6 +78,8 @@ public static class SecureProxyServer
         app.MapSystemRoutes();
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();
+        app.MapContactUsRoutes();
+        app.MapSystemEventRoutes();
         return app;
     }
 

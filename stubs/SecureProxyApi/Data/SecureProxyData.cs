@@ -3,6 +3,7 @@
 using Pelraro.ClientServices.Api.Models.Models;
 using Pelraro.Jalmenia.Common.Models.CompensationRate;
 using Pelraro.Jalmenia.Common.Models.Letters;
+using Pelraro.Jalmenia.Common.Models.SystemEvent;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
 
@@ -85,6 +86,12 @@ public class UserRecord
 
     /// <summary>The push ids of the devices the user registered.</summary>
     public List<string> PushPlayerIds { get; set; } = new();
+
+    /// <summary>The contact us messages the user sent: updates about a claim and technical issues.</summary>
+    public List<ContactMessage> ContactMessages { get; set; } = new();
+
+    /// <summary>003 SystemEvent: what the user did (an update sent, a letter viewed), as the app reported it.</summary>
+    public List<SystemEvent> SystemEvents { get; set; } = new();
 }
 
 public class DashboardData
@@ -92,6 +99,17 @@ public class DashboardData
     public List<Flag> Flags { get; set; } = new();
 
     public List<AdditionalItem> AdditionalInfo { get; set; } = new();
+}
+
+/// <summary>A contact us message as the app sent it: its kind (UpdateUs or TechnicalIssues) and the
+/// ContactUsRequest's fields, one an e-mail content property.</summary>
+public class ContactMessage
+{
+    public string Kind { get; set; }
+
+    public Dictionary<string, string> Fields { get; set; } = new();
+
+    public DateTimeOffset SentAt { get; set; }
 }
 
 /// <summary>An e-mail the server "sent" (kept in memory only).</summary>

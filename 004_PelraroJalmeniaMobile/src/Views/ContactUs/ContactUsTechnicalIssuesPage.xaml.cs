@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using Pelraro.Common.Mobile.Common;
 using Pelraro.Jalmenia.Mobile.ContentViews;
 using Pelraro.Jalmenia.Mobile.ViewModels.ContactUs;
 using Pelraro.Jalmenia.Mobile.Views.BasePages;

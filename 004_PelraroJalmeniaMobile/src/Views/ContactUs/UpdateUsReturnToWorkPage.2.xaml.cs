@@ -1,4 +1,3 @@
-using Pelraro.Jalmenia.Mobile.Constants;
 using Pelraro.Jalmenia.Mobile.ViewModels.ContactUs;
 using Pelraro.Jalmenia.Mobile.Views.BasePages;
 
