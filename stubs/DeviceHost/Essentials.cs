@@ -29,7 +29,9 @@ static class Essentials
         Set(typeof(Email), "SetDefault", outside);
         Set(typeof(PhoneDialer), "SetDefault", outside);
         // Named font sizes (FontSize="Small" in XAML) are the platform's to give.
+#pragma warning disable CS0612, CS0618 // obsolete, but XAML still names its sizes
         DependencyService.RegisterSingleton<Microsoft.Maui.Controls.Internals.IFontNamedSizeService>(new PhoneFontSizes());
+#pragma warning restore CS0612, CS0618
         // MAUI bridges MainThread to the app's dispatcher when the app is built; set it now too, so
         // code that runs before that (MauiProgram itself) finds it.
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
@@ -183,10 +185,10 @@ static class Essentials
         public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(PackagePath(filename) != null);
     }
 
+#pragma warning disable CS0612, CS0618 // obsolete, but XAML still names its sizes
     /// <summary>The named font sizes, in device-independent units, as a phone platform gives them.</summary>
     sealed class PhoneFontSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeService
     {
-#pragma warning disable CS0612, CS0618 // NamedSize is obsolete, but XAML still names its sizes
         public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
         {
             NamedSize.Micro => 10,
@@ -198,8 +200,8 @@ static class Essentials
             NamedSize.Caption => 12,
             _ => 14,
         };
-#pragma warning restore CS0612, CS0618
     }
+#pragma warning restore CS0612, CS0618
 
     /// <summary>What leaves the app for another app on the phone: recorded and printed.</summary>
     sealed class Outside : ILauncher, IBrowser, IEmail, IPhoneDialer
