@@ -12,6 +12,8 @@ using Pelraro.Jalmenia.Mobile.ViewModels.AccountRegistration;
 using Pelraro.Jalmenia.Mobile.Views;
 using Pelraro.Jalmenia.Mobile.Views.Provider;
 using Pelraro.Jalmenia.Mobile.Views.AccountRegistration;
+using Pelraro.Jalmenia.Mobile.ViewModels.ContactUs;
+using Pelraro.Jalmenia.Mobile.Views.ContactUs;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
 namespace Pelraro.Jalmenia.Mobile;
@@ -38,6 +40,8 @@ public static class MauiProgram
         builder.Services.AddSingleton<INotificationService, NotificationService>();
         builder.Services.AddSingleton<IProviderService, ProviderService>();
         builder.Services.AddSingleton<IRegistrationService, RegistrationService>();
+        builder.Services.AddSingleton<IEmailService, EmailService>();
+        builder.Services.AddSingleton<ISystemEventService, SystemEventService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
         builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();
@@ -64,6 +68,14 @@ public static class MauiProgram
         builder.AddPage<ConfirmTermsConditionsPage, ConfirmTermsConditionsViewModel>();
         builder.AddPage<NoClaimSetupPage, NoClaimSetupViewModel>();
         builder.AddPage<AccountVerificationPage, AccountVerificationViewModel>();
+        builder.AddPage<ContactUsLandingPage, ContactUsLandingViewModel>();
+        builder.AddPage<ContactUsSendUpdatePage, ContactUsSendUpdateViewModel>();
+        builder.AddPage<ContactUsTechnicalIssuesPage, ContactUsTechnicalIssuesViewModel>();
+        builder.AddPage<UpdateUsMedicalTreatmentUpdatePage, UpdateUsMedicalTreatmentUpdateViewModel>();
+        builder.AddPage<UpdateUsMileageRequestPage, UpdateUsMileageRequestViewModel>();
+        builder.AddPage<UpdateUsModifiedWorkPage, UpdateUsModifiedWorkViewModel>();
+        builder.AddPage<UpdateUsOtherPage, UpdateUsOtherViewModel>();
+        builder.AddPage<UpdateUsReturnToWorkPage, UpdateUsReturnToWorkViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

@@ -183,6 +183,24 @@ static class Essentials
         public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(PackagePath(filename) != null);
     }
 
+#pragma warning disable CS0612, CS0618 // obsolete, but XAML still names its sizes
+    /// <summary>The named font sizes, in device-independent units, as a phone platform gives them.</summary>
+    sealed class PhoneFontSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeService
+    {
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+        {
+            NamedSize.Micro => 10,
+            NamedSize.Small or NamedSize.Header => 14,
+            NamedSize.Medium => 17,
+            NamedSize.Large => 22,
+            NamedSize.Body or NamedSize.Subtitle => 16,
+            NamedSize.Title => 24,
+            NamedSize.Caption => 12,
+            _ => 14,
+        };
+    }
+#pragma warning restore CS0612, CS0618
+
     /// <summary>What leaves the app for another app on the phone: recorded and printed.</summary>
     sealed class Outside : ILauncher, IBrowser, IEmail, IPhoneDialer
     {
@@ -198,22 +216,4 @@ static class Essentials
         public bool IsSupported => true;
         public void Open(string number) => Say($"phone dialer opened {number}");
     }
-}
-
-/// <summary>A phone's named font sizes, in device-independent units.</summary>
-sealed class PhoneFontSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeService
-{
-    public double GetNamedSize(Microsoft.Maui.Controls.NamedSize size, Type targetElementType, bool useOldSizes) => size switch
-    {
-        Microsoft.Maui.Controls.NamedSize.Micro => 10,
-        Microsoft.Maui.Controls.NamedSize.Small => 14,
-        Microsoft.Maui.Controls.NamedSize.Medium => 17,
-        Microsoft.Maui.Controls.NamedSize.Large => 22,
-        Microsoft.Maui.Controls.NamedSize.Body => 16,
-        Microsoft.Maui.Controls.NamedSize.Header => 14,
-        Microsoft.Maui.Controls.NamedSize.Title => 24,
-        Microsoft.Maui.Controls.NamedSize.Subtitle => 16,
-        Microsoft.Maui.Controls.NamedSize.Caption => 12,
-        _ => 14,
-    };
 }

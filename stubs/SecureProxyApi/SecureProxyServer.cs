@@ -80,6 +80,8 @@ public static class SecureProxyServer
         app.MapRegistrationRoutes();
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();
+        app.MapContactUsRoutes();
+        app.MapSystemEventRoutes();
         return app;
     }
 
