@@ -39,6 +39,10 @@ public static class MauiProgram
         builder.Services.AddSingleton<IMultiAlert, MultiAlert>();
         builder.Services.AddSingleton<IPushHelper, PushHelper>();
         builder.Services.AddSingleton<AnalyticsService>();
+        builder.Services.AddSingleton<ITreatmentPlanService, TreatmentPlanService>();
+        builder.Services.AddSingleton<IReturnToWorkService, ReturnToWorkService>();
+        builder.Services.AddSingleton<IPolicyConsultationService, PolicyConsultationService>();
+        builder.Services.AddSingleton<ISystemEventService, SystemEventService>();
 
         // View models and their pages; each page's route is its type name. The shell's root pages
         // are shell contents of that name (NavigationService.ShellPushRootAsync), so a pushed
@@ -50,6 +54,16 @@ public static class MauiProgram
         builder.AddPage<LoginHelpPage, LoginHelpViewModel>();
         builder.AddPage<DetailHomePage, DetailHomeViewModel>(isRoot: true);
         builder.AddPage<NotificationsPage, NotificationsViewModel>();
+        // TreatmentPlanPage is built with its TreatmentPlanViewModel; TreatmentPlanListViewModel is
+        // each plan's card, made by the view model, and is not registered.
+        builder.AddPage<TreatmentPlanPage, TreatmentPlanViewModel>();
+        builder.AddPage<PhysioTreatmentPlanPage, PhysioTreatmentPlanViewModel>();
+        builder.AddPage<ModifiedWorkPage, ModifiedWorkViewModel>();
+        builder.AddPage<ModifiedWorkOptionsPage, ModifiedWorkOptionsViewModel>();
+        builder.AddPage<ResourcesPage, ResourcesViewModel>();
+        builder.AddPage<CommitmentPage, CommitmentViewModel>();
+        builder.AddPage<PolicyConsultationPage, PolicyConsultationViewModel>();
+        builder.AddPage<GeneralContactPage, GeneralContactViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

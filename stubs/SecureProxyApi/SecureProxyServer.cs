@@ -78,6 +78,10 @@ public static class SecureProxyServer
         app.MapSystemRoutes();
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();
+        app.MapTreatmentPlanRoutes();
+        app.MapReturnToWorkRoutes();
+        app.MapPolicyConsultationRoutes();
+        app.MapSystemEventRoutes();
         return app;
     }
 

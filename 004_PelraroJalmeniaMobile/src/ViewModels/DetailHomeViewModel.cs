@@ -21,6 +21,8 @@ public partial class DetailHomeViewModel : BaseViewModel
     private readonly IDashboardService _dashboardService;
     private readonly INotificationService _notificationService;
     private readonly IAccountService _accountService;
+    private readonly ITreatmentPlanService _treatmentPlanService;
+    private readonly IReturnToWorkService _returnToWorkService;
 
     public ObservableCollection<DashboardClaimItem> Claims { get; } = new();
 
@@ -59,6 +61,8 @@ public partial class DetailHomeViewModel : BaseViewModel
             Ioc.Default.GetRequiredService<IDashboardService>(),
             Ioc.Default.GetRequiredService<INotificationService>(),
             Ioc.Default.GetRequiredService<IAccountService>(),
+            Ioc.Default.GetRequiredService<ITreatmentPlanService>(),
+            Ioc.Default.GetRequiredService<IReturnToWorkService>(),
             Ioc.Default.GetRequiredService<AnalyticsService>())
     {
     }
@@ -70,12 +74,16 @@ public partial class DetailHomeViewModel : BaseViewModel
         IDashboardService dashboardService,
         INotificationService notificationService,
         IAccountService accountService,
+        ITreatmentPlanService treatmentPlanService,
+        IReturnToWorkService returnToWorkService,
         AnalyticsService analyticsService)
         : base(navigationService, appInfoHelper, networkCancellationService, analyticsService)
     {
         _dashboardService = dashboardService;
         _notificationService = notificationService;
         _accountService = accountService;
+        _treatmentPlanService = treatmentPlanService;
+        _returnToWorkService = returnToWorkService;
         Commands.AddRange(new List<IAsyncRelayCommand> { GoToActionCommand, RemoveRequiredActionCommand });
     }
 
@@ -113,6 +121,8 @@ public partial class DetailHomeViewModel : BaseViewModel
                 else
                     DismissableActions.Add(item);
             }
+            TreatmentPlanSubLabel = string.Format(GarvorioResources.TreatmentPlans_ActiveCountSubLabel, await _treatmentPlanService.GetTreatmentPlansCount());
+            IsReturnToWorkVisible = await _returnToWorkService.IsEligibleForModifiedWork();
             OnPropertyChanged(nameof(ShowClaimsCarousel));
             OnPropertyChanged(nameof(HasRequiredActions));
             OnPropertyChanged(nameof(HasDismissableActions));

@@ -20,13 +20,14 @@ public class GeneralContactViewModel : BaseViewModel
     {
         Title = GarvorioResources.GeneralContact_Title;
 
-        // Built here rather than in the constructor, so the command stays null until
-        // InitializeViewModel runs.
+        // Built when the page is shown, after the page bound to the view model, so the binding
+        // is told of it.
         SendEmailAddressCommand = new Command(x =>
         {
             // The parameter must be non-null; a null tap parameter throws on ToString. The
             // returned task is discarded, so failures surface only inside the helper.
             _ = EmailHelper.OpenEmailClient(x.ToString().Trim(), "myPELRARO mobile app technical assistance", string.Empty);
         });
+        OnPropertyChanged(nameof(SendEmailAddressCommand));
     }
 }

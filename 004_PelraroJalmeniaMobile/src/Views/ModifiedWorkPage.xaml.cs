@@ -1,4 +1,3 @@
-using Pelraro.Jalmenia.Common.Helpers;
 using Pelraro.Jalmenia.Mobile.ViewModels;
 using Pelraro.Jalmenia.Mobile.Views.BasePages;
 

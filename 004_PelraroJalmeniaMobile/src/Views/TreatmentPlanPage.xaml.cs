@@ -15,4 +15,9 @@ public partial class TreatmentPlanPage : BaseNavbarPage
         // model.
         BindingContext = vm;
     }
+
+    // The item templates of the active plans and of the recent history: each a plan card.
+    private object CreateActivePlanItem() => CreateTreatmentPlanTemplate();
+
+    private object CreateCompletedPlanItem() => CreateTreatmentPlanTemplate();
 }

@@ -4,6 +4,66 @@ namespace Pelraro.Jalmenia.Mobile.resx;
 // The keys between pieces 5 and 6 (ReturnToWork_Title to UpdateUs_Other_*), which no other piece holds.
 public partial class GarvorioResources {
 
+    public static string ReturnToWorkFindMore_Content {
+        get {
+            return ResourceManager.GetString("ReturnToWorkFindMore_Content", resourceCulture);
+        }
+    }
+
+    public static string ReturnToWorkInfo_Content {
+        get {
+            return ResourceManager.GetString("ReturnToWorkInfo_Content", resourceCulture);
+        }
+    }
+
+    public static string ReturnToWorkInfo_li1_Content {
+        get {
+            return ResourceManager.GetString("ReturnToWorkInfo_li1_Content", resourceCulture);
+        }
+    }
+
+    public static string ReturnToWorkInfo_li2_Content {
+        get {
+            return ResourceManager.GetString("ReturnToWorkInfo_li2_Content", resourceCulture);
+        }
+    }
+
+    public static string ReturnToWorkInfo_ui_Content {
+        get {
+            return ResourceManager.GetString("ReturnToWorkInfo_ui_Content", resourceCulture);
+        }
+    }
+
+    public static string ReturnToWorkLearnMore_Button {
+        get {
+            return ResourceManager.GetString("ReturnToWorkLearnMore_Button", resourceCulture);
+        }
+    }
+
+    public static string ReturnToWorkPlanning_Title {
+        get {
+            return ResourceManager.GetString("ReturnToWorkPlanning_Title", resourceCulture);
+        }
+    }
+
+    public static string ReturnToWork_Question_Label {
+        get {
+            return ResourceManager.GetString("ReturnToWork_Question_Label", resourceCulture);
+        }
+    }
+
+    public static string ReturnToWork_SelectOptionError_Text {
+        get {
+            return ResourceManager.GetString("ReturnToWork_SelectOptionError_Text", resourceCulture);
+        }
+    }
+
+    public static string ReturnToWork_Submit_Button {
+        get {
+            return ResourceManager.GetString("ReturnToWork_Submit_Button", resourceCulture);
+        }
+    }
+
     public static string ReturnToWork_Title {
         get {
             return ResourceManager.GetString("ReturnToWork_Title", resourceCulture);
@@ -172,6 +232,18 @@ public partial class GarvorioResources {
         }
     }
 
+    public static string TreatmentPlans_ActiveCountSubLabel {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_ActiveCountSubLabel", resourceCulture);
+        }
+    }
+
+    public static string TreatmentPlans_ApprovalMessage {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_ApprovalMessage", resourceCulture);
+        }
+    }
+
     public static string TreatmentPlans_ClaimLabel {
         get {
             return ResourceManager.GetString("TreatmentPlans_ClaimLabel", resourceCulture);
@@ -199,6 +271,12 @@ public partial class GarvorioResources {
     public static string TreatmentPlans_NoTreatmentPlansText {
         get {
             return ResourceManager.GetString("TreatmentPlans_NoTreatmentPlansText", resourceCulture);
+        }
+    }
+
+    public static string TreatmentPlans_PreAuthMessage {
+        get {
+            return ResourceManager.GetString("TreatmentPlans_PreAuthMessage", resourceCulture);
         }
     }
 

@@ -3,6 +3,7 @@
 using Pelraro.ClientServices.Api.Models.Models;
 using Pelraro.Jalmenia.Common.Models.CompensationRate;
 using Pelraro.Jalmenia.Common.Models.Letters;
+using Pelraro.Jalmenia.Common.Models.SystemEvent;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
 
@@ -26,6 +27,9 @@ public class ServerSettings
     public int MaxFailedSignIns { get; set; } = 5;
 
     public int LockoutMinutes { get; set; } = 15;
+
+    /// <summary>How often a worker may put off choosing modified work options.</summary>
+    public int MaxModifiedWorkReminders { get; set; } = 2;
 }
 
 /// <summary>What the System routes answer before anyone signs in.</summary>
@@ -74,6 +78,26 @@ public class UserRecord
 
     public bool IsPreAuthorizedForTreatment { get; set; }
 
+    /// <summary>What is pre-authorized; it counts while IsPreAuthorizedForTreatment and not expired.</summary>
+    public PreAuthorizedTreatment PreAuthorizedTreatment { get; set; }
+
+    /// <summary>The modified work options offered to the worker (none: not eligible).</summary>
+    public List<ModifiedWorkOption> ModifiedWorkOptions { get; set; } = new();
+
+    /// <summary>The worker's submitted choice of modified work; null until submitted.</summary>
+    public ModifiedWorkChoice ModifiedWorkChoice { get; set; }
+
+    /// <summary>How often the worker asked to be reminded later about modified work.</summary>
+    public int ModifiedWorkRemindersUsed { get; set; }
+
+    /// <summary>006 MedicalAssessment: the latest one, or null.</summary>
+    public MedicalAssessment MedicalAssessment { get; set; }
+
+    public bool IsPolicyUpdatesSubscribed { get; set; }
+
+    /// <summary>003 SystemEvent: what the app recorded about the worker's claims.</summary>
+    public List<SystemEvent> SystemEvents { get; set; } = new();
+
     /// <summary>003 CompensationRate, ClaimId holding the claim number.</summary>
     public List<CompensationRate> CompensationRates { get; set; } = new();
 
@@ -92,6 +116,16 @@ public class DashboardData
     public List<Flag> Flags { get; set; } = new();
 
     public List<AdditionalItem> AdditionalInfo { get; set; } = new();
+}
+
+/// <summary>The modified work a worker chose: options from those offered, and another in their words.</summary>
+public class ModifiedWorkChoice
+{
+    public List<ModifiedWorkOption> Options { get; set; } = new();
+
+    public string Other { get; set; }
+
+    public DateTimeOffset SubmittedAt { get; set; }
 }
 
 /// <summary>An e-mail the server "sent" (kept in memory only).</summary>
