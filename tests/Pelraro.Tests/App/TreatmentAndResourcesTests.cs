@@ -108,15 +108,14 @@ public class TreatmentAndResourcesTests
     }
 
     [Fact]
-    public async Task The_general_contact_page_shows_the_shared_number_and_e_mail_and_writes_to_the_e_mail()
+    public async Task The_general_contact_page_shows_the_support_e_mail_and_writes_to_it()
     {
         await using var phone = await Phone.StartAsync();
         var output = await phone.RunAsync(SignIn.Concat(new[]
         {
-            "tap MenuItem_TreatmentPlans", "tap Button_TreatmentPlanPage_GoToContactUs", "show", "tap SupportEmailLabel",
+            "tap MenuItem_TreatmentPlans", "tap Button_TreatmentPlanPage_GoToContactUs", "show", "tap ebusiness.support@example.com",
         }).ToArray());
         Assert.Contains("page: Contact us", After(output, "show"));
-        Assert.Contains("1-800-555-0100", After(output, "show"));
         Assert.Contains("[phone] email to ebusiness.support@example.com", output);
     }
 }
