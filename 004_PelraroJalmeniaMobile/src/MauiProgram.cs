@@ -49,6 +49,10 @@ public static class MauiProgram
         builder.Services.AddSingleton<IMultiAlert, MultiAlert>();
         builder.Services.AddSingleton<IPushHelper, PushHelper>();
         builder.Services.AddSingleton<AnalyticsService>();
+        builder.Services.AddSingleton<ITreatmentPlanService, TreatmentPlanService>();
+        builder.Services.AddSingleton<IReturnToWorkService, ReturnToWorkService>();
+        builder.Services.AddSingleton<IPolicyConsultationService, PolicyConsultationService>();
+        builder.Services.AddSingleton<ISystemEventService, SystemEventService>();
 
         // View models and their pages; each page's route is its type name. The shell's root pages
         // are shell contents of that name (NavigationService.ShellPushRootAsync), so a pushed
@@ -76,6 +80,16 @@ public static class MauiProgram
         builder.AddPage<UpdateUsModifiedWorkPage, UpdateUsModifiedWorkViewModel>();
         builder.AddPage<UpdateUsOtherPage, UpdateUsOtherViewModel>();
         builder.AddPage<UpdateUsReturnToWorkPage, UpdateUsReturnToWorkViewModel>();
+        // TreatmentPlanPage is built with its TreatmentPlanViewModel; TreatmentPlanListViewModel is
+        // each plan's card, made by the view model, and is not registered.
+        builder.AddPage<TreatmentPlanPage, TreatmentPlanViewModel>();
+        builder.AddPage<PhysioTreatmentPlanPage, PhysioTreatmentPlanViewModel>();
+        builder.AddPage<ModifiedWorkPage, ModifiedWorkViewModel>();
+        builder.AddPage<ModifiedWorkOptionsPage, ModifiedWorkOptionsViewModel>();
+        builder.AddPage<ResourcesPage, ResourcesViewModel>();
+        builder.AddPage<CommitmentPage, CommitmentViewModel>();
+        builder.AddPage<PolicyConsultationPage, PolicyConsultationViewModel>();
+        builder.AddPage<GeneralContactPage, GeneralContactViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

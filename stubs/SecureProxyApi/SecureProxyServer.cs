@@ -81,6 +81,9 @@ public static class SecureProxyServer
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();
         app.MapContactUsRoutes();
+        app.MapTreatmentPlanRoutes();
+        app.MapReturnToWorkRoutes();
+        app.MapPolicyConsultationRoutes();
         app.MapSystemEventRoutes();
         return app;
     }
