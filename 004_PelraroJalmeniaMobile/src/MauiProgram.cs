@@ -7,7 +7,9 @@ using Pelraro.Jalmenia.Mobile.Services;
 using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.ViewModels;
+using Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
 using Pelraro.Jalmenia.Mobile.Views;
+using Pelraro.Jalmenia.Mobile.Views.RightToElect;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
 namespace Pelraro.Jalmenia.Mobile;
@@ -39,6 +41,11 @@ public static class MauiProgram
         builder.Services.AddSingleton<IMultiAlert, MultiAlert>();
         builder.Services.AddSingleton<IPushHelper, PushHelper>();
         builder.Services.AddSingleton<AnalyticsService>();
+        builder.Services.AddSingleton<IClaimService, ClaimService>();
+        builder.Services.AddSingleton<ILetterService, LetterService>();
+        builder.Services.AddSingleton<IFileService, FileService>();
+        builder.Services.AddSingleton<IPDFViewerService, PDFViewerService>();
+        builder.Services.AddSingleton<ISystemEventService, SystemEventService>();
 
         // View models and their pages; each page's route is its type name. The shell's root pages
         // are shell contents of that name (NavigationService.ShellPushRootAsync), so a pushed
@@ -50,6 +57,11 @@ public static class MauiProgram
         builder.AddPage<LoginHelpPage, LoginHelpViewModel>();
         builder.AddPage<DetailHomePage, DetailHomeViewModel>(isRoot: true);
         builder.AddPage<NotificationsPage, NotificationsViewModel>();
+        builder.AddPage<ClaimsPage, ClaimsViewModel>();
+        builder.AddPage<ClaimsDetailPage, ClaimsDetailViewModel>();
+        builder.AddPage<LettersPage, LetterViewModel>();
+        builder.AddPage<FormsPage, FormsViewModel>();
+        builder.AddPage<AccidentLocationPage, AccidentLocationViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

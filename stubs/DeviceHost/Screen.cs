@@ -119,9 +119,11 @@ static class Screen
             view = new Label { Text = string.IsNullOrEmpty(cell.Detail) ? cell.Text : cell.Text + " - " + cell.Detail };
         }
         if (view == null) return null;
-        if (content is Cell c && view != content) { c.Parent = list; c.BindingContext = item; }
-        else view.Parent = list;
+        // As the platform binds a row: the item first, then the row joins the list (so bindings
+        // in the row never see the list's own BindingContext).
         view.BindingContext = item;
+        if (content is Cell c && view != content) { c.BindingContext = item; c.Parent = list; }
+        else view.Parent = list;
         cache[key] = view;
         return view;
     }

@@ -78,6 +78,9 @@ public static class SecureProxyServer
         app.MapSystemRoutes();
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();
+        app.MapClaimRoutes();
+        app.MapLetterRoutes();
+        app.MapSystemEventRoutes();
         return app;
     }
 

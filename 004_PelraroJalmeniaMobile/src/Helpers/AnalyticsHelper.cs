@@ -3,8 +3,8 @@ namespace Pelraro.Jalmenia.Mobile.Helpers
     public static class AnalyticsHelper
     {
         /// <summary>
-        /// The name a page is tracked under: its type name.
+        /// The name a page or view model is tracked under: its type name.
         /// </summary>
-        public static string GetTrackingTag(Page page) => page.GetType().Name;
+        public static string GetTrackingTag(object source) => source.GetType().Name;
     }
 }

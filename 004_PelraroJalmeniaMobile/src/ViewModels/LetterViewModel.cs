@@ -57,6 +57,7 @@ public partial class LetterViewModel : BaseViewModel
 
     public LetterViewModel(ILetterService letterService,
         IFileService fileService,
+        IPDFViewerService pdfViewerService,
         INavigationService navigationService,
         IAppInfoHelper appInfoHelper,
         INetworkCancellationService networkCancellationService,
@@ -68,6 +69,7 @@ public partial class LetterViewModel : BaseViewModel
     {
         LetterService = letterService;
         FileService = fileService;
+        PDFViewerService = pdfViewerService;
         SystemEventService = systemEventService;
         SetupCommands();
     }

@@ -3,6 +3,7 @@
 using Pelraro.ClientServices.Api.Models.Models;
 using Pelraro.Jalmenia.Common.Models.CompensationRate;
 using Pelraro.Jalmenia.Common.Models.Letters;
+using Pelraro.Jalmenia.Common.Models.SystemEvent;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
 
@@ -41,6 +42,12 @@ public class SystemData
 
     /// <summary>Per-user hosts; a user without one (or an empty host) gets this server's own address.</summary>
     public List<EndpointOverride> EndpointOverrides { get; set; } = new();
+
+    /// <summary>The DocumentFormCode of the letters that tell a claim's compensation rate.</summary>
+    public List<string> CompensationRateLetterFormCodes { get; set; } = new();
+
+    /// <summary>True while the letter repository is down: the letter routes answer ServiceUnavailable.</summary>
+    public bool LettersUnavailable { get; set; }
 }
 
 /// <summary>One worker's account and everything the app reads about them.</summary>
@@ -67,6 +74,9 @@ public class UserRecord
     public Payments Payments { get; set; } = new();
 
     public List<Letter> Letters { get; set; } = new();
+
+    /// <summary>003 SystemEvent: what the app reported (a letter viewed...).</summary>
+    public List<SystemEvent> SystemEvents { get; set; } = new();
 
     public List<T5TaxForm> T5TaxForms { get; set; } = new();
 
