@@ -14,6 +14,8 @@ using Pelraro.Jalmenia.Mobile.Views.Provider;
 using Pelraro.Jalmenia.Mobile.Views.AccountRegistration;
 using Pelraro.Jalmenia.Mobile.ViewModels.ContactUs;
 using Pelraro.Jalmenia.Mobile.Views.ContactUs;
+using Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
+using Pelraro.Jalmenia.Mobile.Views.RightToElect;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
 namespace Pelraro.Jalmenia.Mobile;
@@ -52,6 +54,10 @@ public static class MauiProgram
         builder.Services.AddSingleton<ITreatmentPlanService, TreatmentPlanService>();
         builder.Services.AddSingleton<IReturnToWorkService, ReturnToWorkService>();
         builder.Services.AddSingleton<IPolicyConsultationService, PolicyConsultationService>();
+        builder.Services.AddSingleton<IClaimService, ClaimService>();
+        builder.Services.AddSingleton<ILetterService, LetterService>();
+        builder.Services.AddSingleton<IFileService, FileService>();
+        builder.Services.AddSingleton<IPDFViewerService, PDFViewerService>();
         builder.Services.AddSingleton<ISystemEventService, SystemEventService>();
 
         // View models and their pages; each page's route is its type name. The shell's root pages
@@ -90,6 +96,11 @@ public static class MauiProgram
         builder.AddPage<CommitmentPage, CommitmentViewModel>();
         builder.AddPage<PolicyConsultationPage, PolicyConsultationViewModel>();
         builder.AddPage<GeneralContactPage, GeneralContactViewModel>();
+        builder.AddPage<ClaimsPage, ClaimsViewModel>();
+        builder.AddPage<ClaimsDetailPage, ClaimsDetailViewModel>();
+        builder.AddPage<LettersPage, LetterViewModel>();
+        builder.AddPage<FormsPage, FormsViewModel>();
+        builder.AddPage<AccidentLocationPage, AccidentLocationViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

@@ -84,6 +84,8 @@ public static class SecureProxyServer
         app.MapTreatmentPlanRoutes();
         app.MapReturnToWorkRoutes();
         app.MapPolicyConsultationRoutes();
+        app.MapClaimRoutes();
+        app.MapLetterRoutes();
         app.MapSystemEventRoutes();
         return app;
     }

@@ -66,6 +66,12 @@ public class SystemData
 
     /// <summary>Per-user hosts; a user without one (or an empty host) gets this server's own address.</summary>
     public List<EndpointOverride> EndpointOverrides { get; set; } = new();
+
+    /// <summary>The DocumentFormCode of the letters that tell a claim's compensation rate.</summary>
+    public List<string> CompensationRateLetterFormCodes { get; set; } = new();
+
+    /// <summary>True while the letter repository is down: the letter routes answer ServiceUnavailable.</summary>
+    public bool LettersUnavailable { get; set; }
 }
 
 /// <summary>One worker's account and everything the app reads about them.</summary>
@@ -93,6 +99,9 @@ public class UserRecord
 
     public List<Letter> Letters { get; set; } = new();
 
+    /// <summary>003 SystemEvent: what the app reported (a letter viewed...).</summary>
+    public List<SystemEvent> SystemEvents { get; set; } = new();
+
     public List<T5TaxForm> T5TaxForms { get; set; } = new();
 
     public List<TreatmentPlan> TreatmentPlans { get; set; } = new();
@@ -117,7 +126,6 @@ public class UserRecord
     public bool IsPolicyUpdatesSubscribed { get; set; }
 
     /// <summary>003 SystemEvent: what the app recorded about the worker's claims.</summary>
-    public List<SystemEvent> SystemEvents { get; set; } = new();
 
     /// <summary>003 CompensationRate, ClaimId holding the claim number.</summary>
     public List<CompensationRate> CompensationRates { get; set; } = new();
