@@ -147,6 +147,18 @@ public class TokenService
         }
     }
 
+    /// <summary>Ends every session of a user (an account that is deleted): their tokens stop working.</summary>
+    public void EndSessions(UserRecord user)
+    {
+        lock (_store.Sync)
+        {
+            foreach (var session in _byAccess.Values.Concat(_byRefresh.Values).Where(s => s.User == user).Distinct().ToList())
+            {
+                End(session);
+            }
+        }
+    }
+
     /// <summary>The user an access token belongs to; null when it is unknown, revoked or expired.</summary>
     public UserRecord FindUser(string accessToken)
     {

@@ -1,6 +1,7 @@
 // Stand-in for the secure proxy API (not part of the app): the shape of its JSON data file. Each
 // list holds the model projects' own objects, so routes can hand them back as they are.
 using Pelraro.ClientServices.Api.Models.Models;
+using Pelraro.Jalmenia.Common.Models;
 using Pelraro.Jalmenia.Common.Models.CompensationRate;
 using Pelraro.Jalmenia.Common.Models.Letters;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
@@ -41,6 +42,24 @@ public class SystemData
 
     /// <summary>Per-user hosts; a user without one (or an empty host) gets this server's own address.</summary>
     public List<EndpointOverride> EndpointOverrides { get; set; } = new();
+
+    /// <summary>The code lists the app's pickers offer (006 CodeTypes).</summary>
+    public CodeData Codes { get; set; } = new();
+
+    /// <summary>The Canadian addresses the address validation knows (006 Address); a Canadian address
+    /// is stored only when it is one of these, or when the user has seen the validation and keeps it.</summary>
+    public List<Address> CanadianAddresses { get; set; } = new();
+}
+
+/// <summary>Phone types, countries and each country's provinces or states, as key (code) and value (name).</summary>
+public class CodeData
+{
+    public List<KeyValuePair<string, string>> PhoneTypes { get; set; } = new();
+
+    public List<KeyValuePair<string, string>> Countries { get; set; } = new();
+
+    /// <summary>By country code.</summary>
+    public Dictionary<string, List<KeyValuePair<string, string>>> ProvincesAndStates { get; set; } = new();
 }
 
 /// <summary>One worker's account and everything the app reads about them.</summary>
@@ -85,6 +104,10 @@ public class UserRecord
 
     /// <summary>The push ids of the devices the user registered.</summary>
     public List<string> PushPlayerIds { get; set; } = new();
+
+    /// <summary>003 UserPreference: a code per category (JalmeniaCodeCategoryConstants, named in
+    /// CategoryDescription).</summary>
+    public List<UserPreference> Preferences { get; set; } = new();
 }
 
 public class DashboardData
