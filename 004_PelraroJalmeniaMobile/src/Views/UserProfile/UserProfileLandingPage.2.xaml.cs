@@ -11,6 +11,16 @@ namespace Pelraro.Jalmenia.Mobile.Views.UserProfile;
 
 public partial class UserProfileLandingPage : BaseNavbarPage
 {
+    public UserProfileLandingPage(UserProfileLandingViewModel userProfileLandingViewModel) : base(userProfileLandingViewModel)
+    {
+        InitializeComponent();
+    }
+
+    /// <summary>
+    /// One phone row of the list, built anew for each phone.
+    /// </summary>
+    private object CreatePhoneItemView() => new PhoneItemTemplate().LoadDataTemplate();
+
     private sealed partial class PhoneItemTemplate
     {
         internal object LoadDataTemplate()

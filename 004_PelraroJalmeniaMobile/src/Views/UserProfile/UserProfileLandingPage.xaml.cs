@@ -9,6 +9,10 @@ namespace Pelraro.Jalmenia.Mobile.Views.UserProfile
 {
 	public partial class UserProfileLandingPage : global::Pelraro.Jalmenia.Mobile.Views.BasePages.BaseNavbarPage
 	{
+		// The page itself and the toll-free number's span, as InitializeComponent names them.
+		private global::Pelraro.Jalmenia.Mobile.Views.UserProfile.UserProfileLandingPage Page;
+		private Span tollFreeCAContactLabel;
+
 		/// <summary>
 		/// Builds the profile UI in code; bindings without an explicit source resolve against the
 		/// page's BindingContext, so property names must match the view model exactly.
