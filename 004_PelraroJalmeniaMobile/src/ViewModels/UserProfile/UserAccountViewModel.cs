@@ -19,7 +19,7 @@ public partial class UserAccountViewModel : BaseViewModel
 
     public bool ShowDirectDeposit => CurrentUser.IsVerified;
 
-    public string BiometricActionText => GarvorioResources.Biometric_Disable_PopupTitleText;
+    public string BiometricActionText => GarvorioResources.EnableBiometric_Title;
 
     public string BiometricsImage => "icon_biometrics";
 

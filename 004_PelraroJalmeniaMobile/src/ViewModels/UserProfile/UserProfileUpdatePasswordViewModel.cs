@@ -160,8 +160,9 @@ public partial class UserProfileUpdatePasswordViewModel : BaseViewModel
     }
 
     /// <summary>
-    /// The rules of DataFormatValidationHelper.IsValidPassword, each with its own message; the new
-    /// password is neither the user's e-mail address nor the current password.
+    /// The new password is not the user's e-mail address, keeps the rules of
+    /// DataFormatValidationHelper.IsValidPassword (each with its own message) and is not the current
+    /// password.
     /// </summary>
     private bool Validate()
     {
@@ -171,14 +172,14 @@ public partial class UserProfileUpdatePasswordViewModel : BaseViewModel
 
         if (string.IsNullOrEmpty(NewPassword))
             NewPasswordErrorMessage = GarvorioResources.PasswordChange_ErrorNoNewPassword;
+        else if (string.Equals(NewPassword, CurrentUser.UserProfile?.UserName, StringComparison.OrdinalIgnoreCase))
+            NewPasswordErrorMessage = GarvorioResources.PasswordChange_ErrorPasswordCannotBeEmail;
         else if (NewPassword.Length < 8)
             NewPasswordErrorMessage = GarvorioResources.PasswordChange_ErrorPasswordTooShort;
         else if (DataFormatValidationHelper.IsContainingSpecialNotSupported(NewPassword))
             NewPasswordErrorMessage = GarvorioResources.Global_ErrorPasswordInvalidChars;
         else if (!DataFormatValidationHelper.IsValidPassword(NewPassword))
             NewPasswordErrorMessage = GarvorioResources.PasswordChange_ErrorInvalidPassword;
-        else if (string.Equals(NewPassword, CurrentUser.UserProfile?.UserName, StringComparison.OrdinalIgnoreCase))
-            NewPasswordErrorMessage = GarvorioResources.PasswordChange_ErrorPasswordCannotBeEmail;
         else if (IsChangePasswordNotRequired && NewPassword == CurrentPassword)
             NewPasswordErrorMessage = GarvorioResources.PasswordChange_ErrorNewCannotMatchOld;
         else
