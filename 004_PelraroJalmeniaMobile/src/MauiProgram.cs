@@ -16,6 +16,8 @@ using Pelraro.Jalmenia.Mobile.ViewModels.ContactUs;
 using Pelraro.Jalmenia.Mobile.Views.ContactUs;
 using Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
 using Pelraro.Jalmenia.Mobile.Views.RightToElect;
+using Pelraro.Jalmenia.Mobile.ViewModels.UserProfile;
+using Pelraro.Jalmenia.Mobile.Views.UserProfile;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
 namespace Pelraro.Jalmenia.Mobile;
@@ -44,6 +46,7 @@ public static class MauiProgram
         builder.Services.AddSingleton<IRegistrationService, RegistrationService>();
         builder.Services.AddSingleton<IEmailService, EmailService>();
         builder.Services.AddSingleton<ISystemEventService, SystemEventService>();
+        builder.Services.AddSingleton<IUserPreferenceService, UserPreferenceService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
         builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();
@@ -101,6 +104,15 @@ public static class MauiProgram
         builder.AddPage<LettersPage, LetterViewModel>();
         builder.AddPage<FormsPage, FormsViewModel>();
         builder.AddPage<AccidentLocationPage, AccidentLocationViewModel>();
+        builder.AddPage<UserAccountPage, UserAccountViewModel>();
+        builder.AddPage<UserProfileLandingPage, UserProfileLandingViewModel>();
+        builder.AddPage<UserProfileAddEditPhonePage, UserProfileAddEditPhoneViewModel>();
+        builder.AddPage<UserProfileUpdateAddressPage, UserProfileUpdateAddressViewModel>();
+        builder.AddPage<UserProfileAddressValidationPage, UserProfileAddressValidationViewModel>();
+        builder.AddPage<UserProfileUpdateEmailPage, UserProfileUpdateEmailViewModel>();
+        builder.AddPage<UserProfileUpdatePasswordPage, UserProfileUpdatePasswordViewModel>();
+        builder.AddPage<UserProfileDeleteAccountPage, UserProfileDeleteAccountViewModel>();
+        builder.AddPage<UserProfileDeleteAccountConfirmationPage, UserProfileDeleteAccountConfirmationViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

@@ -87,6 +87,7 @@ public static class SecureProxyServer
         app.MapClaimRoutes();
         app.MapLetterRoutes();
         app.MapSystemEventRoutes();
+        app.MapUserProfileRoutes();
         return app;
     }
 
