@@ -10,9 +10,11 @@ using Pelraro.Jalmenia.SecureProxy.Api.Models;
 namespace Pelraro.Jalmenia.Mobile.ViewModels;
 
 /// <summary>
-/// The payments issued on the user's claims, newest first and shown a page at a time, with the
-/// ways to direct deposit, the compensation rate and a T5 reprint.
+/// The payments issued on the user's claims (or on the one claim given as ClaimContext), newest
+/// first and shown a page at a time, with the ways to direct deposit, the compensation rate and a
+/// T5 reprint.
 /// </summary>
+[QueryProperty(nameof(ClaimContext), nameof(ClaimContext))]
 public partial class PaymentsViewModel : BaseViewModel
 {
     private const int PageSize = 20;
@@ -26,6 +28,9 @@ public partial class PaymentsViewModel : BaseViewModel
     private List<Claim> _claims = new();
 
     public ObservableCollection<Payment> AllPayments { get; } = new();
+
+    [ObservableProperty]
+    private Claim claimContext;
 
     [ObservableProperty]
     private bool hasPayments;
@@ -94,7 +99,10 @@ public partial class PaymentsViewModel : BaseViewModel
     /// </summary>
     private async Task LoadPayments()
     {
-        _payments = (await _paymentService.GetPayments()).OrderByDescending(p => p.IssueDate).ToList();
+        _payments = (await _paymentService.GetPayments())
+            .Where(p => ClaimContext == null || p.ClaimNumber == ClaimContext.ClaimNumber)
+            .OrderByDescending(p => p.IssueDate)
+            .ToList();
         _claims = ((await _dashboardService.GetDashboardClaims()).DashboardClaims ?? new List<DashboardClaim>()).Select(c => c.Claim).ToList();
         var taxForms = await _taxService.GetTaxFormList();
 
