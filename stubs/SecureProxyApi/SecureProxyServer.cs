@@ -79,6 +79,9 @@ public static class SecureProxyServer
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();
         app.MapPaymentRoutes();
+        app.MapClaimRoutes();
+        app.MapLetterRoutes();
+        app.MapSystemEventRoutes();
         return app;
     }
 
