@@ -62,6 +62,7 @@ public static class MauiProgram
         builder.AddPage<DetailHomePage, DetailHomeViewModel>(isRoot: true);
         builder.AddPage<NotificationsPage, NotificationsViewModel>();
         builder.AddPage<PaymentsPage, PaymentsViewModel>();
+        builder.AddPage<CompensationRatePage, CompensationRateViewModel>();
         builder.AddPage<ConfirmAddressPage, ConfirmAddressViewModel>();
         builder.AddPage<SelectionConfirmationPage, SelectionConfirmationViewModel>();
         builder.AddPage<ClaimsPage, ClaimsViewModel>();

@@ -32,6 +32,23 @@ public class PaymentsTests
     }
 
     [Fact]
+    public async Task The_payments_of_a_claim_opened_from_its_detail_are_that_claims_only_and_lead_back_to_it()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = await phone.RunAsync(SignIn().Concat(new[] { "tap \"All claims\"", "tap 4795530", "tap Payments", "show", "tap 4795530" }).ToArray());
+        Assert.Matches(@"\[CollectionView\] 1 item\s+- \$312\.00\s+Issued:\s+Mar 10, 2023\s+Prescription expense", After(output, "show"));
+        Assert.Contains("page: Claim number: 4795530", After(output, "tap 4795530"));
+    }
+
+    [Fact]
+    public async Task Compensation_rate_offers_the_claims_that_have_a_compensation_rate_letter()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = await phone.RunAsync(SignIn().Concat(new[] { "tap Payments", "tap \"Compensation rate\"", "show" }).ToArray());
+        Assert.Contains("[Picker CompensationRateClaimEntry] Select a claim = (none)  (4820117   September 03, 2024)", After(output, "show"));
+    }
+
+    [Fact]
     public async Task A_T5_reprint_confirms_the_address_takes_the_year_picked_and_is_not_offered_again()
     {
         await using var phone = await Phone.StartAsync();
