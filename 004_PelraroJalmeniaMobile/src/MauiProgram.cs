@@ -9,6 +9,8 @@ using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.ViewModels;
 using Pelraro.Jalmenia.Mobile.ViewModels.Provider;
 using Pelraro.Jalmenia.Mobile.ViewModels.AccountRegistration;
+using Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
+using Pelraro.Jalmenia.Mobile.ViewModels.T5;
 using Pelraro.Jalmenia.Mobile.Views;
 using Pelraro.Jalmenia.Mobile.Views.Provider;
 using Pelraro.Jalmenia.Mobile.Views.AccountRegistration;
@@ -18,6 +20,7 @@ using Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
 using Pelraro.Jalmenia.Mobile.Views.RightToElect;
 using Pelraro.Jalmenia.Mobile.ViewModels.UserProfile;
 using Pelraro.Jalmenia.Mobile.Views.UserProfile;
+using Pelraro.Jalmenia.Mobile.Views.T5;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
 namespace Pelraro.Jalmenia.Mobile;
@@ -47,6 +50,8 @@ public static class MauiProgram
         builder.Services.AddSingleton<IEmailService, EmailService>();
         builder.Services.AddSingleton<ISystemEventService, SystemEventService>();
         builder.Services.AddSingleton<IUserPreferenceService, UserPreferenceService>();
+        builder.Services.AddSingleton<IPaymentService, PaymentService>();
+        builder.Services.AddSingleton<ITaxService, TaxService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
         builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();
@@ -99,6 +104,10 @@ public static class MauiProgram
         builder.AddPage<CommitmentPage, CommitmentViewModel>();
         builder.AddPage<PolicyConsultationPage, PolicyConsultationViewModel>();
         builder.AddPage<GeneralContactPage, GeneralContactViewModel>();
+        builder.AddPage<PaymentsPage, PaymentsViewModel>();
+        builder.AddPage<CompensationRatePage, CompensationRateViewModel>();
+        builder.AddPage<ConfirmAddressPage, ConfirmAddressViewModel>();
+        builder.AddPage<SelectionConfirmationPage, SelectionConfirmationViewModel>();
         builder.AddPage<ClaimsPage, ClaimsViewModel>();
         builder.AddPage<ClaimsDetailPage, ClaimsDetailViewModel>();
         builder.AddPage<LettersPage, LetterViewModel>();

@@ -84,6 +84,7 @@ public static class SecureProxyServer
         app.MapTreatmentPlanRoutes();
         app.MapReturnToWorkRoutes();
         app.MapPolicyConsultationRoutes();
+        app.MapPaymentRoutes();
         app.MapClaimRoutes();
         app.MapLetterRoutes();
         app.MapSystemEventRoutes();
