@@ -7,7 +7,9 @@ using Pelraro.Jalmenia.Mobile.Services;
 using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.ViewModels;
+using Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
 using Pelraro.Jalmenia.Mobile.Views;
+using Pelraro.Jalmenia.Mobile.Views.RightToElect;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
 namespace Pelraro.Jalmenia.Mobile;
@@ -32,6 +34,7 @@ public static class MauiProgram
         builder.Services.AddSingleton<ISystemMaintenanceService, SystemMaintenanceService>();
         builder.Services.AddSingleton<IDashboardService, DashboardService>();
         builder.Services.AddSingleton<INotificationService, NotificationService>();
+        builder.Services.AddSingleton<IRightToElectService, RightToElectService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
         builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();
@@ -50,6 +53,10 @@ public static class MauiProgram
         builder.AddPage<LoginHelpPage, LoginHelpViewModel>();
         builder.AddPage<DetailHomePage, DetailHomeViewModel>(isRoot: true);
         builder.AddPage<NotificationsPage, NotificationsViewModel>();
+        builder.AddPage<ExtractPage, ExtractViewModel>();
+        builder.AddPage<AddressMismatchPage, AddressMismatchViewModel>();
+        builder.AddPage<SignaturePage, SignatureViewModel>();
+        builder.AddPage<UnverifiedUserPage, UnverifiedUserViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

@@ -3,7 +3,7 @@
 // (a UI thread, Essentials, answers to alerts and popups), starts the app through its own
 // MauiProgram.CreateMauiApp(), creates the window, sends start, then reads commands from stdin:
 //   show | type TARGET TEXT | tap TARGET | pick TARGET ITEM | date TARGET yyyy-MM-dd
-//   check TARGET on|off | back | answer BUTTON [TEXT] | wait [ms] | quit
+//   check TARGET on|off | draw TARGET x,y x,y ... | back | answer BUTTON [TEXT] | wait [ms] | quit
 // TARGET is an x:Name, an AutomationId or the element's visible text ("quote" it when it has spaces
 // and more follows). Data: $DEVICEHOST_DATA or ~/.devicehost; --reset clears it first. --server URL
 // gives the app the server stand-in's address; $DEVICEHOST_CULTURE is the locale (en-CA).
@@ -434,8 +434,20 @@ static class Program
                     }
                     break;
                 }
+                case "draw":
+                {
+                    // A finger's stroke on a drawing surface (one with DrawLine(points)): draw TARGET x,y x,y ...
+                    var (target, points) = Split(rest);
+                    var surface = Find(target, e => e.GetType().GetMethod("DrawLine") != null).El;
+                    var draw = surface.GetType().GetMethod("DrawLine") ?? throw new Oops($"{target} takes no strokes");
+                    var stroke = points.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(p => p.Split(','))
+                        .Select(p => new PointF(float.Parse(p[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(p[^1], System.Globalization.CultureInfo.InvariantCulture))).ToList();
+                    if (stroke.Count < 2) throw new Oops("draw wants two points or more: x,y x,y");
+                    draw.Invoke(surface, new object[] { stroke });
+                    break;
+                }
                 default:
-                    throw new Oops("commands: show, type TARGET TEXT, tap TARGET, pick TARGET ITEM, date TARGET yyyy-MM-dd, check TARGET on|off, back, answer BUTTON, wait [ms], quit");
+                    throw new Oops("commands: show, type TARGET TEXT, tap TARGET, pick TARGET ITEM, date TARGET yyyy-MM-dd, check TARGET on|off, draw TARGET x,y x,y, back, answer BUTTON, wait [ms], quit");
             }
         }
         catch (Oops e) { Console.WriteLine("! " + e.Message); }

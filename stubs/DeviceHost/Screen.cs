@@ -43,6 +43,7 @@ static class Screen
     {
         if (e is VisualElement { IsVisible: false }) return;
         LearnNames(e);
+        if (e is WebView web) WebEngine.Attach(web);
         var (line, text) = Describe(e);
         Add(nodes, e, level, line, text);
         switch (e)
@@ -192,7 +193,7 @@ static class Screen
                 var src = w.Source switch
                 {
                     UrlWebViewSource u => u.Url,
-                    HtmlWebViewSource h => Regex.Replace(Regex.Replace(h.Html ?? "", "<[^>]*>", " "), @"\s+", " ").Trim(),
+                    HtmlWebViewSource h => Regex.Replace(Regex.Replace(Regex.Replace(h.Html ?? "", @"<(script|style)\b.*?</\1>", " ", RegexOptions.Singleline | RegexOptions.IgnoreCase), "<[^>]*>", " "), @"\s+", " ").Trim(),
                     _ => ""
                 };
                 return ($"{Tag("WebView")} {(src.Length > 300 ? src[..300] + "..." : src)}", null);

@@ -78,6 +78,7 @@ public static class SecureProxyServer
         app.MapSystemRoutes();
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();
+        app.MapRightToElectRoutes();
         return app;
     }
 

@@ -28,6 +28,18 @@ public partial class GarvorioResources {
         }
     }
 
+    public static string RightToElect_ExternalFormUrl {
+        get {
+            return ResourceManager.GetString("RightToElect_ExternalFormUrl", resourceCulture);
+        }
+    }
+
+    public static string RightToElect_ExtractContent {
+        get {
+            return ResourceManager.GetString("RightToElect_ExtractContent", resourceCulture);
+        }
+    }
+
     public static string RightToElect_ExtractLinkText {
         get {
             return ResourceManager.GetString("RightToElect_ExtractLinkText", resourceCulture);
@@ -43,6 +55,18 @@ public partial class GarvorioResources {
     public static string RightToElect_SignatureHeadingText {
         get {
             return ResourceManager.GetString("RightToElect_SignatureHeadingText", resourceCulture);
+        }
+    }
+
+    public static string RightToElect_SignaturePromptText {
+        get {
+            return ResourceManager.GetString("RightToElect_SignaturePromptText", resourceCulture);
+        }
+    }
+
+    public static string RightToElect_SignatureRequired {
+        get {
+            return ResourceManager.GetString("RightToElect_SignatureRequired", resourceCulture);
         }
     }
 

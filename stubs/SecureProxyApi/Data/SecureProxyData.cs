@@ -83,6 +83,9 @@ public class UserRecord
     /// <summary>ReqAction: required actions; Action: dismissable ones; Info: announcements.</summary>
     public List<Notification> Notifications { get; set; } = new();
 
+    /// <summary>The elections the user signed (006 RightToElect), as the app sent them.</summary>
+    public List<RightToElect> RightToElections { get; set; } = new();
+
     /// <summary>The push ids of the devices the user registered.</summary>
     public List<string> PushPlayerIds { get; set; } = new();
 }

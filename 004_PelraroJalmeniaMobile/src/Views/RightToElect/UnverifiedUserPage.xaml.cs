@@ -5,7 +5,6 @@ using Pelraro.Jalmenia.Mobile.Views.BasePages;
 
 namespace Pelraro.Jalmenia.Mobile.Views.RightToElect;
 
-[XamlFilePath("Views/RightToElect/UnverifiedUserPage.xaml")]
 public partial class UnverifiedUserPage : BaseTemplatedPage
 {
     /// <summary>
