@@ -7,8 +7,10 @@ using Pelraro.Jalmenia.Mobile.Services;
 using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.ViewModels;
+using Pelraro.Jalmenia.Mobile.ViewModels.Eft;
 using Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
 using Pelraro.Jalmenia.Mobile.Views;
+using Pelraro.Jalmenia.Mobile.Views.Eft;
 using Pelraro.Jalmenia.Mobile.Views.RightToElect;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
@@ -35,6 +37,7 @@ public static class MauiProgram
         builder.Services.AddSingleton<IDashboardService, DashboardService>();
         builder.Services.AddSingleton<INotificationService, NotificationService>();
         builder.Services.AddSingleton<IRightToElectService, RightToElectService>();
+        builder.Services.AddSingleton<IDirectDepositService, DirectDepositService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
         builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();
@@ -57,6 +60,9 @@ public static class MauiProgram
         builder.AddPage<AddressMismatchPage, AddressMismatchViewModel>();
         builder.AddPage<SignaturePage, SignatureViewModel>();
         builder.AddPage<UnverifiedUserPage, UnverifiedUserViewModel>();
+        builder.AddPage<EftDetailsPage, EftDetailsViewModel>();
+        builder.AddPage<EftTermsAndConditionsPage, EftTermsAndConditionsViewModel>();
+        builder.AddPage<EftApplicationPage, EftApplicationViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

@@ -28,6 +28,8 @@ static class Essentials
         Set(typeof(Browser), "SetDefault", outside);
         Set(typeof(Email), "SetDefault", outside);
         Set(typeof(PhoneDialer), "SetDefault", outside);
+        // The named font sizes (FontSize="Small"), as a phone's platform gives them.
+        Microsoft.Maui.Controls.DependencyService.RegisterSingleton<Microsoft.Maui.Controls.Internals.IFontNamedSizeService>(new PhoneFontSizes());
         // MAUI bridges MainThread to the app's dispatcher when the app is built; set it now too, so
         // code that runs before that (MauiProgram itself) finds it.
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
@@ -182,6 +184,24 @@ static class Essentials
     }
 
     /// <summary>What leaves the app for another app on the phone: recorded and printed.</summary>
+    /// <summary>Android's sizes (sp) of MAUI's named font sizes.</summary>
+    sealed class PhoneFontSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeService
+    {
+        public double GetNamedSize(Microsoft.Maui.Controls.NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+        {
+            Microsoft.Maui.Controls.NamedSize.Micro => 10,
+            Microsoft.Maui.Controls.NamedSize.Small => 14,
+            Microsoft.Maui.Controls.NamedSize.Medium => 17,
+            Microsoft.Maui.Controls.NamedSize.Large => 22,
+            Microsoft.Maui.Controls.NamedSize.Body => 16,
+            Microsoft.Maui.Controls.NamedSize.Header => 96,
+            Microsoft.Maui.Controls.NamedSize.Title => 24,
+            Microsoft.Maui.Controls.NamedSize.Subtitle => 16,
+            Microsoft.Maui.Controls.NamedSize.Caption => 12,
+            _ => 14,
+        };
+    }
+
     sealed class Outside : ILauncher, IBrowser, IEmail, IPhoneDialer
     {
         static Task<bool> Say(string what) { Console.WriteLine("[phone] " + what); return Task.FromResult(true); }

@@ -79,6 +79,7 @@ public static class SecureProxyServer
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();
         app.MapRightToElectRoutes();
+        app.MapDirectDepositRoutes();
         return app;
     }
 

@@ -86,6 +86,12 @@ public class UserRecord
     /// <summary>The elections the user signed (006 RightToElect), as the app sent them.</summary>
     public List<RightToElect> RightToElections { get; set; } = new();
 
+    /// <summary>The banking details for direct deposit (006 DirectDepositInformation); null: none on file.</summary>
+    public DirectDepositInformation DirectDeposit { get; set; }
+
+    /// <summary>When the user last declined the direct deposit terms and conditions.</summary>
+    public DateTimeOffset? DirectDepositTermsDeclinedAt { get; set; }
+
     /// <summary>The push ids of the devices the user registered.</summary>
     public List<string> PushPlayerIds { get; set; } = new();
 }

@@ -25,5 +25,14 @@ namespace Pelraro.Jalmenia.Mobile.Views.BasePages
             this.OnPropertyChanged(nameof(Indicator));
         }
 
+        /// <summary>
+        /// A page with its view model.
+        /// </summary>
+        public BaseTemplatedPage(BaseViewModel viewModel)
+            : this()
+        {
+            BaseViewModel = viewModel;
+        }
+
     }
 }

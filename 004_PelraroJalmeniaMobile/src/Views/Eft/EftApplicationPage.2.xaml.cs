@@ -1,11 +1,8 @@
 using CommunityToolkit.Maui.Behaviors;
 using CommunityToolkit.Maui.Converters;
 using Microsoft.Maui.Controls;
-using Pelraro.Jalmenia.Mobile.Common;
 using Pelraro.Jalmenia.Mobile.CustomRenderers;
-using Pelraro.Jalmenia.Mobile.Resx;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
-using Pelraro.Jalmenia.Mobile.Theming;
 using Pelraro.Jalmenia.Mobile.ViewModels.Eft;
 using Pelraro.Jalmenia.Mobile.Views.BasePages;
 

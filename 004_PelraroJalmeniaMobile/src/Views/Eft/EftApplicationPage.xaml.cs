@@ -14,9 +14,29 @@ namespace Pelraro.Jalmenia.Mobile.Views.Eft;
 
 public partial class EftApplicationPage : BaseTemplatedPage
 {
+    // The elements InitializeComponent names, as the page's XAML would (x:Name): the page itself,
+    // the six entries and the page-level error.
+    private EftApplicationPage Page;
+    private NoClipboardEntry BranchNumberNoClipboardEntry;
+    private NoClipboardEntry EftApplicationPageBankId;
+    private NoClipboardEntry BankAccountNumber;
+    private NoClipboardEntry BranchNumber;
+    private NoClipboardEntry BankId;
+    private NoClipboardEntry AccountNumber;
+    private Grid errorMessageStackLayout;
+
     public EftApplicationPage()
     {
         InitializeComponent();
+    }
+
+    /// <summary>
+    /// The page with its view model, which its bindings resolve against.
+    /// </summary>
+    public EftApplicationPage(ViewModels.Eft.EftApplicationViewModel eftApplicationViewModel)
+        : this()
+    {
+        BaseViewModel = eftApplicationViewModel;
     }
 
     private void InitializeComponent()
@@ -255,10 +275,9 @@ public partial class EftApplicationPage : BaseTemplatedPage
             entry.HorizontalOptions = LayoutOptions.Fill;
         }
 
-        // The text binding is OneTime: the entry shows the view-model value once and typed digits
-        // are never pushed back through this binding, so the view model must read the entry
-        // another way.
-        entry.SetBinding(MaterialEntry.TextProperty, new Binding(valuePath, BindingMode.OneTime));
+        // Two-way, so the digits typed reach the view model's value that the validate command
+        // checks.
+        entry.SetBinding(MaterialEntry.TextProperty, new Binding(valuePath, BindingMode.TwoWay));
         entry.SetValue(MaterialEntry.MaxLengthProperty, maxLength);
         entry.SetValue(MaterialEntry.KeyboardProperty, Keyboard.Numeric);
         entry.AutomationId = entryAutomationId;
