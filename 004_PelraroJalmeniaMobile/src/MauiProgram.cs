@@ -21,6 +21,8 @@ using Pelraro.Jalmenia.Mobile.Views.RightToElect;
 using Pelraro.Jalmenia.Mobile.ViewModels.UserProfile;
 using Pelraro.Jalmenia.Mobile.Views.UserProfile;
 using Pelraro.Jalmenia.Mobile.Views.T5;
+using Pelraro.Jalmenia.Mobile.ViewModels.Eft;
+using Pelraro.Jalmenia.Mobile.Views.Eft;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
 namespace Pelraro.Jalmenia.Mobile;
@@ -52,6 +54,8 @@ public static class MauiProgram
         builder.Services.AddSingleton<IUserPreferenceService, UserPreferenceService>();
         builder.Services.AddSingleton<IPaymentService, PaymentService>();
         builder.Services.AddSingleton<ITaxService, TaxService>();
+        builder.Services.AddSingleton<IRightToElectService, RightToElectService>();
+        builder.Services.AddSingleton<IDirectDepositService, DirectDepositService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
         builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();
@@ -122,6 +126,13 @@ public static class MauiProgram
         builder.AddPage<UserProfileUpdatePasswordPage, UserProfileUpdatePasswordViewModel>();
         builder.AddPage<UserProfileDeleteAccountPage, UserProfileDeleteAccountViewModel>();
         builder.AddPage<UserProfileDeleteAccountConfirmationPage, UserProfileDeleteAccountConfirmationViewModel>();
+        builder.AddPage<ExtractPage, ExtractViewModel>();
+        builder.AddPage<AddressMismatchPage, AddressMismatchViewModel>();
+        builder.AddPage<SignaturePage, SignatureViewModel>();
+        builder.AddPage<UnverifiedUserPage, UnverifiedUserViewModel>();
+        builder.AddPage<EftDetailsPage, EftDetailsViewModel>();
+        builder.AddPage<EftTermsAndConditionsPage, EftTermsAndConditionsViewModel>();
+        builder.AddPage<EftApplicationPage, EftApplicationViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

@@ -89,6 +89,8 @@ public static class SecureProxyServer
         app.MapLetterRoutes();
         app.MapSystemEventRoutes();
         app.MapUserProfileRoutes();
+        app.MapRightToElectRoutes();
+        app.MapDirectDepositRoutes();
         return app;
     }
 

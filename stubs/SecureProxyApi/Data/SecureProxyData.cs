@@ -155,6 +155,15 @@ public class UserRecord
     /// <summary>ReqAction: required actions; Action: dismissable ones; Info: announcements.</summary>
     public List<Notification> Notifications { get; set; } = new();
 
+    /// <summary>The elections the user signed (006 RightToElect), as the app sent them.</summary>
+    public List<RightToElect> RightToElections { get; set; } = new();
+
+    /// <summary>The banking details for direct deposit (006 DirectDepositInformation); null: none on file.</summary>
+    public DirectDepositInformation DirectDeposit { get; set; }
+
+    /// <summary>When the user last declined the direct deposit terms and conditions.</summary>
+    public DateTimeOffset? DirectDepositTermsDeclinedAt { get; set; }
+
     /// <summary>The push ids of the devices the user registered.</summary>
     public List<string> PushPlayerIds { get; set; } = new();
 
