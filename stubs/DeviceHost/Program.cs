@@ -621,6 +621,11 @@ static class Program
             }
             if (Screen.ItemOf.TryGetValue(x, out var item)) return Select(item.Item1, item.Item2);
         }
+        // A control that draws its own button (a menu button) takes the tap on the part that has it.
+        var inner = node.El is IVisualTreeElement tree
+            ? tree.GetVisualTreeDescendants().OfType<View>().FirstOrDefault(v => v != node.El && (v is Button || v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()))
+            : null;
+        if (inner != null) return Tap(new Node { El = inner, Text = node.Text });
         return $"nothing to tap at \"{node.Text ?? Screen.XName(node.El)}\"";
     }
 

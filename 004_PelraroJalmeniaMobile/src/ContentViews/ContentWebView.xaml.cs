@@ -28,11 +28,13 @@ public partial class ContentWebView : ContentView
     public ContentWebView()
     {
         InitializeComponent();
+        // A text that fits without scrolling is read as soon as it is shown.
+        ContentScrollView.SizeChanged += (s, e) => OnScrolled(s, new ScrolledEventArgs(ContentScrollView.ScrollX, ContentScrollView.ScrollY));
     }
 
     private void OnScrolled(object sender, ScrolledEventArgs e)
     {
-        if (e.ScrollY >= ContentScrollView.ContentSize.Height - ContentScrollView.Height)
+        if (ContentScrollView.Height > 0 && e.ScrollY >= ContentScrollView.ContentSize.Height - ContentScrollView.Height)
             IsRead = true;
     }
 }

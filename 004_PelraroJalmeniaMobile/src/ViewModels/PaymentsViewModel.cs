@@ -161,7 +161,7 @@ public partial class PaymentsViewModel : BaseViewModel
     }
 
     [RelayCommand(CanExecute = nameof(CanExecute))]
-    private Task DirectDeposit() => SafePushAsync("EftApplicationPage");
+    private Task DirectDeposit() => SafePushAsync("EftDetailsPage");
 
     [RelayCommand(CanExecute = nameof(CanExecute))]
     private Task ViewCompensationRate() => SafePushAsync("CompensationRatePage");

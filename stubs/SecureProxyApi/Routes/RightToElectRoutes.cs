@@ -1,5 +1,5 @@
 // Stand-in for the secure proxy API (not part of the app): the right to elect's routes
-// (RightToElectResponse, and AccountValidateAddressOutsideAlbertaResponse for its address check),
+// (RightToElectResponse; its address check is the Account route ValidateAddressOutsideAlberta),
 // computed from and stored in the signed-in user's data.
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
@@ -17,31 +17,6 @@ public static class RightToElectRoutes
 
     public static void MapRightToElectRoutes(this IEndpointRouteBuilder app)
     {
-        // Whether the address on the account is outside Alberta (a province other than Alberta,
-        // or another country).
-        app.MapGroup("api/Account").RequireSignedInUser().MapPost("ValidateAddressOutsideAlberta", (HttpContext http, DataStore store) =>
-        {
-            var user = http.SignedInUser();
-            lock (store.Sync)
-            {
-                var address = user.Profile?.Address;
-                if (address == null)
-                {
-                    return Json.Ok(new AccountValidateAddressOutsideAlbertaResponse
-                    {
-                        ResponseCode = BaseResponseCode.Error,
-                        ValidateAddressOutsideAlbertaResponseCode = ValidateAddressOutsideAlbertaResponseCodes.UserNotFound,
-                    });
-                }
-                return Json.Ok(new AccountValidateAddressOutsideAlbertaResponse
-                {
-                    ResponseCode = BaseResponseCode.Ok,
-                    ValidateAddressOutsideAlbertaResponseCode = ValidateAddressOutsideAlbertaResponseCodes.Success,
-                    IsAddressOutsideAlberta = !string.Equals(address.ProvinceCode.Key, Alberta, StringComparison.OrdinalIgnoreCase),
-                });
-            }
-        });
-
         // The signed election: kept with the user, and the election's notifications for that
         // claim are done with.
         app.MapGroup("api/InjuryReport").RequireSignedInUser().MapPost("RightToElect", async (HttpContext http, DataStore store) =>

@@ -9,7 +9,7 @@ public class DirectDepositTests
     {
         "tap NextButton", "tap NextButton", "tap NextButton", "tap SignInButton",
         "type UserNameEntry avery.lindqvist@example.com", "type PasswordEntry Spruce-Trail-42", "tap LoginButton",
-        "tap Menu", "tap \"Direct deposit\"", "tap Button_EftDetailsPage_Update",
+        "tap Menu", "tap MenuItem_Payments", "tap MenuButton_PaymentsPage_GotoDirectDepositPage", "tap Button_EftDetailsPage_Update",
     };
 
     static string[] Enter(string transit, string institution, string account, string confirmAccount) => new[]

@@ -40,7 +40,7 @@ public class HomeTests
         Assert.All(user.Notifications, n => Assert.True(n.ViewedInd));
         Assert.True(letter.ReadInd);
 
-        var removed = await phone.RunAsync(SignIn.Skip(4).Concat(new[] { "tap Menu", "tap Notifications", "tap Remove", "answer Remove", "show" }).ToArray());
+        var removed = await phone.RunAsync(SignIn.Skip(4).Concat(new[] { "tap Menu", "tap MenuItem_Notifications", "tap Remove", "answer Remove", "show" }).ToArray());
         Assert.DoesNotContain("Confirm your address", removed[removed.LastIndexOf("> show")..]);
         Assert.Equal(new[] { "NewLetter", "PTNudge" }, user.Notifications.Select(n => n.NotificationTypeCode.ToString()).Order());
     }

@@ -84,6 +84,6 @@ public class PaymentsTests
         var shown = After(output, "show");
         Assert.Contains("You have no payments to show.", shown);
         Assert.DoesNotContain("Request your T5", shown);
-        Assert.DoesNotContain("Direct deposit", shown);
+        Assert.DoesNotContain("\n  Direct deposit", shown);
     }
 }

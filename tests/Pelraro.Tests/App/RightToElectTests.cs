@@ -15,7 +15,7 @@ public class RightToElectTests
         $"type UserNameEntry {user}", $"type PasswordEntry {password}", "tap LoginButton",
     };
 
-    static readonly string[] OpenTheElection = { "tap Menu", "tap Notifications", "tap \"Review and sign\"", "tap Button_ExtractPage_Ok" };
+    static readonly string[] OpenTheElection = { "tap Menu", "tap MenuItem_Notifications", "tap \"Review and sign\"", "tap Button_ExtractPage_Ok" };
 
     /// <summary>An election for Avery's second claim, reported as living outside Alberta.</summary>
     static void CallForAnElection(Phone phone)

@@ -3,6 +3,9 @@ using Microsoft.AspNetCore.Builder;
 using SecureProxyApi;
 using SecureProxyApi.Data;
 
+// Each app test runs a phone and a server; run at once they starve each other of the machine.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Pelraro.Tests.TestSupport;
 
 /// <summary>
