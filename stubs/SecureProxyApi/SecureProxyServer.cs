@@ -78,6 +78,8 @@ public static class SecureProxyServer
         app.MapSystemRoutes();
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();
+        app.MapClaimRoutes();
+        app.MapExpenseRoutes();
         return app;
     }
 

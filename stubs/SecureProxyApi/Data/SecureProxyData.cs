@@ -85,6 +85,18 @@ public class UserRecord
 
     /// <summary>The push ids of the devices the user registered.</summary>
     public List<string> PushPlayerIds { get; set; } = new();
+
+    /// <summary>The expenses the user submitted, latest last.</summary>
+    public List<ExpenseRecord> Expenses { get; set; } = new();
+}
+
+/// <summary>One submitted expense: its history entry and the payment request it came from, with
+/// its receipts (none for an entry of the data file).</summary>
+public class ExpenseRecord
+{
+    public ExpenseHistory History { get; set; }
+
+    public PaymentRequest PaymentRequest { get; set; }
 }
 
 public class DashboardData
