@@ -7,6 +7,7 @@ using System.Text.Json;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.Communication;
 using Microsoft.Maui.Devices;
+using Microsoft.Maui.Media;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
 
@@ -28,6 +29,7 @@ static class Essentials
         Set(typeof(Browser), "SetDefault", outside);
         Set(typeof(Email), "SetDefault", outside);
         Set(typeof(PhoneDialer), "SetDefault", outside);
+        Set(typeof(MediaPicker), "SetDefault", new PhoneCamera(Path.Combine(dataDir, "cache")));
         // MAUI bridges MainThread to the app's dispatcher when the app is built; set it now too, so
         // code that runs before that (MauiProgram itself) finds it.
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
@@ -179,6 +181,31 @@ static class Essentials
         public Task<Stream> OpenAppPackageFileAsync(string filename) =>
             Task.FromResult<Stream>(File.OpenRead(PackagePath(filename) ?? throw new FileNotFoundException(filename)));
         public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(PackagePath(filename) != null);
+    }
+
+    /// <summary>The camera and the photo library: a photo taken or chosen is a blank placeholder
+    /// image file (a 1x1 PNG) written to the cache, and printed.</summary>
+    sealed class PhoneCamera : IMediaPicker
+    {
+        static readonly byte[] BlankPng = Convert.FromBase64String(
+            "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8/x8AAwMCAO+ip1sAAAAASUVORK5CYII=");
+        readonly string _dir;
+        int _count;
+        public PhoneCamera(string dir) => _dir = dir;
+        public bool IsCaptureSupported => true;
+        public Task<FileResult> CapturePhotoAsync(MediaPickerOptions options = null) => Photo("camera");
+        public Task<FileResult> PickPhotoAsync(MediaPickerOptions options = null) => Photo("library");
+        public async Task<List<FileResult>> PickPhotosAsync(MediaPickerOptions options = null) => new() { await Photo("library") };
+        public Task<FileResult> CaptureVideoAsync(MediaPickerOptions options = null) => throw new FeatureNotSupportedException("no video on this phone");
+        public Task<FileResult> PickVideoAsync(MediaPickerOptions options = null) => throw new FeatureNotSupportedException("no video on this phone");
+        public Task<List<FileResult>> PickVideosAsync(MediaPickerOptions options = null) => throw new FeatureNotSupportedException("no video on this phone");
+        Task<FileResult> Photo(string from)
+        {
+            var path = Path.Combine(_dir, $"photo-{from}-{Interlocked.Increment(ref _count)}.png");
+            File.WriteAllBytes(path, BlankPng);
+            Console.WriteLine($"[phone] photo from the {from}: {Path.GetFileName(path)}");
+            return Task.FromResult(new FileResult(path));
+        }
     }
 
     /// <summary>What leaves the app for another app on the phone: recorded and printed.</summary>
