@@ -7,7 +7,11 @@ using Pelraro.Jalmenia.Mobile.Services;
 using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.ViewModels;
+using Pelraro.Jalmenia.Mobile.ViewModels.ExpenseSubmission;
+using Pelraro.Jalmenia.Mobile.ViewModels.ExpenseSubmission.AddEditExpense;
 using Pelraro.Jalmenia.Mobile.Views;
+using Pelraro.Jalmenia.Mobile.Views.ExpenseSubmission;
+using Pelraro.Jalmenia.Mobile.Views.ExpenseSubmission.AddEditExpense;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
 namespace Pelraro.Jalmenia.Mobile;
@@ -32,6 +36,8 @@ public static class MauiProgram
         builder.Services.AddSingleton<ISystemMaintenanceService, SystemMaintenanceService>();
         builder.Services.AddSingleton<IDashboardService, DashboardService>();
         builder.Services.AddSingleton<INotificationService, NotificationService>();
+        builder.Services.AddSingleton<IClaimService, ClaimService>();
+        builder.Services.AddSingleton<IExpenseService, ExpenseService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
         builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();
@@ -52,6 +58,17 @@ public static class MauiProgram
         builder.AddPage<NotificationsPage, NotificationsViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
+        builder.AddPage<ExpenseSubmissionSelectClaimNumberPage, ExpenseSubmissionSelectClaimNumberViewModel>();
+        builder.AddPage<ExpenseSubmissionTermsAndConditionsPage, ExpenseSubmissionTermsAndConditionsViewModel>();
+        builder.AddPage<ExpenseSubmissionExpenseTypePage, ExpenseSubmissionExpenseTypeViewModel>();
+        builder.AddPage<ExpenseSubmissionAddEditOtherPage, ExpenseSubmissionAddEditOtherViewModel>();
+        builder.AddPage<ExpenseSubmissionAddEditParkingPage, ExpenseSubmissionAddEditParkingViewModel>();
+        builder.AddPage<ExpenseSubmissionAddEditPrescriptionPage, ExpenseSubmissionAddEditPrescriptionViewModel>();
+        builder.AddPage<ExpenseSubmissionAddEditTaxiPage, ExpenseSubmissionAddEditTaxiViewModel>();
+        builder.AddPage<ExpenseSubmissionReviewPage, ExpenseSubmissionReviewViewModel>();
+        builder.AddPage<ExpenseSubmissionHistoryPage, ExpenseSubmissionHistoryViewModel>();
+        builder.Services.AddTransient<ExpenseSubmissionEducationPage>();
+        Routing.RegisterRoute(nameof(ExpenseSubmissionEducationPage), typeof(ExpenseSubmissionEducationPage));
 
         var app = builder.Build();
         Ioc.Default.ConfigureServices(app.Services);

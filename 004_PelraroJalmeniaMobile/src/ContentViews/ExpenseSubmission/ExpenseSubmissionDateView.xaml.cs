@@ -6,7 +6,6 @@ using Pelraro.Jalmenia.Mobile.resx;
 
 namespace Pelraro.Jalmenia.Mobile.ContentViews.ExpenseSubmission;
 
-[XamlFilePath("ContentViews/ExpenseSubmission/ExpenseSubmissionDateView.xaml")]
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ExpenseSubmissionDateView : ContentView
 {

@@ -106,8 +106,12 @@ public partial class ExpenseSubmissionSelectClaimNumberViewModel : ExpenseSubmis
         base.InitializeViewModel();
 
         // The weak messenger does not keep this view model alive. Logout then clears the shared
-        // in-progress submission data.
-        WeakReferenceMessenger.Default.Register<LogoutMessage>(this);
+        // in-progress submission data. This runs on every navigation to the page, so it registers
+        // once.
+        if (!WeakReferenceMessenger.Default.IsRegistered<LogoutMessage>(this))
+        {
+            WeakReferenceMessenger.Default.Register<LogoutMessage>(this);
+        }
         ShowHomeButtons = true;
     }
 
