@@ -138,24 +138,8 @@ static class Program
         public object GetRequiredKeyedService(Type t, object key) => ((IKeyedServiceProvider)inner).GetRequiredKeyedService(t, key);
     }
 
-    /// <summary>The sizes a phone gives XAML's named font sizes (FontSize="Small"), in points.</summary>
-#pragma warning disable CS0612, CS0618 // NamedSize is obsolete, but XAML still names it
-    sealed class PhoneFontSizes : IFontNamedSizeService
-    {
-        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
-        {
-            NamedSize.Micro => 10, NamedSize.Small => 14, NamedSize.Medium => 17, NamedSize.Large => 22,
-            NamedSize.Body => 16, NamedSize.Caption => 12, NamedSize.Title => 24, NamedSize.Subtitle => 16, NamedSize.Header => 96,
-            _ => 14,
-        };
-    }
-#pragma warning restore CS0612, CS0618
-
     static void StartApp(MauiApp mauiApp)
     {
-#pragma warning disable CS0612
-        DependencyService.RegisterSingleton<IFontNamedSizeService>(new PhoneFontSizes());
-#pragma warning restore CS0612
         var app = mauiApp.Services.GetRequiredService<IApplication>();
         var appContext = new MauiContext(new PhoneServices(mauiApp.Services));
         app.Handler = new ContextHandler(appContext);
