@@ -29,6 +29,8 @@ static class Essentials
         Set(typeof(Browser), "SetDefault", outside);
         Set(typeof(Email), "SetDefault", outside);
         Set(typeof(PhoneDialer), "SetDefault", outside);
+        // Named font sizes ("Small", "Large") come from the platform's font settings.
+        Microsoft.Maui.Controls.DependencyService.RegisterSingleton<Microsoft.Maui.Controls.Internals.IFontNamedSizeService>(new PhoneFontSizes());
         Set(typeof(MediaPicker), "SetDefault", new PhoneCamera(Path.Combine(dataDir, "cache")));
         // MAUI bridges MainThread to the app's dispatcher when the app is built; set it now too, so
         // code that runs before that (MauiProgram itself) finds it.
@@ -207,6 +209,24 @@ static class Essentials
             return Task.FromResult(new FileResult(path));
         }
     }
+
+#pragma warning disable CS0612, CS0618 // obsolete, but XAML still names its sizes
+    /// <summary>The named font sizes, in device-independent units, as a phone platform gives them.</summary>
+    sealed class PhoneFontSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeService
+    {
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+        {
+            NamedSize.Micro => 10,
+            NamedSize.Small or NamedSize.Header => 14,
+            NamedSize.Medium => 17,
+            NamedSize.Large => 22,
+            NamedSize.Body or NamedSize.Subtitle => 16,
+            NamedSize.Title => 24,
+            NamedSize.Caption => 12,
+            _ => 14,
+        };
+    }
+#pragma warning restore CS0612, CS0618
 
     /// <summary>What leaves the app for another app on the phone: recorded and printed.</summary>
     sealed class Outside : ILauncher, IBrowser, IEmail, IPhoneDialer

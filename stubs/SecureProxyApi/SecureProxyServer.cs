@@ -76,8 +76,12 @@ public static class SecureProxyServer
         app.MapTokenRoutes();
         app.MapAccountRoutes();
         app.MapSystemRoutes();
+        app.MapProviderRoutes();
+        app.MapRegistrationRoutes();
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();
+        app.MapContactUsRoutes();
+        app.MapSystemEventRoutes();
         app.MapClaimRoutes();
         app.MapExpenseRoutes();
         return app;

@@ -3,6 +3,7 @@
 using Pelraro.ClientServices.Api.Models.Models;
 using Pelraro.Jalmenia.Common.Models.CompensationRate;
 using Pelraro.Jalmenia.Common.Models.Letters;
+using Pelraro.Jalmenia.Common.Models.SystemEvent;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
 
@@ -16,6 +17,24 @@ public class SecureProxyData
     public SystemData System { get; set; } = new();
 
     public List<UserRecord> Users { get; set; } = new();
+
+    /// <summary>The clinics the provider search finds (006 Providers).</summary>
+    public List<Providers> Providers { get; set; } = new();
+
+    /// <summary>Workers the claim system knows, with their claims, who have no account yet.</summary>
+    public List<ClaimantRecord> Claimants { get; set; } = new();
+}
+
+/// <summary>A worker with claims and no account: registration with a claim makes theirs.</summary>
+public class ClaimantRecord
+{
+    public string FirstName { get; set; }
+
+    public string LastName { get; set; }
+
+    public DateTime BirthDate { get; set; }
+
+    public Claims Claims { get; set; } = new();
 }
 
 /// <summary>Sign-in rules; every value has a default, so the section may be left out.</summary>
@@ -26,6 +45,9 @@ public class ServerSettings
     public int MaxFailedSignIns { get; set; } = 5;
 
     public int LockoutMinutes { get; set; } = 15;
+
+    /// <summary>Failed claim checks allowed for one claim (registration) or one account (verification).</summary>
+    public int MaxRegistrationAttempts { get; set; } = 3;
 }
 
 /// <summary>What the System routes answer before anyone signs in.</summary>
@@ -86,6 +108,12 @@ public class UserRecord
     /// <summary>The push ids of the devices the user registered.</summary>
     public List<string> PushPlayerIds { get; set; } = new();
 
+    /// <summary>The contact us messages the user sent: updates about a claim and technical issues.</summary>
+    public List<ContactMessage> ContactMessages { get; set; } = new();
+
+    /// <summary>003 SystemEvent: what the user did (an update sent, a letter viewed), as the app reported it.</summary>
+    public List<SystemEvent> SystemEvents { get; set; } = new();
+
     /// <summary>The expenses the user submitted, latest last.</summary>
     public List<ExpenseRecord> Expenses { get; set; } = new();
 }
@@ -104,6 +132,17 @@ public class DashboardData
     public List<Flag> Flags { get; set; } = new();
 
     public List<AdditionalItem> AdditionalInfo { get; set; } = new();
+}
+
+/// <summary>A contact us message as the app sent it: its kind (UpdateUs or TechnicalIssues) and the
+/// ContactUsRequest's fields, one an e-mail content property.</summary>
+public class ContactMessage
+{
+    public string Kind { get; set; }
+
+    public Dictionary<string, string> Fields { get; set; } = new();
+
+    public DateTimeOffset SentAt { get; set; }
 }
 
 /// <summary>An e-mail the server "sent" (kept in memory only).</summary>
