@@ -14,6 +14,8 @@ using Pelraro.Jalmenia.Mobile.Views.Provider;
 using Pelraro.Jalmenia.Mobile.Views.AccountRegistration;
 using Pelraro.Jalmenia.Mobile.ViewModels.ContactUs;
 using Pelraro.Jalmenia.Mobile.Views.ContactUs;
+using Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
+using Pelraro.Jalmenia.Mobile.Views.RightToElect;
 using Pelraro.Jalmenia.Mobile.ViewModels.ExpenseSubmission;
 using Pelraro.Jalmenia.Mobile.ViewModels.ExpenseSubmission.AddEditExpense;
 using Pelraro.Jalmenia.Mobile.Views.ExpenseSubmission;
@@ -46,7 +48,6 @@ public static class MauiProgram
         builder.Services.AddSingleton<IRegistrationService, RegistrationService>();
         builder.Services.AddSingleton<IEmailService, EmailService>();
         builder.Services.AddSingleton<ISystemEventService, SystemEventService>();
-        builder.Services.AddSingleton<IClaimService, ClaimService>();
         builder.Services.AddSingleton<IExpenseService, ExpenseService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
@@ -55,6 +56,14 @@ public static class MauiProgram
         builder.Services.AddSingleton<IMultiAlert, MultiAlert>();
         builder.Services.AddSingleton<IPushHelper, PushHelper>();
         builder.Services.AddSingleton<AnalyticsService>();
+        builder.Services.AddSingleton<ITreatmentPlanService, TreatmentPlanService>();
+        builder.Services.AddSingleton<IReturnToWorkService, ReturnToWorkService>();
+        builder.Services.AddSingleton<IPolicyConsultationService, PolicyConsultationService>();
+        builder.Services.AddSingleton<IClaimService, ClaimService>();
+        builder.Services.AddSingleton<ILetterService, LetterService>();
+        builder.Services.AddSingleton<IFileService, FileService>();
+        builder.Services.AddSingleton<IPDFViewerService, PDFViewerService>();
+        builder.Services.AddSingleton<ISystemEventService, SystemEventService>();
 
         // View models and their pages; each page's route is its type name. The shell's root pages
         // are shell contents of that name (NavigationService.ShellPushRootAsync), so a pushed
@@ -82,6 +91,21 @@ public static class MauiProgram
         builder.AddPage<UpdateUsModifiedWorkPage, UpdateUsModifiedWorkViewModel>();
         builder.AddPage<UpdateUsOtherPage, UpdateUsOtherViewModel>();
         builder.AddPage<UpdateUsReturnToWorkPage, UpdateUsReturnToWorkViewModel>();
+        // TreatmentPlanPage is built with its TreatmentPlanViewModel; TreatmentPlanListViewModel is
+        // each plan's card, made by the view model, and is not registered.
+        builder.AddPage<TreatmentPlanPage, TreatmentPlanViewModel>();
+        builder.AddPage<PhysioTreatmentPlanPage, PhysioTreatmentPlanViewModel>();
+        builder.AddPage<ModifiedWorkPage, ModifiedWorkViewModel>();
+        builder.AddPage<ModifiedWorkOptionsPage, ModifiedWorkOptionsViewModel>();
+        builder.AddPage<ResourcesPage, ResourcesViewModel>();
+        builder.AddPage<CommitmentPage, CommitmentViewModel>();
+        builder.AddPage<PolicyConsultationPage, PolicyConsultationViewModel>();
+        builder.AddPage<GeneralContactPage, GeneralContactViewModel>();
+        builder.AddPage<ClaimsPage, ClaimsViewModel>();
+        builder.AddPage<ClaimsDetailPage, ClaimsDetailViewModel>();
+        builder.AddPage<LettersPage, LetterViewModel>();
+        builder.AddPage<FormsPage, FormsViewModel>();
+        builder.AddPage<AccidentLocationPage, AccidentLocationViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
         builder.AddPage<ExpenseSubmissionSelectClaimNumberPage, ExpenseSubmissionSelectClaimNumberViewModel>();

@@ -81,8 +81,12 @@ public static class SecureProxyServer
         app.MapDashboardRoutes();
         app.MapNotificationRoutes();
         app.MapContactUsRoutes();
-        app.MapSystemEventRoutes();
+        app.MapTreatmentPlanRoutes();
+        app.MapReturnToWorkRoutes();
+        app.MapPolicyConsultationRoutes();
         app.MapClaimRoutes();
+        app.MapLetterRoutes();
+        app.MapSystemEventRoutes();
         app.MapExpenseRoutes();
         return app;
     }

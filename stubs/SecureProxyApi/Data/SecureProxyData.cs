@@ -48,6 +48,9 @@ public class ServerSettings
 
     /// <summary>Failed claim checks allowed for one claim (registration) or one account (verification).</summary>
     public int MaxRegistrationAttempts { get; set; } = 3;
+
+    /// <summary>How often a worker may put off choosing modified work options.</summary>
+    public int MaxModifiedWorkReminders { get; set; } = 2;
 }
 
 /// <summary>What the System routes answer before anyone signs in.</summary>
@@ -63,6 +66,12 @@ public class SystemData
 
     /// <summary>Per-user hosts; a user without one (or an empty host) gets this server's own address.</summary>
     public List<EndpointOverride> EndpointOverrides { get; set; } = new();
+
+    /// <summary>The DocumentFormCode of the letters that tell a claim's compensation rate.</summary>
+    public List<string> CompensationRateLetterFormCodes { get; set; } = new();
+
+    /// <summary>True while the letter repository is down: the letter routes answer ServiceUnavailable.</summary>
+    public bool LettersUnavailable { get; set; }
 }
 
 /// <summary>One worker's account and everything the app reads about them.</summary>
@@ -90,11 +99,33 @@ public class UserRecord
 
     public List<Letter> Letters { get; set; } = new();
 
+    /// <summary>003 SystemEvent: what the app reported (a letter viewed...).</summary>
+    public List<SystemEvent> SystemEvents { get; set; } = new();
+
     public List<T5TaxForm> T5TaxForms { get; set; } = new();
 
     public List<TreatmentPlan> TreatmentPlans { get; set; } = new();
 
     public bool IsPreAuthorizedForTreatment { get; set; }
+
+    /// <summary>What is pre-authorized; it counts while IsPreAuthorizedForTreatment and not expired.</summary>
+    public PreAuthorizedTreatment PreAuthorizedTreatment { get; set; }
+
+    /// <summary>The modified work options offered to the worker (none: not eligible).</summary>
+    public List<ModifiedWorkOption> ModifiedWorkOptions { get; set; } = new();
+
+    /// <summary>The worker's submitted choice of modified work; null until submitted.</summary>
+    public ModifiedWorkChoice ModifiedWorkChoice { get; set; }
+
+    /// <summary>How often the worker asked to be reminded later about modified work.</summary>
+    public int ModifiedWorkRemindersUsed { get; set; }
+
+    /// <summary>006 MedicalAssessment: the latest one, or null.</summary>
+    public MedicalAssessment MedicalAssessment { get; set; }
+
+    public bool IsPolicyUpdatesSubscribed { get; set; }
+
+    /// <summary>003 SystemEvent: what the app recorded about the worker's claims.</summary>
 
     /// <summary>003 CompensationRate, ClaimId holding the claim number.</summary>
     public List<CompensationRate> CompensationRates { get; set; } = new();
@@ -110,9 +141,6 @@ public class UserRecord
 
     /// <summary>The contact us messages the user sent: updates about a claim and technical issues.</summary>
     public List<ContactMessage> ContactMessages { get; set; } = new();
-
-    /// <summary>003 SystemEvent: what the user did (an update sent, a letter viewed), as the app reported it.</summary>
-    public List<SystemEvent> SystemEvents { get; set; } = new();
 
     /// <summary>The expenses the user submitted, latest last.</summary>
     public List<ExpenseRecord> Expenses { get; set; } = new();
@@ -143,6 +171,16 @@ public class ContactMessage
     public Dictionary<string, string> Fields { get; set; } = new();
 
     public DateTimeOffset SentAt { get; set; }
+}
+
+/// <summary>The modified work a worker chose: options from those offered, and another in their words.</summary>
+public class ModifiedWorkChoice
+{
+    public List<ModifiedWorkOption> Options { get; set; } = new();
+
+    public string Other { get; set; }
+
+    public DateTimeOffset SubmittedAt { get; set; }
 }
 
 /// <summary>An e-mail the server "sent" (kept in memory only).</summary>
