@@ -87,4 +87,20 @@ public class ExpenseTests
         Assert.Equal(("Non Travel", "4820117", "45.60"), (submitted.History.ExpenseType, submitted.History.ClaimNumber, submitted.History.ExpenseAmount));
         Assert.Equal("Knee brace", submitted.PaymentRequest.PaymentDetails.Single().AdditionalDetail);
     }
+
+    [Fact]
+    public async Task The_history_of_a_claim_lists_its_expenses_and_a_new_submission_from_it_starts_on_that_claim()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = await phone.RunAsync(SignIn.Concat(new[]
+        {
+            "tap \"All claims\"", "tap 4795530", "tap \"Expense history\"", "show", "tap ButtonLabel", "tap Close", "show",
+        }).ToArray());
+        var history = output[output.IndexOf("page: Expense history\n  ")..output.LastIndexOf("> show")];
+        Assert.Contains("[CollectionView] 1 item", history);
+        Assert.Contains("- Non Travel - 4795530", history);
+        Assert.Contains("$312.00", history);
+        Assert.Contains("Payment issued", history);
+        Assert.Contains("Select a claim = \"4795530", output[output.LastIndexOf("> show")..]);
+    }
 }

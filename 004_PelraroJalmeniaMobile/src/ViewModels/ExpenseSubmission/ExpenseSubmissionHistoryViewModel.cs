@@ -6,17 +6,23 @@ using Pelraro.Jalmenia.Mobile.Models.ExpenseSubmission;
 using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.Views.ExpenseSubmission;
+using Pelraro.Jalmenia.SecureProxy.Api.Models;
 using ColResources = Pelraro.Jalmenia.Mobile.resx.GarvorioResources;
 
 namespace Pelraro.Jalmenia.Mobile.ViewModels.ExpenseSubmission;
 
 /// <summary>
 /// The expenses the user has submitted, latest first: loaded each time the page appears or is
-/// pulled to refresh, and let go when it disappears.
+/// pulled to refresh, and let go when it disappears. Opened for a claim (ClaimContext), it lists
+/// that claim's expenses, and a new submission starts on that claim.
 /// </summary>
+[QueryProperty(nameof(ClaimContext), "ClaimContext")]
 public partial class ExpenseSubmissionHistoryViewModel : BaseViewModel
 {
     private readonly IExpenseService _expenseService;
+
+    [ObservableProperty]
+    private Claim _claimContext;
 
     public ObservableCollection<ExpenseSubmissionHistory> AllSubmittedExpenses { get; } = new();
 
@@ -55,7 +61,9 @@ public partial class ExpenseSubmissionHistoryViewModel : BaseViewModel
 
             var expenseHistory = await _expenseService.GetExpenseHistory();
             AllSubmittedExpenses.Clear();
-            foreach (var expense in expenseHistory.OrderByDescending(expense => expense.SubmittedOn))
+            foreach (var expense in expenseHistory
+                .Where(expense => ClaimContext == null || expense.ClaimNumber == ClaimContext.ClaimNumber)
+                .OrderByDescending(expense => expense.SubmittedOn))
             {
                 AllSubmittedExpenses.Add(ExpenseSubmissionHistory.ExpenseSubmissionHistoryFromDto(expense));
             }
@@ -78,5 +86,7 @@ public partial class ExpenseSubmissionHistoryViewModel : BaseViewModel
     }
 
     [RelayCommand(CanExecute = nameof(CanExecute))]
-    private Task SubmitExpense() => SafePushAsync<ExpenseSubmissionSelectClaimNumberPage>();
+    private Task SubmitExpense() => ClaimContext == null
+        ? SafePushAsync<ExpenseSubmissionSelectClaimNumberPage>()
+        : SafePushAsync<ExpenseSubmissionSelectClaimNumberPage>("ClaimContext", ClaimContext);
 }
