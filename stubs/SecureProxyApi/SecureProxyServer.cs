@@ -84,9 +84,13 @@ public static class SecureProxyServer
         app.MapTreatmentPlanRoutes();
         app.MapReturnToWorkRoutes();
         app.MapPolicyConsultationRoutes();
+        app.MapPaymentRoutes();
         app.MapClaimRoutes();
         app.MapLetterRoutes();
         app.MapSystemEventRoutes();
+        app.MapUserProfileRoutes();
+        app.MapRightToElectRoutes();
+        app.MapDirectDepositRoutes();
         app.MapExpenseRoutes();
         return app;
     }

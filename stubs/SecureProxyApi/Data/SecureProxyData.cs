@@ -1,6 +1,7 @@
 // Stand-in for the secure proxy API (not part of the app): the shape of its JSON data file. Each
 // list holds the model projects' own objects, so routes can hand them back as they are.
 using Pelraro.ClientServices.Api.Models.Models;
+using Pelraro.Jalmenia.Common.Models;
 using Pelraro.Jalmenia.Common.Models.CompensationRate;
 using Pelraro.Jalmenia.Common.Models.Letters;
 using Pelraro.Jalmenia.Common.Models.SystemEvent;
@@ -72,6 +73,24 @@ public class SystemData
 
     /// <summary>True while the letter repository is down: the letter routes answer ServiceUnavailable.</summary>
     public bool LettersUnavailable { get; set; }
+
+    /// <summary>The code lists the app's pickers offer (006 CodeTypes).</summary>
+    public CodeData Codes { get; set; } = new();
+
+    /// <summary>The Canadian addresses the address validation knows (006 Address); a Canadian address
+    /// is stored only when it is one of these, or when the user has seen the validation and keeps it.</summary>
+    public List<Address> CanadianAddresses { get; set; } = new();
+}
+
+/// <summary>Phone types, countries and each country's provinces or states, as key (code) and value (name).</summary>
+public class CodeData
+{
+    public List<KeyValuePair<string, string>> PhoneTypes { get; set; } = new();
+
+    public List<KeyValuePair<string, string>> Countries { get; set; } = new();
+
+    /// <summary>By country code.</summary>
+    public Dictionary<string, List<KeyValuePair<string, string>>> ProvincesAndStates { get; set; } = new();
 }
 
 /// <summary>One worker's account and everything the app reads about them.</summary>
@@ -136,11 +155,24 @@ public class UserRecord
     /// <summary>ReqAction: required actions; Action: dismissable ones; Info: announcements.</summary>
     public List<Notification> Notifications { get; set; } = new();
 
+    /// <summary>The elections the user signed (006 RightToElect), as the app sent them.</summary>
+    public List<RightToElect> RightToElections { get; set; } = new();
+
+    /// <summary>The banking details for direct deposit (006 DirectDepositInformation); null: none on file.</summary>
+    public DirectDepositInformation DirectDeposit { get; set; }
+
+    /// <summary>When the user last declined the direct deposit terms and conditions.</summary>
+    public DateTimeOffset? DirectDepositTermsDeclinedAt { get; set; }
+
     /// <summary>The push ids of the devices the user registered.</summary>
     public List<string> PushPlayerIds { get; set; } = new();
 
     /// <summary>The contact us messages the user sent: updates about a claim and technical issues.</summary>
     public List<ContactMessage> ContactMessages { get; set; } = new();
+
+    /// <summary>003 UserPreference: a code per category (JalmeniaCodeCategoryConstants, named in
+    /// CategoryDescription).</summary>
+    public List<UserPreference> Preferences { get; set; } = new();
 
     /// <summary>The expenses the user submitted, latest last.</summary>
     public List<ExpenseRecord> Expenses { get; set; } = new();
