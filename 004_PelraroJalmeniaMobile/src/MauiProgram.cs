@@ -23,6 +23,10 @@ using Pelraro.Jalmenia.Mobile.Views.UserProfile;
 using Pelraro.Jalmenia.Mobile.Views.T5;
 using Pelraro.Jalmenia.Mobile.ViewModels.Eft;
 using Pelraro.Jalmenia.Mobile.Views.Eft;
+using Pelraro.Jalmenia.Mobile.ViewModels.ExpenseSubmission;
+using Pelraro.Jalmenia.Mobile.ViewModels.ExpenseSubmission.AddEditExpense;
+using Pelraro.Jalmenia.Mobile.Views.ExpenseSubmission;
+using Pelraro.Jalmenia.Mobile.Views.ExpenseSubmission.AddEditExpense;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
 namespace Pelraro.Jalmenia.Mobile;
@@ -56,6 +60,7 @@ public static class MauiProgram
         builder.Services.AddSingleton<ITaxService, TaxService>();
         builder.Services.AddSingleton<IRightToElectService, RightToElectService>();
         builder.Services.AddSingleton<IDirectDepositService, DirectDepositService>();
+        builder.Services.AddSingleton<IExpenseService, ExpenseService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
         builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();
@@ -135,6 +140,17 @@ public static class MauiProgram
         builder.AddPage<EftApplicationPage, EftApplicationViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
+        builder.AddPage<ExpenseSubmissionSelectClaimNumberPage, ExpenseSubmissionSelectClaimNumberViewModel>();
+        builder.AddPage<ExpenseSubmissionTermsAndConditionsPage, ExpenseSubmissionTermsAndConditionsViewModel>();
+        builder.AddPage<ExpenseSubmissionExpenseTypePage, ExpenseSubmissionExpenseTypeViewModel>();
+        builder.AddPage<ExpenseSubmissionAddEditOtherPage, ExpenseSubmissionAddEditOtherViewModel>();
+        builder.AddPage<ExpenseSubmissionAddEditParkingPage, ExpenseSubmissionAddEditParkingViewModel>();
+        builder.AddPage<ExpenseSubmissionAddEditPrescriptionPage, ExpenseSubmissionAddEditPrescriptionViewModel>();
+        builder.AddPage<ExpenseSubmissionAddEditTaxiPage, ExpenseSubmissionAddEditTaxiViewModel>();
+        builder.AddPage<ExpenseSubmissionReviewPage, ExpenseSubmissionReviewViewModel>();
+        builder.AddPage<ExpenseSubmissionHistoryPage, ExpenseSubmissionHistoryViewModel>();
+        builder.Services.AddTransient<ExpenseSubmissionEducationPage>();
+        Routing.RegisterRoute(nameof(ExpenseSubmissionEducationPage), typeof(ExpenseSubmissionEducationPage));
 
         var app = builder.Build();
         Ioc.Default.ConfigureServices(app.Services);

@@ -26,5 +26,11 @@ namespace Pelraro.Jalmenia.Mobile.Services
             var response = await PostAsync<PrimaryClaimResponse>("api/Claim/PrimaryClaim", new ClaimRequest { ClaimNumber = claimNumber });
             return response.PrimaryClaimResponseCode == PrimaryClaimResponse.PrimaryClaimResponseCodes.Ok;
         }
+
+        public async Task<bool> UserHasSubmittedRecentExpense()
+        {
+            var response = await PostAsync<UserHasSubmittedRecentExpenseResponse>("api/Expense/UserHasSubmittedRecentExpense");
+            return response.UserHasSubmittedRecentExpense;
+        }
     }
 }

@@ -173,6 +173,18 @@ public class UserRecord
     /// <summary>003 UserPreference: a code per category (JalmeniaCodeCategoryConstants, named in
     /// CategoryDescription).</summary>
     public List<UserPreference> Preferences { get; set; } = new();
+
+    /// <summary>The expenses the user submitted, latest last.</summary>
+    public List<ExpenseRecord> Expenses { get; set; } = new();
+}
+
+/// <summary>One submitted expense: its history entry and the payment request it came from, with
+/// its receipts (none for an entry of the data file).</summary>
+public class ExpenseRecord
+{
+    public ExpenseHistory History { get; set; }
+
+    public PaymentRequest PaymentRequest { get; set; }
 }
 
 public class DashboardData

@@ -13,5 +13,6 @@ namespace Pelraro.Jalmenia.Mobile.Services.Interfaces
         /// reports whether the change was made.
         /// </summary>
         Task<bool> SetPrimaryClaim(string claimNumber);
+        Task<bool> UserHasSubmittedRecentExpense();
     }
 }
