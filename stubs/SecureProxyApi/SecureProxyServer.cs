@@ -91,6 +91,7 @@ public static class SecureProxyServer
         app.MapUserProfileRoutes();
         app.MapRightToElectRoutes();
         app.MapDirectDepositRoutes();
+        app.MapInjuryReportRoutes();
         return app;
     }
 

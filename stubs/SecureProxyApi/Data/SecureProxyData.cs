@@ -3,6 +3,7 @@
 using Pelraro.ClientServices.Api.Models.Models;
 using Pelraro.Jalmenia.Common.Models;
 using Pelraro.Jalmenia.Common.Models.CompensationRate;
+using Pelraro.Jalmenia.Common.Models.InjuryReport;
 using Pelraro.Jalmenia.Common.Models.Letters;
 using Pelraro.Jalmenia.Common.Models.SystemEvent;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
@@ -24,6 +25,9 @@ public class SecureProxyData
 
     /// <summary>Workers the claim system knows, with their claims, who have no account yet.</summary>
     public List<ClaimantRecord> Claimants { get; set; } = new();
+
+    /// <summary>The injuries an injury report may name, and which of them go together.</summary>
+    public InjuryCodes InjuryCodes { get; set; } = new();
 }
 
 /// <summary>A worker with claims and no account: registration with a claim makes theirs.</summary>
@@ -173,7 +177,28 @@ public class UserRecord
     /// <summary>003 UserPreference: a code per category (JalmeniaCodeCategoryConstants, named in
     /// CategoryDescription).</summary>
     public List<UserPreference> Preferences { get; set; } = new();
+
+    /// <summary>003 InjuryReport: the report the user saved to finish later; null when none.</summary>
+    public InjuryReport DraftInjuryReport { get; set; }
+
+    /// <summary>003 InjuryReport: the reports the user submitted, each with its claim number.</summary>
+    public List<InjuryReport> InjuryReports { get; set; } = new();
 }
+
+/// <summary>The natures of injury and parts of body a report may name. A part of body that has
+/// sides needs one; a nature of injury not said of a part of body (InvalidCombinations) is refused.</summary>
+public class InjuryCodes
+{
+    public List<string> NatureOfInjuries { get; set; } = new();
+
+    public List<string> PartsOfBody { get; set; } = new();
+
+    public List<string> PartsOfBodyWithSides { get; set; } = new();
+
+    public List<InjuryCombination> InvalidCombinations { get; set; } = new();
+}
+
+public record InjuryCombination(string NatureOfInjury, string PartOfBody);
 
 public class DashboardData
 {
