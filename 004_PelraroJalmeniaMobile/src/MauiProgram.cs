@@ -23,6 +23,8 @@ using Pelraro.Jalmenia.Mobile.Views.UserProfile;
 using Pelraro.Jalmenia.Mobile.Views.T5;
 using Pelraro.Jalmenia.Mobile.ViewModels.Eft;
 using Pelraro.Jalmenia.Mobile.Views.Eft;
+using Pelraro.Jalmenia.Mobile.ViewModels.InjuryReport;
+using Pelraro.Jalmenia.Mobile.Views.InjuryReport;
 using Pelraro.Jalmenia.Mobile.Views.Welcome;
 
 namespace Pelraro.Jalmenia.Mobile;
@@ -56,6 +58,7 @@ public static class MauiProgram
         builder.Services.AddSingleton<ITaxService, TaxService>();
         builder.Services.AddSingleton<IRightToElectService, RightToElectService>();
         builder.Services.AddSingleton<IDirectDepositService, DirectDepositService>();
+        builder.Services.AddSingleton<IInjuryReportService, InjuryReportService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
         builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();
@@ -133,6 +136,16 @@ public static class MauiProgram
         builder.AddPage<EftDetailsPage, EftDetailsViewModel>();
         builder.AddPage<EftTermsAndConditionsPage, EftTermsAndConditionsViewModel>();
         builder.AddPage<EftApplicationPage, EftApplicationViewModel>();
+        builder.AddPage<InjuryReportSelectClaimNumberPage, InjuryReportSelectClaimNumberViewModel>();
+        builder.AddPage<InjuryReportSelectDatePage, InjuryReportSelectDateViewModel>();
+        builder.AddPage<InjuryReportWasMotorVehicleAccidentPage, InjuryReportWasMotorVehicleAccidentViewModel>();
+        builder.AddPage<InjuryReportAccidentHappenOutsideAlbertaPage, InjuryReportAccidentHappenOutsideAlbertaViewModel>();
+        builder.AddPage<InjuryReportLivingOutsideAlbertaPage, InjuryReportLivingOutsideAlbertaViewModel>();
+        builder.AddPage<InjuryReportPhysicalInjuryPage, InjuryReportPhysicalInjuryViewModel>();
+        builder.AddPage<InjuryReportAddEditInjuryDetailInfoPage, InjuryReportAddEditInjuryDetailInfoViewModel>();
+        builder.AddPage<InjuryReportMentalHealthConcernsPage, InjuryReportMentalHealthConcernsViewModel>();
+        builder.AddPage<InjuryReportAreYouReceivingTreatmentPage, InjuryReportAreYouReceivingTreatmentViewModel>();
+        builder.AddPage<InjuryReportAddEditEmployerPage, InjuryReportAddEditEmployerViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

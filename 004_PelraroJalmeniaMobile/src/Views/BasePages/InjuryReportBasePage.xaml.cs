@@ -1,6 +1,5 @@
 namespace Pelraro.Jalmenia.Mobile.Views.BasePages
 {
-    using Pelraro.Jalmenia.Mobile.Config;
     using Pelraro.Jalmenia.Mobile.Helpers;
     using Pelraro.Jalmenia.Mobile.resx;
     using Pelraro.Jalmenia.Mobile.ViewModels;
