@@ -306,9 +306,9 @@ static class Program
                     FlushPending.Invoke(page, new object[] { page, EventArgs.Empty });
                     return true;
                 }
-            // The phone lays out the page it shows: each element gets its first size once, as
-            // controls that wait for their first layout (SizeChanged) expect.
-            var unsized = Screen.Walk(Screen.CurrentPage(Win) ?? (Element)Win).Select(n => n.El).OfType<VisualElement>().Where(v => v.Width < 0).ToList();
+            // The phone lays out the page it shows: each label gets its first size once, as the
+            // controls that wait for their label's first layout (SizeChanged) expect.
+            var unsized = Screen.Walk(Screen.CurrentPage(Win) ?? (Element)Win).Select(n => n.El).OfType<Label>().Where(v => v.Width < 0).ToList();
             foreach (var view in unsized)
                 ((IView)view).Arrange(new Rect(0, 0, 360, 48));
             if (unsized.Count > 0) return true;
