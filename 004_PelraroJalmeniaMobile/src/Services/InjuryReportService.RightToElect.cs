@@ -3,8 +3,8 @@ using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
 namespace Pelraro.Jalmenia.Mobile.Services
 {
     /// <summary>
-    /// The right to elect, sent through the injury report's service (the right-to-elect area
-    /// fills in what the election holds).
+    /// The right to elect, which the injury report's service sends too (as the right-to-elect
+    /// area's own service does).
     /// </summary>
     public partial class InjuryReportService
     {
