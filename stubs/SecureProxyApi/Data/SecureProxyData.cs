@@ -183,6 +183,9 @@ public class UserRecord
 
     /// <summary>003 InjuryReport: the reports the user submitted, each with its claim number.</summary>
     public List<InjuryReport> InjuryReports { get; set; } = new();
+
+    /// <summary>006 UpdateInjuryRequest: the injuries the user described for claims that lacked them.</summary>
+    public List<Pelraro.Jalmenia.SecureProxy.Api.Models.RequestObjects.UpdateInjuryRequest> InjuryUpdates { get; set; } = new();
 }
 
 /// <summary>The natures of injury and parts of body a report may name. A part of body that has

@@ -1,10 +1,12 @@
 // Stand-in for the secure proxy API (not part of the app): the InjuryReport routes
 // (GetDraftInjuryReportResponse, 003 InjuryReportResponse for saving the draft,
-// GetPossibleInjuriesResponse, ValidateInjuryResponse, ValidateDateOfAccident), worked out from the
-// injury codes and the signed-in user's data.
+// GetPossibleInjuriesResponse, ValidateInjuryResponse, ValidateDateOfAccident,
+// SubmitInjuryReportResponse, UpdateInjuryResponse), worked out from the injury codes and the
+// signed-in user's data.
 using InjuryReport = Pelraro.Jalmenia.Common.Models.InjuryReport.InjuryReport;
 using Pelraro.Jalmenia.Common.Models.Requests;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
+using UpdateInjuryRequest = Pelraro.Jalmenia.SecureProxy.Api.Models.RequestObjects.UpdateInjuryRequest;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
 using SecureProxyApi.Auth;
 using SecureProxyApi.Data;
@@ -137,5 +139,81 @@ public static class InjuryReportRoutes
                 return Json.Ok(new ValidateDateOfAccident { ResponseCode = BaseResponseCode.Ok, ValidateDateOfAccidentResponseCode = code });
             }
         });
+
+        // Keeps the report as submitted: a report of a new accident gets the next claim number, a
+        // report about a claim keeps the claim's. The user's draft and its home action are gone.
+        // A report with no accident date, or no injury and no mental health concern, is refused.
+        injuryReport.MapPost("SubmitInjuryReport", async (HttpContext http, DataStore store) =>
+        {
+            var report = await Json.ReadAsync<InjuryReport>(http.Request);
+            var user = http.SignedInUser();
+            lock (store.Sync)
+            {
+                var master = report.InjuryReportMaster;
+                var hasInjury = report.InjuryReportSpecificInjuries?.Count > 0 || report.InjuryReportInjuryDetail?.HasMentalHealthConcern == true;
+                if (master?.AccidentDate == null || !hasInjury
+                    || (master.ClaimNumber != null && !user.Claims.Any(c => c.ClaimNumber == master.ClaimNumber)))
+                {
+                    return Json.Ok(new SubmitInjuryReportResponse
+                    {
+                        ResponseCode = BaseResponseCode.Error,
+                        SubmitInjuryReportResponseCode = SubmitInjuryReportResponse.SubmitInjuryReportResponseCodes.Error,
+                    });
+                }
+
+                var now = store.Now().UtcDateTime;
+                report.InjuryReportTransactionNumber = user.DraftInjuryReport?.InjuryReportTransactionNumber ?? Guid.NewGuid();
+                master.TransactionNumber = report.InjuryReportTransactionNumber;
+                master.UserId = user.UserId;
+                master.ClaimNumber ??= NextClaimNumber(store);
+                master.ResumeAt = null;
+                master.CreateTimestamp = user.DraftInjuryReport?.InjuryReportMaster?.CreateTimestamp ?? now;
+                master.LastUpdateTimestamp = now;
+                master.ReportSubmitted = now;
+                user.InjuryReports.Add(report);
+                user.DraftInjuryReport = null;
+                user.Notifications.RemoveAll(n => n.NotificationTypeCode == NotificationTypeCode.DraftInjuryReport);
+                return Json.Ok(new SubmitInjuryReportResponse
+                {
+                    ResponseCode = BaseResponseCode.Ok,
+                    SubmitInjuryReportResponseCode = SubmitInjuryReportResponse.SubmitInjuryReportResponseCodes.Ok,
+                });
+            }
+        });
+
+        // The injury of one of the user's claims, described by the user; its home action is done.
+        injuryReport.MapPost("UpdateInjury", async (HttpContext http, DataStore store) =>
+        {
+            var request = await Json.ReadAsync<UpdateInjuryRequest>(http.Request);
+            var user = http.SignedInUser();
+            lock (store.Sync)
+            {
+                var code = !user.IsVerified ? UpdateInjuryResponse.UpdateInjuryResponseCodes.UnverifiedUser
+                    : string.IsNullOrWhiteSpace(request.InjuryReportDescription) || !user.Claims.Any(c => c.ClaimNumber == request.ClaimNumber)
+                        ? UpdateInjuryResponse.UpdateInjuryResponseCodes.Error
+                        : UpdateInjuryResponse.UpdateInjuryResponseCodes.Ok;
+                if (code == UpdateInjuryResponse.UpdateInjuryResponseCodes.Ok)
+                {
+                    user.InjuryUpdates.Add(request);
+                    user.Notifications.RemoveAll(n => n.NotificationTypeCode == NotificationTypeCode.UpdateInjury
+                        && n.SourceReferenceKeyDat?.GetValueOrDefault("ClaimNumber") == request.ClaimNumber);
+                }
+                return Json.Ok(new UpdateInjuryResponse
+                {
+                    ResponseCode = code == UpdateInjuryResponse.UpdateInjuryResponseCodes.Ok ? BaseResponseCode.Ok : BaseResponseCode.Error,
+                    Success = code == UpdateInjuryResponse.UpdateInjuryResponseCodes.Ok,
+                    UpdateInjuryResponseCode = code,
+                });
+            }
+        });
+    }
+
+    /// <summary>One past the highest claim number the server knows (claims and submitted reports).</summary>
+    private static string NextClaimNumber(DataStore store)
+    {
+        var numbers = store.Data.Users.SelectMany(u => u.Claims.Select(c => c.ClaimNumber).Concat(u.InjuryReports.Select(r => r.InjuryReportMaster.ClaimNumber)))
+            .Concat(store.Data.Claimants.SelectMany(c => c.Claims.Select(claim => claim.ClaimNumber)))
+            .Select(n => long.TryParse(n, out var number) ? number : 0);
+        return (numbers.DefaultIfEmpty(0).Max() + 1).ToString();
     }
 }
