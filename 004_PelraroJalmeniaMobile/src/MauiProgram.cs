@@ -146,6 +146,20 @@ public static class MauiProgram
         builder.AddPage<InjuryReportMentalHealthConcernsPage, InjuryReportMentalHealthConcernsViewModel>();
         builder.AddPage<InjuryReportAreYouReceivingTreatmentPage, InjuryReportAreYouReceivingTreatmentViewModel>();
         builder.AddPage<InjuryReportAddEditEmployerPage, InjuryReportAddEditEmployerViewModel>();
+        builder.AddPage<InjuryReportHaveYouMissedWorkPage, InjuryReportHaveYouMissedWorkViewModel>();
+        builder.AddPage<InjuryReportDateFirstMissedWorkPage, InjuryReportDateFirstMissedWorkViewModel>();
+        builder.AddPage<InjuryReportHaveYouReturnedToWorkPage, InjuryReportHaveYouReturnedToWorkViewModel>();
+        builder.AddPage<InjuryReportDateReturnedToWorkPage, InjuryReportDateReturnedToWorkViewModel>();
+        builder.AddPage<InjuryReportCurrentWorkDutiesPage, InjuryReportCurrentWorkDutiesViewModel>();
+        builder.AddPage<InjuryReportExpectedBackToWorkPage, InjuryReportExpectedBackToWorkViewModel>();
+        builder.AddPage<InjuryReportAreYouReceivingFullPayPage, InjuryReportAreYouReceivingFullPayViewModel>();
+        builder.AddPage<InjuryReportTellUsYourEarningsEmploymentPage, InjuryReportTellUsYourEarningsEmploymentViewModel>();
+        builder.AddPage<InjuryReportOtherEmployerPage, InjuryReportOtherEmployerViewModel>();
+        builder.AddPage<InjuryReportEmploymentDetailsPage, InjuryReportEmploymentDetailsViewModel>();
+        builder.AddPage<InjuryReportSinPage, InjuryReportSinViewModel>();
+        builder.AddPage<InjuryReportAreYouSelfEmployedPage, InjuryReportAreYouSelfEmployedViewModel>();
+        builder.AddPage<InjuryReportDoYouHavePersonalCoveragePage, InjuryReportDoYouHavePersonalCoverageViewModel>();
+        builder.AddPage<InjuryReportDutyToCooperatePage, InjuryReportDutyToCooperateViewModel>();
         builder.Services.AddTransient<NetworkDataPage>();
         Routing.RegisterRoute(nameof(NetworkDataPage), typeof(NetworkDataPage));
 

@@ -14,6 +14,11 @@ namespace Pelraro.Jalmenia.Mobile.Helpers
         /// </summary>
         public const int MaxInjuries = 5;
 
+        /// <summary>
+        /// The most other employers one report holds.
+        /// </summary>
+        public const int MaxOtherEmployers = 5;
+
         public static InjuryReportHelper Instance { get; } = new InjuryReportHelper();
 
         /// <summary>

@@ -1,8 +1,10 @@
+using Pelraro.Jalmenia.Common.Models.InjuryReport;
 using Pelraro.Tests.TestSupport;
 
 namespace Pelraro.Tests.App;
 
-/// <summary>The injury report: starting it from a claim or a date, the accident and the injury, drafts.</summary>
+/// <summary>The injury report: starting it from a claim or a date, the accident and the injury, drafts,
+/// the return to work, earnings and coverage, and submitting it.</summary>
 public class InjuryReportTests
 {
     const string UserName = "avery.lindqvist@example.com";
@@ -95,5 +97,97 @@ public class InjuryReportTests
         Assert.DoesNotContain("not valid", shows[3]);
         Assert.Contains("Please select the side of the body.", shows[3]);
         Assert.Contains("Please add at least one injury.", output);
+    }
+
+    /// <summary>A draft saved earlier on the page of a view model, about an accident of 2025-03-10.</summary>
+    static void SaveDraftAt(Phone phone, string viewModel, Action<InjuryReport> answers = null)
+    {
+        var draft = new InjuryReport
+        {
+            InjuryReportMaster = new InjuryReportMaster { AccidentDate = new DateTime(2025, 3, 10), ResumeAt = "3:Pelraro.Jalmenia.Mobile.ViewModels.InjuryReport." + viewModel },
+            InjuryReportEmployerInfo = new(),
+            InjuryReportSpecificInjuries = new() { new InjuryReportSpecificInjury { SpecificNatureOfInjuryCode = "Burn", SpecificPartOfBodyCode = "Hand", SpecificSideOfBodyCode = "Right" } },
+            InjuryReportInjuryDetail = new(),
+            InjuryReportReturnToWork = new(),
+            InjuryReportEmploymentDetails = new(),
+        };
+        answers?.Invoke(draft);
+        phone.Store.FindUser(UserName).DraftInjuryReport = draft;
+    }
+
+    static readonly string[] Resume = { "tap \"Report an injury\"", "answer \"Continue where I left off\"" };
+
+    [Fact]
+    public async Task A_report_is_completed_through_every_page_and_submitted_and_the_server_holds_it_without_the_draft()
+    {
+        await using var phone = await Phone.StartAsync();
+        SaveDraftAt(phone, "InjuryReportMentalHealthConcernsViewModel", draft => draft.InjuryReportSpecificInjuries.Clear());
+        var output = await phone.RunAsync(SignIn.Concat(new[] { "tap \"Report an injury\"", "answer \"Start from the beginning\"" }).Concat(NewClaimToInjuries.Skip(1)).Concat(new[]
+        {
+            "tap \"Add an injury\"", "pick \"Type of injury\" Sprain", "pick \"Body part\" Knee", "pick \"Side of body\" Left", "tap Add", "tap Next",
+            "tap Yes", "tap Yes", "tap Yes", "date InjuryDate 2025-03-12", "tap Next",
+            "tap No", "tap \"2 to 8 weeks\"", "tap Back", "tap Yes", "date InjuryDate 2025-04-01", "tap Next",
+            "pick Root Modified", "tap Next", "tap Yes",
+            "type \"Rate of pay\" 25.50", "pick \"Pay period\" Hourly", "type \"Hours per week\" 40", "tap Next",
+            "tap \"Add another employer\"", "type \"Business name\" \"Riverside Cafe\"", "type \"Supervisor's phone number\" 7805550188", "tap Add", "tap Next",
+            "type Occupation \"Forklift operator\"", "type \"Business name\" \"Northgate Logistics\"", "type \"Business address\" \"14 Yard Road\"",
+            "type \"Supervisor's name\" \"Dana Fox\"", "tap Next",
+            "type \"Social insurance number\" 046454286", "tap Next", "tap Yes", "tap No",
+            "scroll ContentScrollView", "tap Accept", "answer \"Go to dashboard\"",
+        }).ToArray());
+
+        Assert.Contains("[Alert] Report submitted", output);
+        var user = phone.Store.FindUser(UserName);
+        Assert.Null(user.DraftInjuryReport);
+        var report = Assert.Single(user.InjuryReports);
+        Assert.Equal("5140389", report.InjuryReportMaster.ClaimNumber);
+        Assert.Equal(new DateTime(2025, 3, 10), report.InjuryReportMaster.AccidentDate);
+        Assert.Equal("Knee", Assert.Single(report.InjuryReportSpecificInjuries).SpecificPartOfBodyCode);
+        Assert.True(report.InjuryReportInjuryDetail.HasMentalHealthConcern);
+        Assert.True(report.InjuryReportInjuryDetail.IsReceivingTreatment);
+        var returnToWork = report.InjuryReportReturnToWork;
+        Assert.Equal((true, new DateTime(2025, 3, 12), true, "MODIFIED", false),
+            (returnToWork.HasMissedWorkBeyondAccident, returnToWork.FirstMissedWorkDate, returnToWork.HasReturnedToWork, returnToWork.CurrentWorkDutiesCode, returnToWork.IsOnPartialPay));
+        var employment = report.InjuryReportEmploymentDetails;
+        Assert.Equal((new DateTime(2025, 4, 1), 25.50m, "Hourly", 40m, "046454286", "Forklift operator", true, false),
+            (employment.ReturnToWorkDate, employment.RateOfPayBeforeAccident, employment.PayPeriodBeforeAccident, employment.HoursPerWeekBeforeAccident,
+             employment.SocialInsuranceNumber, employment.Occupation, employment.IsSelfEmployed, employment.HasPersonalCoverage));
+        Assert.Equal(new[] { "Northgate Logistics|14 Yard Road|Dana Fox|", "Riverside Cafe|||(780) 555-0188" },
+            report.InjuryReportEmployerInfo.Select(e => $"{e.EmployerName}|{e.EmployerLocation}|{e.EmployerContactName}|{e.EmployerContactPhoneNumber}"));
+    }
+
+    [Fact]
+    public async Task Missed_and_returned_to_work_dates_are_refused_before_the_accident_and_before_the_first_missed_day()
+    {
+        await using var phone = await Phone.StartAsync();
+        SaveDraftAt(phone, "InjuryReportDateFirstMissedWorkViewModel", draft => draft.InjuryReportReturnToWork.HasMissedWorkBeyondAccident = true);
+        var output = await phone.RunAsync(SignIn.Concat(Resume).Concat(new[]
+        {
+            "date InjuryDate 2025-03-01", "tap Next", "show", "date InjuryDate 2025-03-12", "tap Next",
+            "tap Yes", "date InjuryDate 2025-03-11", "tap Next", "show",
+        }).ToArray());
+
+        var shows = output.Split("> show");
+        Assert.Contains("The first day of missed work can't be before the date of accident.", shows[1]);
+        Assert.Contains("The return to work date can't be before the first day of missed work.", shows[2]);
+    }
+
+    [Fact]
+    public async Task A_malformed_sin_is_refused_and_the_duty_to_cooperate_must_be_read_before_it_is_accepted()
+    {
+        await using var phone = await Phone.StartAsync();
+        SaveDraftAt(phone, "InjuryReportSinViewModel");
+        var output = await phone.RunAsync(SignIn.Concat(Resume).Concat(new[]
+        {
+            "type \"Social insurance number\" 12345", "tap Next", "show",
+            "type \"Social insurance number\" 046454287", "tap Next", "show",
+            "type \"Social insurance number\" 046454286", "tap Next", "tap Accept", "answer OK",
+        }).ToArray());
+
+        var shows = output.Split("> show");
+        Assert.Contains("Please enter a valid 9-digit social insurance number.", shows[1]);
+        Assert.Contains("Please enter a valid 9-digit social insurance number.", shows[2]);
+        Assert.Contains("[Alert] Report an injury: Please read the entire page before you accept.", output);
+        Assert.Empty(phone.Store.FindUser(UserName).InjuryReports);
     }
 }

@@ -2,6 +2,7 @@ using Pelraro.Jalmenia.Mobile.Interfaces;
 using Pelraro.Jalmenia.Mobile.resx;
 using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
+using Pelraro.Jalmenia.Mobile.Views.InjuryReport;
 
 namespace Pelraro.Jalmenia.Mobile.ViewModels.InjuryReport;
 
@@ -20,6 +21,6 @@ public partial class InjuryReportAreYouReceivingTreatmentViewModel : InjuryRepor
     protected override Task OnAnswered(bool answer)
     {
         InjuryReportForm.AreYouReceivingTreatment = answer;
-        return SafePushAsync("InjuryReportHaveYouMissedWorkPage");
+        return GoToPageAsync<InjuryReportHaveYouMissedWorkPage>();
     }
 }

@@ -1,4 +1,3 @@
-using Pelraro.Jalmenia.Mobile.Resources.Strings;
 using Pelraro.Jalmenia.Mobile.ViewModels.InjuryReport;
 
 namespace Pelraro.Jalmenia.Mobile.Views.InjuryReport;

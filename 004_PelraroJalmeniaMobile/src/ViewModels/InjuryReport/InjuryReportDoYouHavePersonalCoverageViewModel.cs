@@ -1,0 +1,26 @@
+using Pelraro.Jalmenia.Mobile.Interfaces;
+using Pelraro.Jalmenia.Mobile.resx;
+using Pelraro.Jalmenia.Mobile.Services.Helpers;
+using Pelraro.Jalmenia.Mobile.Services.Interfaces;
+using Pelraro.Jalmenia.Mobile.Views.InjuryReport;
+
+namespace Pelraro.Jalmenia.Mobile.ViewModels.InjuryReport;
+
+/// <summary>
+/// Whether the self-employed worker has personal coverage.
+/// </summary>
+public partial class InjuryReportDoYouHavePersonalCoverageViewModel : InjuryReportYesNoViewModel
+{
+    public override string BodyHeader => GarvorioResources.InjuryReport_Label_DoYouHavePersonalCoverage;
+
+    public InjuryReportDoYouHavePersonalCoverageViewModel(INavigationService navigationService, IAppInfoHelper appInfoHelper, INetworkCancellationService networkCancellationService, IAccountService accountService, IInjuryReportService injuryReportService, AnalyticsService analyticsService)
+        : base(navigationService, appInfoHelper, networkCancellationService, accountService, injuryReportService, analyticsService)
+    {
+    }
+
+    protected override Task OnAnswered(bool answer)
+    {
+        InjuryReportForm.PersonalCoverage.DoYouHavePersonalCoverage = answer;
+        return GoToPageAsync<InjuryReportDutyToCooperatePage>();
+    }
+}
