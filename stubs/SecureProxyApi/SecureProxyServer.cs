@@ -92,6 +92,7 @@ public static class SecureProxyServer
         app.MapRightToElectRoutes();
         app.MapDirectDepositRoutes();
         app.MapExpenseRoutes();
+        app.MapInjuryReportRoutes();
         return app;
     }
 
