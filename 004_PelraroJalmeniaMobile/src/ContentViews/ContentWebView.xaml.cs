@@ -29,12 +29,16 @@ public partial class ContentWebView : ContentView
     {
         InitializeComponent();
         // A text that fits without scrolling is read as soon as it is shown.
-        ContentScrollView.SizeChanged += (s, e) => OnScrolled(s, new ScrolledEventArgs(ContentScrollView.ScrollX, ContentScrollView.ScrollY));
+        ContentScrollView.SizeChanged += (s, e) =>
+        {
+            if (ContentScrollView.Height > 0 && ContentScrollView.ContentSize.Height <= ContentScrollView.Height)
+                IsRead = true;
+        };
     }
 
     private void OnScrolled(object sender, ScrolledEventArgs e)
     {
-        if (ContentScrollView.Height > 0 && e.ScrollY >= ContentScrollView.ContentSize.Height - ContentScrollView.Height)
+        if (e.ScrollY >= ContentScrollView.ContentSize.Height - ContentScrollView.Height)
             IsRead = true;
     }
 }

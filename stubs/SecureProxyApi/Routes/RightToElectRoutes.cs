@@ -5,7 +5,6 @@ using Pelraro.Jalmenia.SecureProxy.Api.Models;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
 using SecureProxyApi.Auth;
 using SecureProxyApi.Data;
-using static Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects.AccountValidateAddressOutsideAlbertaResponse;
 using static Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects.BaseResponse;
 using static Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects.RightToElectResponse;
 
@@ -13,7 +12,6 @@ namespace SecureProxyApi.Routes;
 
 public static class RightToElectRoutes
 {
-    private const string Alberta = "AB";
 
     public static void MapRightToElectRoutes(this IEndpointRouteBuilder app)
     {
