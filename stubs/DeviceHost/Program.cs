@@ -139,27 +139,8 @@ static class Program
         public object GetRequiredKeyedService(Type t, object key) => ((IKeyedServiceProvider)inner).GetRequiredKeyedService(t, key);
     }
 
-    /// <summary>The phone's named font sizes (FontSize="Small" and the like), in Android's sizes.</summary>
-    sealed class PhoneFontSizes : IFontNamedSizeService
-    {
-        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
-        {
-            NamedSize.Micro => 10,
-            NamedSize.Small => 14,
-            NamedSize.Medium => 17,
-            NamedSize.Large => 22,
-            NamedSize.Body => 16,
-            NamedSize.Header => 14,
-            NamedSize.Title => 24,
-            NamedSize.Subtitle => 16,
-            NamedSize.Caption => 12,
-            _ => 14,
-        };
-    }
-
     static void StartApp(MauiApp mauiApp)
     {
-        DependencyService.RegisterSingleton<IFontNamedSizeService>(new PhoneFontSizes());
         var app = mauiApp.Services.GetRequiredService<IApplication>();
         var appContext = new MauiContext(new PhoneServices(mauiApp.Services));
         app.Handler = new ContextHandler(appContext);
