@@ -60,7 +60,6 @@ public static class MauiProgram
         builder.Services.AddSingleton<IUserPreferenceService, UserPreferenceService>();
         builder.Services.AddSingleton<IPaymentService, PaymentService>();
         builder.Services.AddSingleton<ITaxService, TaxService>();
-        builder.Services.AddSingleton<IRightToElectService, RightToElectService>();
         builder.Services.AddSingleton<IDirectDepositService, DirectDepositService>();
         builder.Services.AddSingleton<IExpenseService, ExpenseService>();
         builder.Services.AddSingleton<IInjuryReportService, InjuryReportService>();

@@ -3,8 +3,7 @@ using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
 namespace Pelraro.Jalmenia.Mobile.Services
 {
     /// <summary>
-    /// The right to elect, which the injury report's service sends too (as the right-to-elect
-    /// area's own service does).
+    /// The signed right to elect, sent with the injury report's calls.
     /// </summary>
     public partial class InjuryReportService
     {

@@ -7,6 +7,7 @@ using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.Views.RightToElect;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
+using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
 
 namespace Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
 
@@ -19,7 +20,7 @@ namespace Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
 [QueryProperty(nameof(Notification), nameof(Notification))]
 public partial class ExtractViewModel : BaseViewModel
 {
-    private readonly IRightToElectService _rightToElectService;
+    private readonly IAccountService _accountService;
 
     /// <summary>
     /// The right to elect notification the home page's action carries: its reference keys hold the
@@ -34,11 +35,11 @@ public partial class ExtractViewModel : BaseViewModel
         INavigationService navigationService,
         IAppInfoHelper appInfoHelper,
         INetworkCancellationService networkCancellationService,
-        IRightToElectService rightToElectService,
+        IAccountService accountService,
         AnalyticsService analyticsService)
         : base(navigationService, appInfoHelper, networkCancellationService, analyticsService)
     {
-        _rightToElectService = rightToElectService;
+        _accountService = accountService;
         Commands.Add(ContinueCommand);
     }
 
@@ -75,7 +76,12 @@ public partial class ExtractViewModel : BaseViewModel
             // outside it.
             string reported = null;
             Notification?.SourceReferenceKeyDat?.TryGetValue(DashboardConstants.InjuryReportLiveOutsideOfAlberta, out reported);
-            var livesOutsideAlberta = await _rightToElectService.IsAddressOutsideAlberta();
+            var address = await _accountService.ValidateAddressOutsideAlberta();
+            if (address.ValidateAddressOutsideAlbertaResponseCode != AccountValidateAddressOutsideAlbertaResponse.ValidateAddressOutsideAlbertaResponseCodes.Success)
+            {
+                throw new InvalidOperationException(address.ValidateAddressOutsideAlbertaResponseCode.ToString());
+            }
+            var livesOutsideAlberta = address.IsAddressOutsideAlberta;
             if (!bool.TryParse(reported, out var reportedOutsideAlberta) || reportedOutsideAlberta != livesOutsideAlberta)
             {
                 await NavigationService.ShellPushAsync<AddressMismatchPage>(parameters);

@@ -25,7 +25,7 @@ public partial class SignatureViewModel : BaseViewModel
     private const double SignatureImageWidth = 300;
     private const double SignatureImageHeight = 115;
 
-    private readonly IRightToElectService _rightToElectService;
+    private readonly IInjuryReportService _injuryReportService;
 
     public Notification Notification { get; set; }
 
@@ -60,11 +60,11 @@ public partial class SignatureViewModel : BaseViewModel
         INavigationService navigationService,
         IAppInfoHelper appInfoHelper,
         INetworkCancellationService networkCancellationService,
-        IRightToElectService rightToElectService,
+        IInjuryReportService injuryReportService,
         AnalyticsService analyticsService)
         : base(navigationService, appInfoHelper, networkCancellationService, analyticsService)
     {
-        _rightToElectService = rightToElectService;
+        _injuryReportService = injuryReportService;
         Commands.AddRange(new List<IAsyncRelayCommand> { AcceptCommand, CancelCommand, ReviewExtractCommand, BackButtonCommand });
     }
 
@@ -117,7 +117,7 @@ public partial class SignatureViewModel : BaseViewModel
 
             string claimNumber = null;
             Notification?.SourceReferenceKeyDat?.TryGetValue(nameof(Claim.ClaimNumber), out claimNumber);
-            var submitted = await _rightToElectService.SubmitRightToElect(new RightToElectData
+            var submitted = await _injuryReportService.SubmitRightToElect(new RightToElectData
             {
                 ClaimNumber = claimNumber,
                 SignatureChar = signature.ToArray(),
