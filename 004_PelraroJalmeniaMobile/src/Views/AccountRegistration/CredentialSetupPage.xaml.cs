@@ -9,7 +9,7 @@ public partial class CredentialSetupPage : BaseTemplatedPage
     {
         InitializeComponent();
         // The XAML bindings are compiled against CredentialSetupViewModel.
-        BindingContext = credentialSetupViewModel;
+        BaseViewModel = credentialSetupViewModel;
     }
 
     protected override bool OnBackButtonPressed()
