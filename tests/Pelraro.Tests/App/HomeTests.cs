@@ -32,10 +32,11 @@ public class HomeTests
         var letter = user.Notifications.Single(n => n.NotificationTypeCode.ToString() == "NewLetter");
         var output = await phone.RunAsync(SignIn.Concat(new[]
         {
-            "tap Menu", "tap \"Notifications (2)\"", "tap \"View letter\"", "answer Close",
-            "tap \"Respond\"", "answer Close", "back", "show",
+            "tap Menu", "tap \"Notifications (2)\"", "tap \"View letter\"", "back",
+            "tap \"Respond\"", "back", "show",
         }).ToArray());
-        Assert.Contains("page: Notifications", output);
+        Assert.Contains("page: Letters", output);
+        Assert.Contains("page: Notifications", output[output.LastIndexOf("> show")..]);
         Assert.Contains("| Notifications | Sign out", output[output.LastIndexOf("> show")..]);
         Assert.All(user.Notifications, n => Assert.True(n.ViewedInd));
         Assert.True(letter.ReadInd);
