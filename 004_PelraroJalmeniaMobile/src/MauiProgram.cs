@@ -16,7 +16,6 @@ using Pelraro.Jalmenia.Mobile.Views.Provider;
 using Pelraro.Jalmenia.Mobile.Views.AccountRegistration;
 using Pelraro.Jalmenia.Mobile.ViewModels.ContactUs;
 using Pelraro.Jalmenia.Mobile.Views.ContactUs;
-using Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
 using Pelraro.Jalmenia.Mobile.Views.RightToElect;
 using Pelraro.Jalmenia.Mobile.ViewModels.UserProfile;
 using Pelraro.Jalmenia.Mobile.Views.UserProfile;
@@ -77,7 +76,6 @@ public static class MauiProgram
         builder.Services.AddSingleton<ILetterService, LetterService>();
         builder.Services.AddSingleton<IFileService, FileService>();
         builder.Services.AddSingleton<IPDFViewerService, PDFViewerService>();
-        builder.Services.AddSingleton<ISystemEventService, SystemEventService>();
 
         // View models and their pages; each page's route is its type name. The shell's root pages
         // are shell contents of that name (NavigationService.ShellPushRootAsync), so a pushed

@@ -381,8 +381,15 @@ static class Program
                 case "wait": Loop.RunFor(int.TryParse(rest, out var ms) ? ms : 1000); break;
                 case "scroll":
                 {
-                    // Scrolls a scroll view (or the one inside TARGET) to its end, as a finger would.
-                    var scroll = Control<ScrollView>(Find(rest, e => e is ScrollView), e => e is ScrollView);
+                    // Scrolls a scroll view or a list (or the one inside TARGET) to its end, as a finger would;
+                    // a list at its end asks for more items when it has a threshold for that.
+                    var scrolled = Control<Element>(Find(rest, e => e is ScrollView or ItemsView), e => e is ScrollView or ItemsView);
+                    if (scrolled is ItemsView list)
+                    {
+                        if (list.RemainingItemsThreshold >= 0) list.SendRemainingItemsThresholdReached();
+                        break;
+                    }
+                    var scroll = (ScrollView)scrolled;
                     ((IScrollViewController)scroll).SetScrolledPosition(0, Math.Max(scroll.ContentSize.Height - scroll.Height, 0));
                     break;
                 }

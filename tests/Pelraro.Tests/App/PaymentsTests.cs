@@ -32,6 +32,18 @@ public class PaymentsTests
     }
 
     [Fact]
+    public async Task Scrolling_to_the_end_of_the_payments_loads_the_ones_after_the_first_twenty()
+    {
+        await using var phone = await Phone.StartAsync();
+        var payments = phone.Store.FindUser("avery.lindqvist@example.com").Payments;
+        for (int day = 1; day <= 21; day++)
+            payments.Add(new Payment { ClaimNumber = "4820117", Amount = day, Description = "Mileage", Status = "Issued", IssueDate = new DateTime(2022, 1, day) });
+        var output = await phone.RunAsync(SignIn().Concat(new[] { "tap Payments", "show", "scroll \"Pending review\"", "show" }).ToArray());
+        Assert.Contains("[CollectionView] 20 items", output[output.IndexOf("> show")..output.IndexOf("> scroll")]);
+        Assert.Contains("[CollectionView] 25 items", After(output, "show"));
+    }
+
+    [Fact]
     public async Task The_payments_of_a_claim_opened_from_its_detail_are_that_claims_only_and_lead_back_to_it()
     {
         await using var phone = await Phone.StartAsync();

@@ -33,6 +33,7 @@ namespace Pelraro.Jalmenia.Mobile.ViewModels.ContactUs
         private string _messageErrorMessage;
 
         public bool IsMessageErrorMessageVisible => !string.IsNullOrEmpty(MessageErrorMessage);
+        public bool DisplayNeedHelp => false;
 
         public override void InitializeViewModel()
         {

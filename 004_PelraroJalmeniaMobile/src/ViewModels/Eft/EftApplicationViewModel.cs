@@ -65,6 +65,7 @@ public partial class EftApplicationViewModel : BaseViewModel
 
     public bool IsBranchNumberErrorMessageVisible => !string.IsNullOrEmpty(BranchNumberErrorMessage);
     public bool IsBankIdErrorMessageVisible => !string.IsNullOrEmpty(BankIdErrorMessage);
+    public bool DisplayNeedHelp => false;
     public bool IsBankAccountNumberErrorMessageVisible => !string.IsNullOrEmpty(BankAccountNumberErrorMessage);
     public bool IsConfirmBranchNumberErrorMessageVisible => !string.IsNullOrEmpty(ConfirmBranchNumberErrorMessage);
     public bool IsConfirmBankIdErrorMessageVisible => !string.IsNullOrEmpty(ConfirmBankIdErrorMessage);

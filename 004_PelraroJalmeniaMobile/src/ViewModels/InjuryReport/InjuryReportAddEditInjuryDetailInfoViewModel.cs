@@ -70,6 +70,7 @@ public partial class InjuryReportAddEditInjuryDetailInfoViewModel : InjuryReport
     private string _bodyPartErrorMessage;
 
     public bool IsBodyPartErrorMessageVisible => !string.IsNullOrWhiteSpace(BodyPartErrorMessage);
+    public bool DisplayNeedHelp => false;
 
     [ObservableProperty]
     private string _pageInfoErrorMessage;

@@ -83,6 +83,7 @@ public partial class InjuryReportTellUsYourEarningsEmploymentViewModel : InjuryR
     };
 
     public bool IsPartialPay => InjuryReportForm.EarningsEmployment.AreYouReceivingFullPay == false;
+    public bool DisplayNeedHelp => false;
 
     public InjuryReportTellUsYourEarningsEmploymentViewModel(INavigationService navigationService, IAppInfoHelper appInfoHelper, INetworkCancellationService networkCancellationService, IAccountService accountService, IInjuryReportService injuryReportService, AnalyticsService analyticsService)
         : base(navigationService, appInfoHelper, networkCancellationService, accountService, injuryReportService, analyticsService)
