@@ -73,6 +73,7 @@ public static class MauiProgram
         builder.Services.AddSingleton<ITreatmentPlanService, TreatmentPlanService>();
         builder.Services.AddSingleton<IReturnToWorkService, ReturnToWorkService>();
         builder.Services.AddSingleton<IPolicyConsultationService, PolicyConsultationService>();
+        builder.Services.AddSingleton<ICommunicationSupportService, CommunicationSupportService>();
         builder.Services.AddSingleton<IClaimService, ClaimService>();
         builder.Services.AddSingleton<ILetterService, LetterService>();
         builder.Services.AddSingleton<IFileService, FileService>();
@@ -114,6 +115,10 @@ public static class MauiProgram
         builder.AddPage<ResourcesPage, ResourcesViewModel>();
         builder.AddPage<CommitmentPage, CommitmentViewModel>();
         builder.AddPage<PolicyConsultationPage, PolicyConsultationViewModel>();
+        builder.AddPage<VideoListPage, VideoListViewModel>();
+        builder.AddPage<TermsAndConditionPage, TermsAndConditionViewModel>();
+        builder.AddPage<AboutPage, AboutViewModel>();
+        builder.AddPage<MedicalAssessmentPage, MedicalAssessmentViewModel>();
         builder.AddPage<GeneralContactPage, GeneralContactViewModel>();
         builder.AddPage<PaymentsPage, PaymentsViewModel>();
         builder.AddPage<CompensationRatePage, CompensationRateViewModel>();

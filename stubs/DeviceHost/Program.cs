@@ -388,7 +388,7 @@ static class Program
                 }
                 case "answer": Answer(rest); break;
                 case "back": Back(); break;
-                case "tap": Report(Tap(Find(rest, e => e is Button or ImageButton or MenuItem or BaseShellItem || e is View { GestureRecognizers.Count: > 0 }))); break;
+                case "tap": Report(Tap(Find(rest, e => e is Button or ImageButton or MenuItem or BaseShellItem || e is View { GestureRecognizers.Count: > 0 } || e is GestureElement { GestureRecognizers.Count: > 0 }))); break;
                 case "type":
                 {
                     var (target, text) = Split(rest);

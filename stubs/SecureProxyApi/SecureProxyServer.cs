@@ -93,6 +93,7 @@ public static class SecureProxyServer
         app.MapDirectDepositRoutes();
         app.MapExpenseRoutes();
         app.MapInjuryReportRoutes();
+        app.MapCommunicationSupportRoutes();
         return app;
     }
 

@@ -1,20 +1,13 @@
-using Pelraro.Jalmenia.Mobile.Helpers;
-
 namespace Pelraro.Jalmenia.Mobile.ContentViews;
 
 /// <summary>
-/// The technical support contact: what to do, and the support e-mail address, which opens a new
-/// message when tapped.
+/// The technical support contact: what to do, and the support e-mail address, whose tap goes to
+/// the page's view model (SendEmailAddressCommand).
 /// </summary>
 public partial class EBusContactInfoView : ContentView
 {
     public EBusContactInfoView()
     {
         InitializeComponent();
-    }
-
-    private async void OnEmailTapped(object sender, TappedEventArgs e)
-    {
-        await EmailHelper.OpenEmailClient(ContactInfo.EBusinessSupportEmail, "myPELRARO mobile app technical assistance", string.Empty);
     }
 }

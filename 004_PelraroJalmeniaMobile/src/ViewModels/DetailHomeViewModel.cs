@@ -187,7 +187,7 @@ public partial class DetailHomeViewModel : BaseViewModel
                 ActionTitle = GarvorioResources.Dashboard_MedicalAssessment_ActionTitle,
                 ActionDetails = GarvorioResources.Dashboard_GoToMedicalAssessment_ActionDetail,
                 ActionButtonText = GarvorioResources.Dashboard_GoToYourMedicalAssessment_ActionButtonText,
-                ActionPath = "PhysioTreatmentPlanPage",
+                ActionPath = "MedicalAssessmentPage",
             },
             NotificationTypeCode.ReturnToWorkQues => new ActionItem
             {

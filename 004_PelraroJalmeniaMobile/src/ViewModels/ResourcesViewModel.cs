@@ -8,7 +8,8 @@ using Pelraro.Jalmenia.Mobile.Views;
 namespace Pelraro.Jalmenia.Mobile.ViewModels;
 
 /// <summary>
-/// The resources menu: policy consultation (verified users) and our commitment.
+/// The resources menu: policy consultation (verified users), our commitment, videos, terms and
+/// conditions, and about.
 /// </summary>
 public partial class ResourcesViewModel : BaseViewModel
 {
@@ -28,4 +29,13 @@ public partial class ResourcesViewModel : BaseViewModel
 
     [RelayCommand]
     private Task GoToCommitmentPage() => SafePushAsync<CommitmentPage>();
+
+    [RelayCommand]
+    private Task GoToVideoListPage() => SafePushAsync<VideoListPage>();
+
+    [RelayCommand]
+    private Task GoToTermsAndConditionPage() => SafePushAsync<TermsAndConditionPage>();
+
+    [RelayCommand]
+    private Task GoToAboutPage() => SafePushAsync<AboutPage>();
 }

@@ -13,7 +13,7 @@ namespace Pelraro.Jalmenia.Mobile.ViewModels;
 /// The user's treatment plans (of one claim when a Claim is given): active and pending ones,
 /// completed ones under the recent history, and any pre-authorized treatment.
 /// </summary>
-[QueryProperty(nameof(Claim), nameof(Claim))]
+[QueryProperty(nameof(Claim), "ClaimContext")]
 public partial class TreatmentPlanViewModel : BaseViewModel
 {
     private readonly ITreatmentPlanService _treatmentPlanService;

@@ -84,6 +84,9 @@ public class SystemData
     /// <summary>The Canadian addresses the address validation knows (006 Address); a Canadian address
     /// is stored only when it is one of these, or when the user has seen the validation and keeps it.</summary>
     public List<Address> CanadianAddresses { get; set; } = new();
+
+    /// <summary>The videos of the communication support material (006 Video), shown in their Order.</summary>
+    public List<Video> Videos { get; set; } = new();
 }
 
 /// <summary>Phone types, countries and each country's provinces or states, as key (code) and value (name).</summary>

@@ -2,8 +2,8 @@ using Pelraro.Tests.TestSupport;
 
 namespace Pelraro.Tests.App;
 
-/// <summary>Treatment plans, the physio plan, modified work, resources (policy consultation,
-/// commitment) and the general contact page.</summary>
+/// <summary>Treatment plans, the physio plan, modified work and the medical assessment, resources
+/// (policy consultation, commitment, videos, terms, about) and the general contact page.</summary>
 public class TreatmentAndResourcesTests
 {
     static readonly string[] SignIn =
@@ -105,6 +105,43 @@ public class TreatmentAndResourcesTests
         Assert.Contains("[Button] \"Unsubscribe\"", output);
         Assert.True(phone.Store.FindUser("avery.lindqvist@example.com").IsPolicyUpdatesSubscribed);
         Assert.Contains("We are committed to treating you with respect", After(output, "show"));
+    }
+
+    [Fact]
+    public async Task Resources_lead_to_the_videos_which_open_when_tapped_the_terms_and_about()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = await phone.RunAsync(SignIn.Concat(new[]
+        {
+            "tap Menu", "tap Resources", "tap Videos", "show", "tap \"Getting medical attention\"", "back",
+            "tap \"Terms and conditions\"", "show", "back", "tap About", "show",
+        }).ToArray());
+        Assert.Contains("page: Videos\n  Getting medical attention\n  What to do after a workplace injury.\n  Returning to work safely", output.Replace("\r", ""));
+        Assert.Contains("[phone] launcher opened https://www.example.com/videos/medical-attention", output);
+        Assert.Contains("By using this app, you agree to use it only to access your own claim information.", output);
+        Assert.Contains("page: About\n  Pelraro.Jalmenia.Mobile\n  1.0.0", After(output, "show").Replace("\r", ""));
+    }
+
+    [Fact]
+    public async Task Return_to_work_explains_modified_work_and_shows_the_medical_assessment_with_its_capabilities_in_order()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = await phone.RunAsync(SignIn.Concat(new[]
+        {
+            "tap \"Return to work\"", "tap \"Learn more\"", "answer \"Got it\"", "tap \"View medical assessment\"", "show",
+        }).ToArray());
+        Assert.Contains("[Alert] Modified work lets you return to work safely while you recover.", output);
+        Assert.Contains("Practitioner\n  Dana Whitcombe\n  Riverside Physio Clinic\n  Report date\n  Nov 05, 2024", After(output, "show").Replace("\r", ""));
+        Assert.Contains("Sitting\n  No limits\n  Lifting\n  Up to 10 kg\n  Climbing ladders\n  Not able", After(output, "show").Replace("\r", ""));
+    }
+
+    [Fact]
+    public async Task Treatment_plans_opened_from_a_claim_show_only_its_plans()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = After(await phone.RunAsync(SignIn.Concat(new[] { "tap Menu", "tap Claims", "tap 4795530", "tap Treatment", "tap \"Recent history\"", "show" }).ToArray()), "show");
+        Assert.Contains("Massage therapy", output);
+        Assert.DoesNotContain("Physiotherapy", output);
     }
 
     [Fact]
