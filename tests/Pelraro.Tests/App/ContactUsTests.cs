@@ -109,9 +109,10 @@ public class ContactUsTests
         await using var phone = await Phone.StartAsync();
         var output = await phone.RunAsync(SignIn.Concat(new[]
         {
-            "tap \"Contact us\"", "tap \"Technical support\"", "type \"Describe the problem\" The letters page is blank.",
+            "tap \"Contact us\"", "tap \"Technical support\"", "tap ebusiness.support@example.com", "type \"Describe the problem\" The letters page is blank.",
             "tap Submit", "show",
         }).ToArray());
+        Assert.Contains("[phone] email to ebusiness.support@example.com", output);
         Assert.Contains("page: Contact us", output[output.LastIndexOf("> show")..]);
         var message = Assert.Single(phone.Store.FindUser("avery.lindqvist@example.com").ContactMessages);
         Assert.Equal("TechnicalIssues", message.Kind);

@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using Pelraro.Jalmenia.Mobile.Helpers;
 using Pelraro.Jalmenia.Mobile.Interfaces;
 using Pelraro.Jalmenia.Mobile.resx;
 using Pelraro.Jalmenia.Mobile.Services.Helpers;
@@ -39,6 +40,11 @@ namespace Pelraro.Jalmenia.Mobile.ViewModels.ContactUs
         {
             Title = GarvorioResources.ContactUsLandingPage_TechnicalSupportText;
         }
+
+        // The support e-mail on the page (EBusContactInfoView) opens a new message to it.
+        [RelayCommand]
+        private Task SendEmailAddress(string emailAddress) =>
+            EmailHelper.OpenEmailClient(emailAddress.Trim(), "myPELRARO mobile app technical assistance", string.Empty);
 
         [RelayCommand(CanExecute = nameof(CanExecute))]
         private async Task SendMessage()
