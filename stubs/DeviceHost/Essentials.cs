@@ -32,6 +32,7 @@ static class Essentials
         // Named font sizes ("Small", "Large") come from the platform's font settings.
         Microsoft.Maui.Controls.DependencyService.RegisterSingleton<Microsoft.Maui.Controls.Internals.IFontNamedSizeService>(new PhoneFontSizes());
         Set(typeof(MediaPicker), "SetDefault", new PhoneCamera(Path.Combine(dataDir, "cache")));
+        Set(typeof(Microsoft.Maui.Devices.Sensors.Geocoding), "SetCurrent", new PlaceGeocoder(Path.Combine(AppContext.BaseDirectory, "places.json")));
         // MAUI bridges MainThread to the app's dispatcher when the app is built; set it now too, so
         // code that runs before that (MauiProgram itself) finds it.
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!

@@ -32,4 +32,20 @@ public class ProviderTests
         var output = await phone.RunAsync(Search("Chiropractic", "Calgary"));
         Assert.Contains("No providers were found. Try a different search.", output[output.LastIndexOf("> show")..]);
     }
+
+    [Fact]
+    public async Task A_distance_search_after_a_city_search_lists_the_providers_within_it_nearest_first()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = await phone.RunAsync(Search("Physiotherapy", "Edmonton").Concat(new[]
+        {
+            "tap Button_ProviderSearchPage_NewSearch", "tap Button_ProviderSearchPage_SearchByPostal", "pick Picker_ProviderSearchPage_Distance 10",
+            "type Entry_ProviderSearchPage_PostalCodeOrAddress T5E 5R8", "tap Button_ProviderSearchPage_Search", "show",
+            "tap Button_ProviderSearchPage_NewSearch", "type Entry_ProviderSearchPage_PostalCodeOrAddress X9X 9X9", "tap Button_ProviderSearchPage_Search", "show",
+        }).ToArray());
+        var list = output[output.IndexOf("> show", output.IndexOf("T5E 5R8"))..output.IndexOf("X9X 9X9")];
+        Assert.Contains("- Northgate Physio Clinic\n    Edmonton\n    0 km\n  - Riverside Physiotherapy\n    Edmonton\n    6 km", list.Replace("\r", ""));
+        Assert.DoesNotContain("Bow Valley", list);
+        Assert.Contains("We couldn't find that location.", output[output.LastIndexOf("> show")..]);
+    }
 }

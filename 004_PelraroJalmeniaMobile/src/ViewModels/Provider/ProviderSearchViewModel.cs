@@ -20,7 +20,7 @@ namespace Pelraro.Jalmenia.Mobile.ViewModels.Provider;
 public partial class ProviderSearchViewModel : BaseViewModel
 {
     private readonly IProviderService _providerService;
-    private List<Providers> _providers = new();
+    private List<SecureProxy.Api.Models.Providers> _providers = new();
 
     [ObservableProperty]
     [NotifyPropertyChangedFor(nameof(SearchProviderPageTitle))]
@@ -86,12 +86,7 @@ public partial class ProviderSearchViewModel : BaseViewModel
         try
         {
             await SetIsSubmitting(true);
-            _providers = (await _providerService.GetProvidersList(ClinicType))
-                .Select(p => new Providers
-                {
-                    ClinicName = p.ClinicName, ClinicType = p.ClinicType, Address = p.Address, City = p.City,
-                    PostalCode = p.PostalCode, PhoneNumber = p.PhoneNumber, Latitude = p.Latitude, Longitude = p.Longitude,
-                }).ToList();
+            _providers = await _providerService.GetProvidersList(ClinicType);
             ProviderCitiesList.Clear();
             foreach (var city in (await _providerService.GetProvidersList(null)).Select(p => p.City).Distinct().Order())
                 ProviderCitiesList.Add(city);
@@ -129,6 +124,12 @@ public partial class ProviderSearchViewModel : BaseViewModel
     {
         PostalCodeOrAddressErrorMessage = null;
         IEnumerable<Providers> found;
+        // Each search its own rows, so a row never shows an earlier search's distance.
+        var providers = _providers.Select(p => new Providers
+        {
+            ClinicName = p.ClinicName, ClinicType = p.ClinicType, Address = p.Address, City = p.City,
+            PostalCode = p.PostalCode, PhoneNumber = p.PhoneNumber, Latitude = p.Latitude, Longitude = p.Longitude,
+        }).ToList();
         if (IsSearchByPostalCode)
         {
             if (string.IsNullOrWhiteSpace(PostalCodeOrAddress))
@@ -142,20 +143,19 @@ public partial class ProviderSearchViewModel : BaseViewModel
                 PostalCodeOrAddressErrorMessage = GarvorioResources.ProviderSearchBy_PostalCodeOrAddress_NoLocationErrorMessage;
                 return;
             }
-            foreach (var provider in _providers)
+            foreach (var provider in providers)
                 provider.Location = new Location
                 {
                     Latitude = provider.Latitude,
                     Longitude = provider.Longitude,
                     Distance = Math.Round(origin.CalculateDistance(provider.Latitude, provider.Longitude, DistanceUnits.Kilometers), 1),
                 };
-            found = _providers.Where(p => p.Location.Distance <= (SelectedDistance ?? DistanceFromLocation.Last())).OrderBy(p => p.Location.Distance);
+            found = providers.Where(p => p.Location.Distance <= (SelectedDistance ?? DistanceFromLocation.Last())).OrderBy(p => p.Location.Distance);
         }
         else
         {
             // A city search has no starting point, so no distance.
-            _providers.ForEach(p => p.Location = null);
-            found = _providers.Where(p => (SelectedCity == null || p.City == SelectedCity) && (SelectedClinic == null || p.ClinicName == SelectedClinic));
+            found = providers.Where(p => (SelectedCity == null || p.City == SelectedCity) && (SelectedClinic == null || p.ClinicName == SelectedClinic));
         }
 
         ProvidersFilteredList.Clear();
