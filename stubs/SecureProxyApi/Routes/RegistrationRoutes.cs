@@ -4,6 +4,7 @@
 // stopped after Settings.MaxRegistrationAttempts; the account is created when the terms are
 // accepted.
 using Pelraro.Jalmenia.Common;
+using Pelraro.Jalmenia.Common.Constants;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.Registration;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
@@ -103,6 +104,22 @@ public static class RegistrationRoutes
                         CountryCode = new KeyValuePair<string, string>(request.Country, request.Country),
                         PostalCode = request.PostalCode,
                     };
+                    // The address's lines and the phone, as the profile routes store them.
+                    var address = user.Profile.Address;
+                    address.FullAddress = string.Join(", ", new[] { address.AddressLine2, address.AddressLine1, address.City, $"{address.ProvinceCode.Key} {address.PostalCode}".Trim() }
+                        .Where(s => !string.IsNullOrWhiteSpace(s)));
+                    address.MailingAddress = user.Profile.MailingAddress = string.Join("\n", new[] { address.AddressLine2, address.AddressLine1,
+                        $"{address.City} {address.ProvinceCode.Key}  {address.PostalCode}".Trim(), request.Country == CountryNameAndCodeConstants.CanadaCode ? null : store.Data.System.Codes.Countries.FirstOrDefault(c => c.Key == request.Country).Value }
+                        .Where(s => !string.IsNullOrWhiteSpace(s)));
+                    var digits = DataFormatValidationHelper.GetStrippedPhoneNumber(request.PhoneNumber ?? string.Empty);
+                    user.Profile.Phones = new List<Phone>
+                    {
+                        new Phone
+                        {
+                            PhoneId = "P-" + Guid.NewGuid().ToString("N")[..8], DefaultFlag = true, FullPhoneString = digits,
+                            FormattedPhoneNumberWithExtension = digits.Length == 10 ? $"({digits[..3]}) {digits[3..6]}-{digits[6..]}" : digits,
+                        },
+                    };
                     user.Notifications.Add(new Notification
                     {
                         NotificationId = Guid.NewGuid(),
@@ -136,7 +153,7 @@ public static class RegistrationRoutes
                 {
                     response.VerifyUnverifiedUserResponseCode = RegistrationVerifyUnverifiedUserResponseCode.VerificationAttempts_Exceeds_MaxAttempts;
                 }
-                else if (store.Data.Users.Any(u => u.Claims.Any(c => c.ClaimNumber == request.ClaimNumber)))
+                else if (store.Data.Users.Any(u => u != user && u.IsVerified && u.Claims.Any(c => c.ClaimNumber == request.ClaimNumber)))
                 {
                     response.VerifyUnverifiedUserResponseCode = RegistrationVerifyUnverifiedUserResponseCode.UnableToVerify_VerifiedUserAlreadyExists;
                 }
@@ -145,7 +162,7 @@ public static class RegistrationRoutes
                 {
                     store.Data.Claimants.Remove(claimant);
                     store.FailedClaimChecks.Remove(user.UserName);
-                    user.Claims.AddRange(claimant.Claims);
+                    user.Claims.AddRange(claimant.Claims.Where(c => user.Claims.All(held => held.ClaimNumber != c.ClaimNumber)));
                     user.IsVerified = true;
                     user.Notifications.RemoveAll(n => n.NotificationTypeCode == NotificationTypeCode.UnverifiedUser);
                     response.VerifyUnverifiedUserResponseCode = RegistrationVerifyUnverifiedUserResponseCode.Ok;

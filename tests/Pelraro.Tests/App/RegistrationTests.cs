@@ -58,11 +58,30 @@ public class RegistrationTests
         {
             "tap \"Verify account\"", "type \"Claim number\" 5140388", "date \"Date of accident\" 2025-06-02",
             "date \"Date of birth\" 1995-08-09", "check \"I am the injured worker\" on", "tap Verify", "answer \"Go to dashboard\"", "show",
+            "tap Profile", "tap \"Update contact information\"", "show",
         }).ToArray());
         Assert.Contains("Verify your account", output);
-        Assert.Contains("Claim  5140388", output[output.LastIndexOf("> show")..]);
+        Assert.Contains("Claim  5140388", output[output.IndexOf("> answer \"Go to dashboard\"")..]);
+        var profile = output[output.LastIndexOf("> show")..];
+        Assert.Contains("12 Birch Road Edmonton AB  T5J 3N4", profile);
+        Assert.Contains("(780) 555-0123", profile);
         var user = phone.Store.FindUser("new.worker@example.com");
         Assert.True(user.IsVerified);
         Assert.Equal("T5J 3N4", user.Profile.Address.PostalCode);
+    }
+
+    [Fact]
+    public async Task The_unverified_sample_user_verifies_with_his_own_claim()
+    {
+        await using var phone = await Phone.StartAsync();
+        phone.Store.FindUser("jordan.okafor@example.com").RequireTacAcceptance = false;
+        var output = await phone.RunAsync(
+            "tap NextButton", "tap NextButton", "tap NextButton", "tap SignInButton",
+            "type UserNameEntry jordan.okafor@example.com", "type PasswordEntry Prairie-Sky-17", "tap LoginButton",
+            "tap \"Verify account\"", "type \"Claim number\" 5011842", "date \"Date of accident\" 2025-04-22",
+            "date \"Date of birth\" 1991-11-30", "check \"I am the injured worker\" on", "tap Verify", "answer \"Go to dashboard\"", "show");
+        Assert.Contains("[Alert] Account verified", output);
+        Assert.Contains("[CarouselView] 1 item\n  - Claim  5011842", output[output.LastIndexOf("> show")..].Replace("\r", ""));
+        Assert.True(phone.Store.FindUser("jordan.okafor@example.com").IsVerified);
     }
 }
