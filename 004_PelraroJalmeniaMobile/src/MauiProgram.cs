@@ -63,6 +63,7 @@ public static class MauiProgram
         builder.Services.AddSingleton<IDirectDepositService, DirectDepositService>();
         builder.Services.AddSingleton<IExpenseService, ExpenseService>();
         builder.Services.AddSingleton<IInjuryReportService, InjuryReportService>();
+        builder.Services.AddSingleton<IFormsService, FormsService>();
         builder.Services.AddSingleton<INavigationService, NavigationService>();
         builder.Services.AddSingleton<IAppInfoHelper, AppInfoHelper>();
         builder.Services.AddSingleton<INetworkCancellationService, NetworkCancellationService>();

@@ -160,7 +160,7 @@ public class UserRecord
     public List<Notification> Notifications { get; set; } = new();
 
     /// <summary>The elections the user signed (006 RightToElect), as the app sent them.</summary>
-    public List<RightToElect> RightToElections { get; set; } = new();
+    public List<RightToElection> RightToElections { get; set; } = new();
 
     /// <summary>The banking details for direct deposit (006 DirectDepositInformation); null: none on file.</summary>
     public DirectDepositInformation DirectDeposit { get; set; }
@@ -220,6 +220,13 @@ public class DashboardData
     public List<Flag> Flags { get; set; } = new();
 
     public List<AdditionalItem> AdditionalInfo { get; set; } = new();
+}
+
+/// <summary>An election as the app sends it: the 006 RightToElect and, for one made from the Forms
+/// page instead of a claim's notification, its form (C1040 or C169).</summary>
+public class RightToElection : RightToElect
+{
+    public string Form { get; set; }
 }
 
 /// <summary>A contact us message as the app sent it: its kind (UpdateUs or TechnicalIssues) and the

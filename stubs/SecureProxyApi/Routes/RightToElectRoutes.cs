@@ -16,10 +16,11 @@ public static class RightToElectRoutes
     public static void MapRightToElectRoutes(this IEndpointRouteBuilder app)
     {
         // The signed election: kept with the user, and the election's notifications for that
-        // claim are done with.
+        // claim are done with. One from the Forms page names its form and accident location instead
+        // of a claim.
         app.MapGroup("api/InjuryReport").RequireSignedInUser().MapPost("RightToElect", async (HttpContext http, DataStore store) =>
         {
-            var request = await Json.ReadAsync<RightToElect>(http.Request);
+            var request = await Json.ReadAsync<RightToElection>(http.Request);
             var user = http.SignedInUser();
             lock (store.Sync)
             {
@@ -28,11 +29,12 @@ public static class RightToElectRoutes
                 {
                     code = RightToElectResponseCodes.UnverifiedClientId;
                 }
-                else if (string.IsNullOrWhiteSpace(request.ClaimNumber) || request.SignatureChar == null || request.SignatureChar.Length == 0)
+                else if ((request.Form == null ? string.IsNullOrWhiteSpace(request.ClaimNumber) : string.IsNullOrWhiteSpace(request.AccidentAddressLine1Txt))
+                    || request.SignatureChar == null || request.SignatureChar.Length == 0)
                 {
                     code = RightToElectResponseCodes.InvalidRequest;
                 }
-                else if (!user.Claims.Any(c => c.ClaimNumber == request.ClaimNumber))
+                else if (request.ClaimNumber != null && !user.Claims.Any(c => c.ClaimNumber == request.ClaimNumber))
                 {
                     code = RightToElectResponseCodes.InvalidClaimNumber;
                 }

@@ -54,6 +54,25 @@ public class RightToElectTests
     }
 
     [Fact]
+    public async Task A_form_from_the_forms_page_is_signed_and_the_server_holds_it_with_its_accident_location()
+    {
+        await using var phone = await Phone.StartAsync();
+
+        var output = await phone.RunAsync(SignIn(Avery, "Spruce-Trail-42").Concat(new[]
+        {
+            "tap Forms", "tap \"Form C169\"", "type \"Address line 1\" 2210 Lakeshore Road", "type City Kelowna",
+            "type Province BC", "type Country CAN", "tap Button_AccidentLocationPage_Next", "tap Button_ExtractPage_Ok",
+            "draw SignaturePadView_SignaturePage_Signature 10,60 80,20 160,70", "tap Button_SignaturePage_Accept", "show",
+        }).ToArray());
+
+        Assert.Contains("page: Home", output[output.LastIndexOf("> show")..]);
+        var election = Assert.Single(phone.Store.FindUser(Avery).RightToElections);
+        Assert.Equal(("C169", "2210 Lakeshore Road", "Kelowna", "BC", "CAN"),
+            (election.Form, election.AccidentAddressLine1Txt, election.AccidentCityTxt, election.AccidentProvinceCd, election.AccidentCountryCd));
+        Assert.Null(election.ClaimNumber);
+    }
+
+    [Fact]
     public async Task An_account_address_that_does_not_match_the_claims_leads_to_the_mismatch_page()
     {
         await using var phone = await Phone.StartAsync();

@@ -8,6 +8,7 @@ using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.Views.RightToElect;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
+using RightToElectRequest = Pelraro.Jalmenia.SecureProxy.Api.Models.RightToElect;
 
 namespace Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
 
@@ -15,9 +16,12 @@ namespace Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
 /// The first page of the right to elect, opened from its action on the home page: the extract of
 /// the law the election is made under. Once it has been read to its end, an unverified user is
 /// sent to the unverified page, a user whose account address does not match the one the claim was
-/// reported with to the address mismatch page, and anyone else on to sign.
+/// reported with to the address mismatch page, and anyone else on to sign. A form opened from the
+/// Forms page (its "form" and accident location) has no claim to check and goes on to sign.
 /// </summary>
 [QueryProperty(nameof(Notification), nameof(Notification))]
+[QueryProperty(nameof(Form), "form")]
+[QueryProperty(nameof(RightToElect), nameof(RightToElect))]
 public partial class ExtractViewModel : BaseViewModel
 {
     private readonly IAccountService _accountService;
@@ -27,6 +31,13 @@ public partial class ExtractViewModel : BaseViewModel
     /// claim number and whether the claim was reported as living outside Alberta.
     /// </summary>
     public Notification Notification { get; set; }
+
+    public string Form { get; set; }
+
+    /// <summary>
+    /// The accident location the form's first page took.
+    /// </summary>
+    public RightToElectRequest RightToElect { get; set; }
 
     [ObservableProperty]
     private string extractContent;
@@ -65,7 +76,7 @@ public partial class ExtractViewModel : BaseViewModel
         try
         {
             await SetIsSubmitting(true);
-            var parameters = new Dictionary<string, object> { { nameof(Notification), Notification } };
+            var parameters = new Dictionary<string, object> { { nameof(Notification), Notification }, { "form", Form }, { nameof(RightToElect), RightToElect } };
             if (!CurrentUser.IsVerified)
             {
                 await NavigationService.ShellPushAsync<UnverifiedUserPage>(parameters);
@@ -73,7 +84,7 @@ public partial class ExtractViewModel : BaseViewModel
             }
 
             // The claim's reported address and the account's must both be in Alberta or both be
-            // outside it.
+            // outside it. A form from the Forms page has no claim, so nothing to match.
             string reported = null;
             Notification?.SourceReferenceKeyDat?.TryGetValue(DashboardConstants.InjuryReportLiveOutsideOfAlberta, out reported);
             var address = await _accountService.ValidateAddressOutsideAlberta();
@@ -82,7 +93,7 @@ public partial class ExtractViewModel : BaseViewModel
                 throw new InvalidOperationException(address.ValidateAddressOutsideAlbertaResponseCode.ToString());
             }
             var livesOutsideAlberta = address.IsAddressOutsideAlberta;
-            if (!bool.TryParse(reported, out var reportedOutsideAlberta) || reportedOutsideAlberta != livesOutsideAlberta)
+            if (Form == null && (!bool.TryParse(reported, out var reportedOutsideAlberta) || reportedOutsideAlberta != livesOutsideAlberta))
             {
                 await NavigationService.ShellPushAsync<AddressMismatchPage>(parameters);
                 return;

@@ -10,14 +10,18 @@ using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.Views;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
+using RightToElectRequest = Pelraro.Jalmenia.SecureProxy.Api.Models.RightToElect;
 
 namespace Pelraro.Jalmenia.Mobile.ViewModels.RightToElect;
 
 /// <summary>
 /// The worker signs the election on the signature pad and accepts it: the signature, as an image,
-/// is sent with the claim number, and the worker goes back home.
+/// is sent with the claim number (or, for a form from the Forms page, with the form and its accident
+/// location), and the worker goes back home.
 /// </summary>
 [QueryProperty(nameof(Notification), nameof(Notification))]
+[QueryProperty(nameof(Form), "form")]
+[QueryProperty(nameof(RightToElect), nameof(RightToElect))]
 [QueryProperty(nameof(ExtractRead), nameof(ExtractRead))]
 public partial class SignatureViewModel : BaseViewModel
 {
@@ -26,8 +30,13 @@ public partial class SignatureViewModel : BaseViewModel
     private const double SignatureImageHeight = 115;
 
     private readonly IInjuryReportService _injuryReportService;
+    private readonly IFormsService _formsService;
 
     public Notification Notification { get; set; }
+
+    public string Form { get; set; }
+
+    public RightToElectRequest RightToElect { get; set; }
 
     /// <summary>
     /// The pad is shown only once the extract has been read.
@@ -61,10 +70,12 @@ public partial class SignatureViewModel : BaseViewModel
         IAppInfoHelper appInfoHelper,
         INetworkCancellationService networkCancellationService,
         IInjuryReportService injuryReportService,
+        IFormsService formsService,
         AnalyticsService analyticsService)
         : base(navigationService, appInfoHelper, networkCancellationService, analyticsService)
     {
         _injuryReportService = injuryReportService;
+        _formsService = formsService;
         Commands.AddRange(new List<IAsyncRelayCommand> { AcceptCommand, CancelCommand, ReviewExtractCommand, BackButtonCommand });
     }
 
@@ -117,11 +128,19 @@ public partial class SignatureViewModel : BaseViewModel
 
             string claimNumber = null;
             Notification?.SourceReferenceKeyDat?.TryGetValue(nameof(Claim.ClaimNumber), out claimNumber);
-            var submitted = await _injuryReportService.SubmitRightToElect(new RightToElectData
+            var data = new RightToElectData
             {
                 ClaimNumber = claimNumber,
                 SignatureChar = signature.ToArray(),
-            });
+                Form = Form,
+                AccidentAddressLine1Txt = RightToElect?.AccidentAddressLine1Txt,
+                AccidentAddressLine2Txt = RightToElect?.AccidentAddressLine2Txt,
+                AccidentCityTxt = RightToElect?.AccidentCityTxt,
+                AccidentProvinceCd = RightToElect?.AccidentProvinceCd,
+                AccidentPostalCodeTxt = RightToElect?.AccidentPostalCodeTxt,
+                AccidentCountryCd = RightToElect?.AccidentCountryCd,
+            };
+            var submitted = await (Form == null ? _injuryReportService.SubmitRightToElect(data) : _formsService.SubmitRightToElect(data));
             if (!submitted)
             {
                 await NavigationService.CurrentPage().DisplayAlert(GarvorioResources.GenericError_Title, GarvorioResources.GenericError_Text, GarvorioResources.GenericError_CloseButton);
