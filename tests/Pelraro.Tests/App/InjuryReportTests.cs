@@ -157,6 +157,20 @@ public class InjuryReportTests
     }
 
     [Fact]
+    public async Task An_edited_injury_and_other_employer_are_listed_with_their_new_values()
+    {
+        await using var phone = await Phone.StartAsync();
+        SaveDraftAt(phone, "InjuryReportPhysicalInjuryViewModel");
+        var output = await phone.RunAsync(SignIn.Concat(Resume).Concat(new[] { "tap Edit", "pick \"Body part\" Wrist", "tap Save", "show" }).ToArray());
+        Assert.Contains("Wrist, Right", LastShow(output));
+        Assert.DoesNotContain("Hand, Right", LastShow(output));
+
+        SaveDraftAt(phone, "InjuryReportOtherEmployerViewModel", draft => draft.InjuryReportEmployerInfo.AddRange(new InjuryReportEmployerInfo[] { new(), new() { EmployerName = "Northwind Grocers" } }));
+        output = await phone.RunAsync(SignIn.Skip(4).Concat(Resume).Concat(new[] { "tap Edit", "type \"Business name\" \"Northwind Grocers West\"", "tap Save", "show" }).ToArray());
+        Assert.Contains("Northwind Grocers West", LastShow(output));
+    }
+
+    [Fact]
     public async Task Missed_and_returned_to_work_dates_are_refused_before_the_accident_and_before_the_first_missed_day()
     {
         await using var phone = await Phone.StartAsync();

@@ -29,11 +29,13 @@ public partial class InjuryReportOtherEmployerViewModel : InjuryReportBaseViewMo
 
     /// <summary>
     /// The list is read again each time the page shows, after an employer was added, changed or
-    /// deleted.
+    /// deleted. A changed employer is the same object, which does not announce its changes, so the
+    /// list is emptied first and every row is drawn again from the employer as it now is.
     /// </summary>
     public override void InitializeViewModel()
     {
         base.InitializeViewModel();
+        Employers = new();
         Employers = InjuryReportForm.EarningsEmployment.OtherEmployers.ToList();
     }
 

@@ -36,11 +36,13 @@ public partial class InjuryReportPhysicalInjuryViewModel : InjuryReportBaseViewM
 
     /// <summary>
     /// The list is read again each time the page shows, after an injury was added, changed or
-    /// deleted.
+    /// deleted. A changed injury is the same object, which does not announce its changes, so the
+    /// list is emptied first and every row is drawn again from the injury as it now is.
     /// </summary>
     public override void InitializeViewModel()
     {
         base.InitializeViewModel();
+        Injuries = new();
         Injuries = InjuryReportForm.InjuryDetail.Injuries.ToList();
     }
 
