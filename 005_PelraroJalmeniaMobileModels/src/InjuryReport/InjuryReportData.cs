@@ -222,6 +222,11 @@ namespace Pelraro.Jalmenia.Mobile.Models.InjuryReport
             }
 
             // These are added after the main employer because restore reads index 0 as Employer.
+            // Other employers can be added before the main employer is given: an empty one keeps its place.
+            if (EarningsEmployment?.OtherEmployers?.Count > 0 && dataModel.InjuryReportEmployerInfo.Count == 0)
+            {
+                dataModel.InjuryReportEmployerInfo.Add(new Pelraro.Jalmenia.Common.Models.InjuryReport.InjuryReportEmployerInfo());
+            }
             if (EarningsEmployment?.OtherEmployers != null)
             {
                 foreach (var employer in EarningsEmployment?.OtherEmployers)

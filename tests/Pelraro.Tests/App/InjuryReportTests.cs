@@ -171,6 +171,30 @@ public class InjuryReportTests
     }
 
     [Fact]
+    public async Task A_draft_saved_after_adding_two_other_employers_resumes_with_both_and_submits_both()
+    {
+        await using var phone = await Phone.StartAsync();
+        SaveDraftAt(phone, "InjuryReportOtherEmployerViewModel");
+        await phone.RunAsync(SignIn.Concat(Resume).Concat(new[]
+        {
+            "tap \"Add another employer\"", "type \"Business name\" \"Northwind Grocers\"", "tap Add",
+            "tap \"Add another employer\"", "type \"Business name\" \"Riverside Cafe\"", "tap Add",
+        }).Concat(SaveDraft).ToArray());
+
+        var output = await phone.RunAsync(SignIn.Skip(4).Concat(Resume).Concat(new[]
+        {
+            "show", "tap Next", "type Occupation Cook", "type \"Business name\" \"Northgate Logistics\"", "type \"Business address\" \"14 Yard Road\"",
+            "type \"Supervisor's name\" \"Dana Fox\"", "tap Next", "type \"Social insurance number\" 046454286", "tap Next",
+            "scroll ContentScrollView", "tap Accept", "answer \"Go to dashboard\"",
+        }).ToArray());
+
+        Assert.Contains("Northwind Grocers", LastShow(output));
+        Assert.Contains("Riverside Cafe", LastShow(output));
+        var report = Assert.Single(phone.Store.FindUser(UserName).InjuryReports);
+        Assert.Equal(new[] { "Northgate Logistics", "Northwind Grocers", "Riverside Cafe" }, report.InjuryReportEmployerInfo.Select(e => e.EmployerName));
+    }
+
+    [Fact]
     public async Task Missed_and_returned_to_work_dates_are_refused_before_the_accident_and_before_the_first_missed_day()
     {
         await using var phone = await Phone.StartAsync();
