@@ -6,6 +6,7 @@ using Pelraro.Jalmenia.Mobile.resx;
 using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.Mobile.Views;
+using Pelraro.Jalmenia.Mobile.Views.BasePages;
 
 namespace Pelraro.Jalmenia.Mobile.ViewModels;
 
@@ -158,6 +159,13 @@ public abstract partial class BaseViewModel : ObservableObject
         if (ex is UnauthorizedAccessException || (ex as HttpRequestException)?.StatusCode == System.Net.HttpStatusCode.Unauthorized)
         {
             DisplayUnauthorizedErrorPage();
+            return;
+        }
+
+        // No connection to the server: the page that asked shows its no-connection page, if it names one.
+        if ((ex as HttpRequestException)?.HttpRequestError == HttpRequestError.ConnectionError && NavigationService.CurrentPage() is BaseNavbarPage { OnDataRequestRouteSegment: { } dataRequestPage })
+        {
+            MainThread.BeginInvokeOnMainThread(async () => await NavigationService.ShellPushAsync(dataRequestPage.Name));
             return;
         }
 

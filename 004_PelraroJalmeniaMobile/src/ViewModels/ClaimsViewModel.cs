@@ -16,6 +16,7 @@ namespace Pelraro.Jalmenia.Mobile.ViewModels;
 public partial class ClaimsViewModel : BaseViewModel
 {
     private readonly IClaimService _claimService;
+    private readonly ITreatmentPlanService _treatmentPlanService;
 
     public ObservableCollection<ClaimListItemViewModel> AllClaims { get; } = new();
 
@@ -27,10 +28,12 @@ public partial class ClaimsViewModel : BaseViewModel
         IAppInfoHelper appInfoHelper,
         INetworkCancellationService networkCancellationService,
         IClaimService claimService,
+        ITreatmentPlanService treatmentPlanService,
         AnalyticsService analyticsService)
         : base(navigationService, appInfoHelper, networkCancellationService, analyticsService)
     {
         _claimService = claimService;
+        _treatmentPlanService = treatmentPlanService;
         Commands.AddRange(new List<IAsyncRelayCommand> { ClaimTappedCommand, SetPrimaryClaimCommand });
     }
 
@@ -60,9 +63,18 @@ public partial class ClaimsViewModel : BaseViewModel
     private async Task LoadClaims()
     {
         var claims = await _claimService.GetClaims();
+        var treatmentPlans = await _treatmentPlanService.GetTreatmentPlans();
         AllClaims.Clear();
         foreach (var claim in claims ?? new Claims())
-            AllClaims.Add(new ClaimListItemViewModel { Claim = claim });
+        {
+            var activeTreatmentPlans = treatmentPlans.Count(p => p.ClaimNumber == claim.ClaimNumber && p.Status == TreatmentPlanStatus.Active);
+            AllClaims.Add(new ClaimListItemViewModel
+            {
+                Claim = claim,
+                ActiveTreatmentPlansMessage = $"{GarvorioResources.TreatmentPlans_Title}: {string.Format(GarvorioResources.TreatmentPlans_ActiveCountSubLabel, activeTreatmentPlans)}",
+                ShowTreatmentPlansMessage = activeTreatmentPlans > 0,
+            });
+        }
     }
 
     [RelayCommand]

@@ -22,6 +22,7 @@ public partial class DetailHomeViewModel : BaseViewModel
     private readonly INotificationService _notificationService;
     private readonly IAccountService _accountService;
     private readonly ITreatmentPlanService _treatmentPlanService;
+    private readonly ILetterService _letterService;
     private readonly IReturnToWorkService _returnToWorkService;
 
     public ObservableCollection<DashboardClaimItem> Claims { get; } = new();
@@ -62,6 +63,7 @@ public partial class DetailHomeViewModel : BaseViewModel
             Ioc.Default.GetRequiredService<INotificationService>(),
             Ioc.Default.GetRequiredService<IAccountService>(),
             Ioc.Default.GetRequiredService<ITreatmentPlanService>(),
+            Ioc.Default.GetRequiredService<ILetterService>(),
             Ioc.Default.GetRequiredService<IReturnToWorkService>(),
             Ioc.Default.GetRequiredService<AnalyticsService>())
     {
@@ -75,6 +77,7 @@ public partial class DetailHomeViewModel : BaseViewModel
         INotificationService notificationService,
         IAccountService accountService,
         ITreatmentPlanService treatmentPlanService,
+        ILetterService letterService,
         IReturnToWorkService returnToWorkService,
         AnalyticsService analyticsService)
         : base(navigationService, appInfoHelper, networkCancellationService, analyticsService)
@@ -83,6 +86,7 @@ public partial class DetailHomeViewModel : BaseViewModel
         _notificationService = notificationService;
         _accountService = accountService;
         _treatmentPlanService = treatmentPlanService;
+        _letterService = letterService;
         _returnToWorkService = returnToWorkService;
         Commands.AddRange(new List<IAsyncRelayCommand> { GoToActionCommand, RemoveRequiredActionCommand });
     }
@@ -121,6 +125,8 @@ public partial class DetailHomeViewModel : BaseViewModel
                 else
                     DismissableActions.Add(item);
             }
+            var lastLetterDate = await _letterService.GetLastLetterDate();
+            LettersSubLabel = lastLetterDate.HasValue ? $"{GarvorioResources.Dashboard_LastLetterText}: {lastLetterDate:MMMM d, yyyy}" : null;
             TreatmentPlanSubLabel = string.Format(GarvorioResources.TreatmentPlans_ActiveCountSubLabel, await _treatmentPlanService.GetTreatmentPlansCount());
             IsReturnToWorkVisible = await _returnToWorkService.IsEligibleForModifiedWork();
             OnPropertyChanged(nameof(ShowClaimsCarousel));

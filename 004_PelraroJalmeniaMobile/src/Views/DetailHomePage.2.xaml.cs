@@ -10,6 +10,14 @@ public partial class DetailHomePage : BaseNavbarPage
 	{
 		InitializeComponent();
 		BindingContext = new DetailHomeViewModel();
+		SetUpHomePage();
+	}
+
+	/// <summary>
+	/// The home page's set-up, done by either constructor.
+	/// </summary>
+	private void SetUpHomePage()
+	{
 		// Runs after the view model is assigned, so it resets the shared announcements instance
 		// each time a home page is constructed, not once per app run.
 		UnreadAnnouncementsViewModel.GetInstance().ResetDataCommand.Execute(null);

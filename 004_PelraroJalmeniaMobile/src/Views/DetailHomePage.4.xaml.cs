@@ -21,6 +21,9 @@ public partial class DetailHomePage : BaseNavbarPage
         // The required actions' cards, with the button that takes the action and the option to
         // remove it.
         BindableLayout.SetItemTemplate(RequiredActionsLayout, LoadDataTemplate());
+        // The claims' cards, whose tap opens the claim.
+        ClaimsCarousel.ItemTemplate = new DataTemplate(CreateClaimCarouselCard);
+        SetUpHomePage();
     }
 
     /// <summary>

@@ -33,7 +33,7 @@ public static class DashboardRoutes
                     Flags = flags,
                     AdditionalInfo = info,
                     NonViewedNotificationCount = user.Notifications.Count(n => !n.ViewedInd),
-                    ActionRequiredList = user.Notifications.Where(n => n.ActionCode is ActionCode.ReqAction or ActionCode.Action && !n.ReadInd).ToList(),
+                    ActionRequiredList = user.Notifications.Where(n => n.ActionCode == ActionCode.ReqAction || n.ActionCode == ActionCode.Action && !n.ReadInd).ToList(),
                 });
             }
         });

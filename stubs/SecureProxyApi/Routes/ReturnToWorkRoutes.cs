@@ -72,7 +72,7 @@ public static class ReturnToWorkRoutes
                     return Json.Ok(new SubmitModifiedWorkOptionsResponse { ResponseCode = BaseResponseCode.Error, SubmitModifiedWorkOptionsResponseCode = SubmitModifiedWorkOptionsResponse.SubmitModifiedWorkOptionsResponseCodes.Error });
                 }
                 user.ModifiedWorkChoice = new ModifiedWorkChoice { Options = offered.Distinct().ToList(), Other = other, SubmittedAt = store.Now() };
-                user.Notifications.Where(n => n.NotificationTypeCode == NotificationTypeCode.ReturnToWorkQues).ToList().ForEach(n => n.ReadInd = n.ViewedInd = true);
+                user.Notifications.RemoveAll(n => n.NotificationTypeCode == NotificationTypeCode.ReturnToWorkQues);
                 return Json.Ok(new SubmitModifiedWorkOptionsResponse
                 {
                     ResponseCode = BaseResponseCode.Ok,

@@ -24,6 +24,9 @@ public sealed class Phone : IAsyncDisposable
 
     public DataStore Store { get; }
 
+    /// <summary>A line of RunAsync's commands: once the phone has run those before it, the server stops.</summary>
+    public const string StopServer = "# the server stops";
+
     public string ServerAddress => _server.BaseAddress();
 
     Phone(DataStore store, WebApplication server)
@@ -54,14 +57,26 @@ public sealed class Phone : IAsyncDisposable
         };
         start.Environment["DEVICEHOST_DATA"] = _dataDir;
         using var process = Process.Start(start)!;
-        var output = process.StandardOutput.ReadToEndAsync();
+        var output = new System.Text.StringBuilder();
+        var pages = 0; // the phone ends its start and each command with the page's title
+        process.OutputDataReceived += (_, e) => { output.AppendLine(e.Data); if (e.Data?.StartsWith("page:") == true) Interlocked.Increment(ref pages); };
+        process.BeginOutputReadLine();
         var errors = process.StandardError.ReadToEndAsync();
+        var sent = 0;
         foreach (var command in commands.Append("quit"))
+        {
+            if (command == StopServer)
+            {
+                while (Volatile.Read(ref pages) <= sent && !process.HasExited) await Task.Delay(50);
+                await _server.StopAsync();
+            }
+            else sent++;
             await process.StandardInput.WriteLineAsync(command);
+        }
         process.StandardInput.Close();
         using var timeout = new CancellationTokenSource(TimeSpan.FromMinutes(2));
         await process.WaitForExitAsync(timeout.Token);
-        return await output + await errors;
+        return output + await errors;
     }
 
     public async ValueTask DisposeAsync()

@@ -12,6 +12,7 @@ using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
 namespace Pelraro.Jalmenia.Mobile.ViewModels.InjuryReport;
 
 [QueryProperty(nameof(InjuryInfo), nameof(InjuryInfo))]
+[QueryProperty(nameof(Notification), nameof(Notification))]
 public partial class InjuryReportAddEditInjuryDetailInfoViewModel : InjuryReportBaseViewModel
 {
     private InjuryReportInjuryDetailInfo _injury;
@@ -21,6 +22,12 @@ public partial class InjuryReportAddEditInjuryDetailInfoViewModel : InjuryReport
     /// adding a new entry.
     /// </summary>
     public bool IsNewInjury => _injury == null;
+
+    /// <summary>
+    /// The home's missing-injury action that opened the page, if any: the injury added is then sent
+    /// for its claim instead of going into the report.
+    /// </summary>
+    public Notification Notification { get; set; }
 
     [ObservableProperty]
     private bool _isInjuryComboErrorMessageVisible;
@@ -231,6 +238,16 @@ public partial class InjuryReportAddEditInjuryDetailInfoViewModel : InjuryReport
                 InjuredBodyPart = SelectedBodyPart,
                 InjuredBodySide = SelectedBodySide
             };
+
+            if (Notification != null)
+            {
+                if (!await InjuryReportService.UpdateInjury(Notification.SourceReferenceKeyDat?.GetValueOrDefault(nameof(Claim.ClaimNumber)), $"{injury.InjuryType}, {injury.InjuryDetailString}"))
+                {
+                    throw new Exception();
+                }
+                await Close();
+                return;
+            }
 
             // The injury list may be null on a fresh form; it is created here so the first Add
             // succeeds.
