@@ -16,7 +16,8 @@ public static class DashboardRoutes
         var dashboard = app.MapGroup("api/Dashboard").RequireSignedInUser();
 
         // The stored flags and items plus those computed from the account: whether it is
-        // verified, the user's name, the notifications not yet viewed and the open actions.
+        // verified, the user's name, the notifications not yet viewed and the open actions (a
+        // required one until it is done or removed, another until it is read).
         dashboard.MapPost("GetDashboard", (HttpContext http, DataStore store) =>
         {
             var user = http.SignedInUser();

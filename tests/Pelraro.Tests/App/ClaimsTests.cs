@@ -33,6 +33,15 @@ public class ClaimsTests
     }
 
     [Fact]
+    public async Task The_claims_list_shows_a_claims_active_treatment_plans()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = await phone.RunAsync(SignIn.Concat(new[] { "tap \"All claims\"", "show" }).ToArray());
+        Assert.Contains("- 4820117\n    Sep 03, 2024\n    Treatment plans: 1 active", output);
+        Assert.Contains("- 4795530\n    Feb 14, 2023\n    [ImageButton]", output);
+    }
+
+    [Fact]
     public async Task All_letters_list_newest_first_and_one_opens_in_the_phones_viewer_recorded_as_viewed()
     {
         await using var phone = await Phone.StartAsync();

@@ -17,11 +17,52 @@ public class HomeTests
         await using var phone = await Phone.StartAsync();
         var output = await phone.RunAsync(SignIn.Append("show").ToArray());
         Assert.Contains("page: Home", output);
-        Assert.Contains("[CarouselView] 2 items", output);
-        Assert.Contains("Claim  4820117", output);
-        Assert.Contains("Compensation rate $642.30", output);
+        Assert.Contains("[CarouselView ClaimsCarousel] 2 items", output);
+        Assert.Contains("Claim 4820117", output);
+        Assert.Contains("Date of accident: September 3, 2024", output);
         Assert.Contains("Confirm your address", output);
         Assert.Contains("| Notifications (2) |", output);
+        Assert.Contains("Letters\n  Latest letter: September 12, 2024", output);
+    }
+
+    [Fact]
+    public async Task Tapping_a_claim_card_opens_that_claims_detail()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = await phone.RunAsync(SignIn.Append("tap \"Claim 4795530\"").ToArray());
+        Assert.Contains("page: Claim number: 4795530", output);
+    }
+
+    [Fact]
+    public async Task Without_the_server_going_back_home_shows_the_no_connection_page_instead_of_an_error()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = await phone.RunAsync(SignIn.Concat(new[] { "tap \"All claims\"", Phone.StopServer, "back", "show", "tap CloseButton" }).ToArray());
+        Assert.Contains("No internet connection. Please check your connection and try again.", output[output.LastIndexOf("> show")..]);
+        Assert.DoesNotContain("[Alert]", output);
+    }
+
+    [Fact]
+    public async Task A_required_action_opened_and_left_stays_on_home()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = await phone.RunAsync(SignIn.Concat(new[] { "tap \"Confirm address\"", "back", "show" }).ToArray());
+        Assert.Contains("page: Request your T5", output);
+        Assert.Contains("Confirm your address", output[output.LastIndexOf("> show")..]);
+    }
+
+    [Fact]
+    public async Task The_missing_injury_action_sends_the_injury_given_for_its_claim()
+    {
+        await using var phone = await Phone.StartAsync();
+        var output = await phone.RunAsync(SignIn.Concat(new[]
+        {
+            "tap \"Tell us more\"", "pick InjuryType Fracture", "pick BodyPart Wrist", "pick \"Side of body\" Left", "tap Add", "show",
+        }).ToArray());
+        Assert.Contains("page: Home", output[output.LastIndexOf("> show")..]);
+        Assert.DoesNotContain("Missing injury information", output[output.LastIndexOf("> show")..]);
+        var update = Assert.Single(phone.Store.FindUser("avery.lindqvist@example.com").InjuryUpdates);
+        Assert.Equal(("4795530", "Fracture, Wrist, Left"), (update.ClaimNumber, update.InjuryReportDescription));
     }
 
     [Fact]
@@ -43,7 +84,7 @@ public class HomeTests
 
         var removed = await phone.RunAsync(SignIn.Skip(4).Concat(new[] { "tap Menu", "tap MenuItem_Notifications", "tap Remove", "answer Remove", "show" }).ToArray());
         Assert.DoesNotContain("Confirm your address", removed[removed.LastIndexOf("> show")..]);
-        Assert.Equal(new[] { "NewLetter", "PTNudge" }, user.Notifications.Select(n => n.NotificationTypeCode.ToString()).Order());
+        Assert.Equal(new[] { "NewLetter", "PTNudge", "UpdateInjury" }, user.Notifications.Select(n => n.NotificationTypeCode.ToString()).Order());
     }
 
     [Fact]
@@ -53,6 +94,6 @@ public class HomeTests
         phone.Store.FindUser("avery.lindqvist@example.com").Claims.Clear();
         var output = await phone.RunAsync(SignIn.Append("show").ToArray());
         Assert.Contains("page: Home", output);
-        Assert.DoesNotContain("[CarouselView]", output);
+        Assert.DoesNotContain("[CarouselView", output);
     }
 }

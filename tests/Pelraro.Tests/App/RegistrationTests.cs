@@ -29,7 +29,7 @@ public class RegistrationTests
         var output = await phone.RunAsync(ToRegistration.Concat(Claim("1988-04-21")).Concat(CredentialsAndTerms).Concat(SignIn).ToArray());
         Assert.Contains("[Alert] Account created", output);
         Assert.Contains("page: Home", output);
-        Assert.Contains("Claim  5130266", output);
+        Assert.Contains("Claim 5130266", output);
         Assert.True(phone.Store.FindUser("new.worker@example.com").IsVerified);
     }
 
@@ -60,7 +60,7 @@ public class RegistrationTests
             "date \"Date of birth\" 1995-08-09", "check \"I am the injured worker\" on", "tap Verify", "answer \"Go to dashboard\"", "show",
         }).ToArray());
         Assert.Contains("Verify your account", output);
-        Assert.Contains("Claim  5140388", output[output.LastIndexOf("> show")..]);
+        Assert.Contains("Claim 5140388", output[output.LastIndexOf("> show")..]);
         var user = phone.Store.FindUser("new.worker@example.com");
         Assert.True(user.IsVerified);
         Assert.Equal("T5J 3N4", user.Profile.Address.PostalCode);
