@@ -29,7 +29,7 @@ public class RegistrationTests
         var output = await phone.RunAsync(ToRegistration.Concat(Claim("1988-04-21")).Concat(CredentialsAndTerms).Concat(SignIn).ToArray());
         Assert.Contains("[Alert] Account created", output);
         Assert.Contains("page: Home", output);
-        Assert.Contains("Claim  5130266", output);
+        Assert.Contains("Claim 5130266", output);
         Assert.True(phone.Store.FindUser("new.worker@example.com").IsVerified);
     }
 
@@ -61,7 +61,7 @@ public class RegistrationTests
             "tap Profile", "tap \"Update contact information\"", "show",
         }).ToArray());
         Assert.Contains("Verify your account", output);
-        Assert.Contains("Claim  5140388", output[output.IndexOf("> answer \"Go to dashboard\"")..]);
+        Assert.Contains("Claim 5140388", output[output.IndexOf("> answer \"Go to dashboard\"")..]);
         var profile = output[output.LastIndexOf("> show")..];
         Assert.Contains("12 Birch Road Edmonton AB  T5J 3N4", profile);
         Assert.Contains("(780) 555-0123", profile);
@@ -81,7 +81,7 @@ public class RegistrationTests
             "tap \"Verify account\"", "type \"Claim number\" 5011842", "date \"Date of accident\" 2025-04-22",
             "date \"Date of birth\" 1991-11-30", "check \"I am the injured worker\" on", "tap Verify", "answer \"Go to dashboard\"", "show");
         Assert.Contains("[Alert] Account verified", output);
-        Assert.Contains("[CarouselView] 1 item\n  - Claim  5011842", output[output.LastIndexOf("> show")..].Replace("\r", ""));
+        Assert.Contains("[CarouselView ClaimsCarousel] 1 item\n  - Claim 5011842", output[output.LastIndexOf("> show")..].Replace("\r", ""));
         Assert.True(phone.Store.FindUser("jordan.okafor@example.com").IsVerified);
     }
 }
