@@ -4,7 +4,6 @@
 // stopped after Settings.MaxRegistrationAttempts; the account is created when the terms are
 // accepted.
 using Pelraro.Jalmenia.Common;
-using Pelraro.Jalmenia.Common.Constants;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.Registration;
 using Pelraro.Jalmenia.SecureProxy.Api.Models.ResponseObjects;
@@ -105,19 +104,15 @@ public static class RegistrationRoutes
                         PostalCode = request.PostalCode,
                     };
                     // The address's lines and the phone, as the profile routes store them.
-                    var address = user.Profile.Address;
-                    address.FullAddress = string.Join(", ", new[] { address.AddressLine2, address.AddressLine1, address.City, $"{address.ProvinceCode.Key} {address.PostalCode}".Trim() }
-                        .Where(s => !string.IsNullOrWhiteSpace(s)));
-                    address.MailingAddress = user.Profile.MailingAddress = string.Join("\n", new[] { address.AddressLine2, address.AddressLine1,
-                        $"{address.City} {address.ProvinceCode.Key}  {address.PostalCode}".Trim(), request.Country == CountryNameAndCodeConstants.CanadaCode ? null : store.Data.System.Codes.Countries.FirstOrDefault(c => c.Key == request.Country).Value }
-                        .Where(s => !string.IsNullOrWhiteSpace(s)));
+                    UserProfileRoutes.SetAddressLines(user.Profile.Address, store.Data.System.Codes.Countries.FirstOrDefault(c => c.Key == request.Country));
+                    user.Profile.MailingAddress = user.Profile.Address.MailingAddress;
                     var digits = DataFormatValidationHelper.GetStrippedPhoneNumber(request.PhoneNumber ?? string.Empty);
                     user.Profile.Phones = new List<Phone>
                     {
                         new Phone
                         {
                             PhoneId = "P-" + Guid.NewGuid().ToString("N")[..8], DefaultFlag = true, FullPhoneString = digits,
-                            FormattedPhoneNumberWithExtension = digits.Length == 10 ? $"({digits[..3]}) {digits[3..6]}-{digits[6..]}" : digits,
+                            FormattedPhoneNumberWithExtension = UserProfileRoutes.FormatPhone(digits),
                         },
                     };
                     user.Notifications.Add(new Notification

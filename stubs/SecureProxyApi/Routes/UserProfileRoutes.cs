@@ -193,10 +193,7 @@ public static class UserProfileRoutes
                     entered.CanadianAddressValidation = new CanadianAddressValidation { IsValid = true, ReturnCode = nameof(ClientAddressResponseCodes.Ok) };
                 }
 
-                entered.FullAddress = string.Join(", ", new[] { entered.AddressLine2, entered.AddressLine1, entered.City, $"{entered.ProvinceCode.Key} {entered.PostalCode}".Trim() }
-                    .Where(s => !string.IsNullOrWhiteSpace(s)));
-                entered.MailingAddress = string.Join("\n", new[] { entered.AddressLine2, entered.AddressLine1, $"{entered.City} {entered.ProvinceCode.Key}  {entered.PostalCode}".Trim(),
-                    country.Value.Key == CountryNameAndCodeConstants.CanadaCode ? null : country.Value.Value }.Where(s => !string.IsNullOrWhiteSpace(s)));
+                SetAddressLines(entered, country.Value);
                 entered.LastUpdateDateTime = store.Now().UtcDateTime;
                 user.Profile.Address = entered;
                 user.Profile.MailingAddress = entered.MailingAddress;
@@ -231,7 +228,7 @@ public static class UserProfileRoutes
                 phone.CountryCode = country.Value;
                 phone.FullPhoneString = digits;
                 phone.Extension = string.IsNullOrWhiteSpace(request.Extension) ? null : request.Extension.Trim();
-                phone.FormattedPhoneNumberWithExtension = (digits.Length == 10 ? $"({digits[..3]}) {digits[3..6]}-{digits[6..]}" : digits)
+                phone.FormattedPhoneNumberWithExtension = FormatPhone(digits)
                     + (phone.Extension == null ? "" : " ext. " + phone.Extension);
                 phone.DefaultFlag = request.DefaultFlag || phones.Count == 0 || phone.DefaultFlag;
                 if (!phones.Contains(phone))
@@ -335,6 +332,17 @@ public static class UserProfileRoutes
         GetCodesResponseCode = list == null ? GetCodesResponse.GetCodesResponseCodes.InvalidRequest : GetCodesResponse.GetCodesResponseCodes.Ok,
         Codes = list
     });
+
+    /// <summary>The address's one-line and mailing forms; the country is named only outside Canada.</summary>
+    internal static void SetAddressLines(Address address, KeyValuePair<string, string> country)
+    {
+        address.FullAddress = string.Join(", ", new[] { address.AddressLine2, address.AddressLine1, address.City, $"{address.ProvinceCode.Key} {address.PostalCode}".Trim() }
+            .Where(s => !string.IsNullOrWhiteSpace(s)));
+        address.MailingAddress = string.Join("\n", new[] { address.AddressLine2, address.AddressLine1, $"{address.City} {address.ProvinceCode.Key}  {address.PostalCode}".Trim(),
+            country.Key == CountryNameAndCodeConstants.CanadaCode ? null : country.Value }.Where(s => !string.IsNullOrWhiteSpace(s)));
+    }
+
+    internal static string FormatPhone(string digits) => digits.Length == 10 ? $"({digits[..3]}) {digits[3..6]}-{digits[6..]}" : digits;
 
     private static KeyValuePair<string, string>? Find(List<KeyValuePair<string, string>> codes, string key) =>
         codes?.Where(c => c.Key == key).Select(c => (KeyValuePair<string, string>?)c).FirstOrDefault();

@@ -85,18 +85,21 @@ public partial class ExtractViewModel : BaseViewModel
 
             // The claim's reported address and the account's must both be in Alberta or both be
             // outside it. A form from the Forms page has no claim, so nothing to match.
-            string reported = null;
-            Notification?.SourceReferenceKeyDat?.TryGetValue(DashboardConstants.InjuryReportLiveOutsideOfAlberta, out reported);
-            var address = await _accountService.ValidateAddressOutsideAlberta();
-            if (address.ValidateAddressOutsideAlbertaResponseCode != AccountValidateAddressOutsideAlbertaResponse.ValidateAddressOutsideAlbertaResponseCodes.Success)
+            if (Form == null)
             {
-                throw new InvalidOperationException(address.ValidateAddressOutsideAlbertaResponseCode.ToString());
-            }
-            var livesOutsideAlberta = address.IsAddressOutsideAlberta;
-            if (Form == null && (!bool.TryParse(reported, out var reportedOutsideAlberta) || reportedOutsideAlberta != livesOutsideAlberta))
-            {
-                await NavigationService.ShellPushAsync<AddressMismatchPage>(parameters);
-                return;
+                string reported = null;
+                Notification?.SourceReferenceKeyDat?.TryGetValue(DashboardConstants.InjuryReportLiveOutsideOfAlberta, out reported);
+                var address = await _accountService.ValidateAddressOutsideAlberta();
+                if (address.ValidateAddressOutsideAlbertaResponseCode != AccountValidateAddressOutsideAlbertaResponse.ValidateAddressOutsideAlbertaResponseCodes.Success)
+                {
+                    throw new InvalidOperationException(address.ValidateAddressOutsideAlbertaResponseCode.ToString());
+                }
+                var livesOutsideAlberta = address.IsAddressOutsideAlberta;
+                if (!bool.TryParse(reported, out var reportedOutsideAlberta) || reportedOutsideAlberta != livesOutsideAlberta)
+                {
+                    await NavigationService.ShellPushAsync<AddressMismatchPage>(parameters);
+                    return;
+                }
             }
 
             parameters.Add(nameof(SignatureViewModel.ExtractRead), true);
