@@ -120,10 +120,13 @@ public class UserProfileTests
         phone.Store.FindUser(User).RequirePasswordUpdate = true;
         var output = await phone.RunAsync(Steps(Welcome, SignIn(), new[]
         {
-            "show", "type \"New password\" Maple!Leaf88", "type \"Confirm new password\" Maple!Leaf88", "tap Submit", "answer Close",
+            "show", "type \"New password\" Maple!Leaf88", "type \"Confirm new password\" Maple!Leaf88", "tap Submit", "answer Close", "show",
         }, SignIn(User, "Maple!Leaf88"), new[] { "show" }));
-        Assert.Contains("Please sign in again with your new password.", output);
+        var required = output[output.IndexOf("> show")..output.IndexOf("> type \"New password\"")];
+        Assert.Contains("Please sign in again with your new password.", required);
+        Assert.DoesNotContain("[Flyout]", required);
         Assert.DoesNotContain("Current password", output);
+        Assert.DoesNotContain("Some services are currently unavailable.", output);
         Assert.Contains("page: Home", Last(output));
         Assert.False(phone.Store.FindUser(User).RequirePasswordUpdate);
     }

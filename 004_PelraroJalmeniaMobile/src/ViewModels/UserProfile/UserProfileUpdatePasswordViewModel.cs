@@ -155,8 +155,8 @@ public partial class UserProfileUpdatePasswordViewModel : BaseViewModel
         systemService.ResetAuthHttpClient();
         Models.CurrentUser.Instance.Clear();
         WeakReferenceMessenger.Default.Send(new LogoutMessage());
-        await navigationService.ShellPushRootAsync<LoginPage>();
         networkCancellationService.Reset();
+        await navigationService.ShellPushRootAsync<LoginPage>();
     }
 
     /// <summary>
