@@ -124,9 +124,9 @@ public class InputMaskWholeCurrencyMaterialEntryBehavior : Behavior<MaterialEntr
         var input = Regex.Replace(entry.Text, @"[-$,]", "");
         if (!string.IsNullOrWhiteSpace(input))
         {
-            // Parsed with the current culture, which decides whether "," or "." is the decimal
+            // Parsed with the same en-CA culture used for display, so "." is the decimal
             // separator.
-            var isDecimal = decimal.TryParse(input, out var value);
+            var isDecimal = decimal.TryParse(input, NumberStyles.Number, new CultureInfo("en-CA"), out var value);
             // Banker's rounding: 2.5 becomes "$2" and 3.5 becomes "$4"; unparseable text is
             // cleared.
             entry.Text = isDecimal ? Math.Round(value, MidpointRounding.ToEven).ToString("C0", new CultureInfo("en-CA")) : "";
