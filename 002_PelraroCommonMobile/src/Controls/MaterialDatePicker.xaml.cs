@@ -127,17 +127,17 @@ public partial class MaterialDatePicker : ContentView
     protected virtual void EntryFocused(object sender, FocusEventArgs e)
     {
         ScaleLabelDown();
-        // Copies the picker's current date into DateProperty on the inner picker, so the value is
+        // Copies the picker's current date into this control's DateProperty, so the value is
         // taken even if the user confirms without changing it.
         if (sender is BorderlessDatePicker picker)
-            InternalDatePicker.SetValue(DateProperty, picker.Date);
+            SetValue(DateProperty, picker.Date);
         bottomBorder.HeightRequest = 2;
     }
 
     protected virtual void EntryUnfocused(object sender, FocusEventArgs e)
     {
         if (sender is BorderlessDatePicker picker)
-            InternalDatePicker.SetValue(DateProperty, picker.Date);
+            SetValue(DateProperty, picker.Date);
         // The label returns over the field only when Date has no value.
         if (!Date.HasValue) ScaleLabelUp();
         bottomBorder.HeightRequest = 0.5;
