@@ -68,7 +68,7 @@ namespace Pelraro.Jalmenia.Common.CodeDecode
         /// </summary>
         public static void HtmlEncodeStringProperties<T>(T objectToSanitize, CodingDirection direction) where T : class
         {
-            if (objectToSanitize != null)
+            if (objectToSanitize != null && !(objectToSanitize is string))
             {
                 var sanitizedString = string.Empty;
                 // For each field
@@ -98,13 +98,7 @@ namespace Pelraro.Jalmenia.Common.CodeDecode
                                             // Round-tripping through ISO-8859-1 turns characters
                                             // outside Latin-1 into "?" by the default replacement
                                             // fallback. For example, "a€b" becomes "a?b".
-                                            Encoding iso = Encoding.GetEncoding("ISO-8859-1");
-                                            Encoding utf8 = Encoding.UTF8;
-                                            byte[] utfBytes = utf8.GetBytes(fieldValue.ToString());
-                                            byte[] isoBytes = Encoding.Convert(utf8, iso, utfBytes);
-                                            sanitizedString = new string(iso.GetString(isoBytes)
-                                                    .Where(ch => XmlConvert.IsXmlChar(ch))
-                                                    .ToArray());
+                                            sanitizedString = EncodeToLatin1(fieldValue.ToString());
                                             break;
                                         }
                                     case CodingDirection.Decode:
@@ -132,12 +126,24 @@ namespace Pelraro.Jalmenia.Common.CodeDecode
                         {
                             if (fieldValue != null)
                             {
-                                // Each element goes through the same walk. Null elements are
-                                // skipped by the null check at the top.
-                                foreach (var o in (Array)fieldValue)
+                                // String elements are sanitized in place; other elements go through
+                                // the same walk. Null elements are skipped by the null check at the top.
+                                var array = (Array)fieldValue;
+                                for (int i = 0; i < array.Length; i++)
                                 {
-                                    //Recursively call this function again until it encounters simple string types
-                                    HtmlEncodeStringProperties(o, direction);
+                                    var o = array.GetValue(i);
+                                    if (o is string)
+                                    {
+                                        if (direction == CodingDirection.Encode)
+                                        {
+                                            array.SetValue(EncodeToLatin1((string)o), i);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        //Recursively call this function again until it encounters simple string types
+                                        HtmlEncodeStringProperties(o, direction);
+                                    }
                                 }
                             }
                         }
@@ -150,6 +156,13 @@ namespace Pelraro.Jalmenia.Common.CodeDecode
                     }
                 }
             }
+        }
+
+        private static string EncodeToLatin1(string value)
+        {
+            Encoding iso = Encoding.GetEncoding("ISO-8859-1");
+            byte[] isoBytes = Encoding.Convert(Encoding.UTF8, iso, Encoding.UTF8.GetBytes(value));
+            return new string(iso.GetString(isoBytes).Where(ch => XmlConvert.IsXmlChar(ch)).ToArray());
         }
 
 
