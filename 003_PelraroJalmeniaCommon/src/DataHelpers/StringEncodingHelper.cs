@@ -26,7 +26,7 @@ namespace Pelraro.Jalmenia.Common.DataHelpers
         public static void HtmlEncodeStringProperties<T>(T objectToSanitize, CodingDirection direction) where T : class
         {
             //lets get object type and all its fields
-            if (objectToSanitize != null)
+            if (objectToSanitize != null && !(objectToSanitize is string))
             {
                 //first we will process all the fields of the current object
                 foreach (var field in objectToSanitize.GetType().GetFields())
@@ -79,8 +79,8 @@ namespace Pelraro.Jalmenia.Common.DataHelpers
                         // if the current field is an Array
                         else if (currentFieldType.IsArray)
                         {
-                            // Each element is processed in turn; string arrays are passed whole to
-                            // the recursion, where a string has no public fields to change.
+                            // Each element is processed in turn; string elements are skipped by
+                            // the check at entry of the recursion.
                             if (currentFieldValue != null)
                             {
                                 foreach (var arrayMemberObject in currentFieldValue as Array)

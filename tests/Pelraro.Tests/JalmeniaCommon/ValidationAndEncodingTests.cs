@@ -1,3 +1,4 @@
+using Pelraro.Jalmenia.Common.CodeDecode;
 using Pelraro.Jalmenia.Common.DataHelpers;
 using Pelraro.Jalmenia.Common.Validation;
 using V = Pelraro.Jalmenia.Common.Validation.InputValidationHelper;
@@ -63,6 +64,8 @@ public class ValidationAndEncodingTests
         public int Count;
         public Inner Child;
         public Inner[] Items;
+        public string[] Tags;
+        public object Note;
     }
 
     [Fact]
@@ -88,5 +91,12 @@ public class ValidationAndEncodingTests
         StringEncodingHelper.HtmlEncodeStringProperties(value, StringEncodingHelper.CodingDirection.Decode);
 
         Assert.Equal(("Café ??", "Zoë", "naïve"), (value.Name, value.Child.Text, value.Items[0].Text));
+
+        // A string array, and a string in an object field, are walked without writing to string's own fields.
+        var tagged = new Outer { Tags = ["naïve\u001F 日本"], Note = "日本" };
+        StringEncodingHelper.HtmlEncodeStringProperties(tagged, StringEncodingHelper.CodingDirection.Encode);
+        Assert.Equal("naïve\u001F 日本", tagged.Tags[0]);
+        BaseXmlDto.HtmlEncodeStringProperties(tagged, BaseXmlDto.CodingDirection.Encode);
+        Assert.Equal(("naïve ??", "日本", ""), (tagged.Tags[0], tagged.Note, string.Empty));
     }
 }
