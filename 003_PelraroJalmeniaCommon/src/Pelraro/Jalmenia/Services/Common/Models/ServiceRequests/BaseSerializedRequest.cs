@@ -17,8 +17,9 @@ namespace Pelraro.Jalmenia.Services.Common.Models.ServiceRequests
         }
 
         /// <summary>
-        /// Not marked DataMember, so the DataContract serializer leaves it out of the request.
+        /// Marked DataMember, so the DataContract serializer carries it with the request.
         /// </summary>
+        [DataMember]
         public string SessionId { get; set; }
     }
 }
