@@ -171,9 +171,9 @@ public partial class App : Application
         catch (Exception ex)
         {
             AnalyticsService.TrackApplicationErrorOccurredEvent(ex);
-            // The error is recorded before it propagates, and the "Resumed" event is then not
+            // The error is recorded and not rethrown, and the "Resumed" event is then not
             // tracked.
-            throw;
+            return;
         }
 
         AnalyticsService.TrackCustomEvent(nameof(App), $"{nameof(App)} Resumed");
