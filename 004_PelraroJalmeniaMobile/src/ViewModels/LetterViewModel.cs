@@ -155,6 +155,8 @@ public partial class LetterViewModel : BaseViewModel
 
                 if (token.IsCancellationRequested) return;
 
+                await MainThread.InvokeOnMainThreadAsync(() =>
+                {
                 Letters?.Clear();
 
 
@@ -184,6 +186,7 @@ public partial class LetterViewModel : BaseViewModel
 
                     IsLettersEmpty = Letters.Count <= 0;
                 }
+                });
             }, token);
         }
         catch (Exception ex)
