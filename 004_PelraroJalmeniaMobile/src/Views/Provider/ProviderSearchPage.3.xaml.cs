@@ -78,7 +78,7 @@ public partial class ProviderSearchPage : BaseNavbarPage
             }
 
             var userLocation =
-                new Microsoft.Maui.Devices.Sensors.Location(center.Longitude, center.Latitude);
+                new Microsoft.Maui.Devices.Sensors.Location(center.Latitude, center.Longitude);
 
             // Every filter property is set before Center and FliterQuery run, so the first query
             // sees this page's zip, condition and preferred-provider flag.
