@@ -7,6 +7,6 @@ namespace Pelraro.Jalmenia.Mobile.Models.DirectDeposit;
 /// </summary>
 public class SubmitDirectDepositRequest()
 {
-    private string UserId { get; set; }
+    public string UserId { get; set; }
     public DirectDepositInformation DirectDepositInformation { get; set; }
 }
