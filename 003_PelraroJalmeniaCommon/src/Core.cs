@@ -75,12 +75,12 @@ namespace Pelraro.Jalmenia.Common
         /// </summary>
         public static string FormatMoney(decimal? money)
         {
-            string formattedDate = string.Empty;
+            string formattedMoney = string.Empty;
             if (money != null)
             {
-                formattedDate = string.Format("{0:C2}", money.Value);
+                formattedMoney = string.Format("{0:C2}", money.Value);
             }
-            return formattedDate;
+            return formattedMoney;
         }
 
     }

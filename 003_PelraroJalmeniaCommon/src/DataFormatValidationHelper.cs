@@ -270,8 +270,8 @@ namespace Pelraro.Jalmenia.Common
 
         private static bool IsPasswordContainsSpecialCharactersOrNumbers(string password)
         {
-            bool containsInvalidChars = password.Any(c => Validchars.Contains(c));
-            if(containsInvalidChars)
+            bool containsSpecialChars = password.Any(c => Validchars.Contains(c));
+            if(containsSpecialChars)
             {
                 return true;
             }

@@ -131,18 +131,18 @@ namespace Pelraro.Jalmenia.Common.CodeDecode
                                 var array = (Array)fieldValue;
                                 for (int i = 0; i < array.Length; i++)
                                 {
-                                    var o = array.GetValue(i);
-                                    if (o is string)
+                                    var element = array.GetValue(i);
+                                    if (element is string)
                                     {
                                         if (direction == CodingDirection.Encode)
                                         {
-                                            array.SetValue(EncodeToLatin1((string)o), i);
+                                            array.SetValue(EncodeToLatin1((string)element), i);
                                         }
                                     }
                                     else
                                     {
                                         //Recursively call this function again until it encounters simple string types
-                                        HtmlEncodeStringProperties(o, direction);
+                                        HtmlEncodeStringProperties(element, direction);
                                     }
                                 }
                             }

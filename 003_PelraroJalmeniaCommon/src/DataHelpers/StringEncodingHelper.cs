@@ -57,10 +57,10 @@ namespace Pelraro.Jalmenia.Common.DataHelpers
                                         Encoding enc = Encoding.GetEncoding("ISO-8859-1");
                                         Encoding utf8 = Encoding.UTF8;
                                         byte[] utf8Bytes = utf8.GetBytes(currentFieldValue.ToString());
-                                        byte[] enc1252Bytes = Encoding.Convert(utf8, enc, utf8Bytes);
+                                        byte[] latin1Bytes = Encoding.Convert(utf8, enc, utf8Bytes);
                                         // Drops characters XmlConvert.IsXmlChar rejects, such as
                                         // most control characters.
-                                        propertyValueToSanatize = new string(enc.GetString(enc1252Bytes).Where(XmlConvert.IsXmlChar).ToArray());
+                                        propertyValueToSanatize = new string(enc.GetString(latin1Bytes).Where(XmlConvert.IsXmlChar).ToArray());
                                         break;
                                     // Decode writes the value back unchanged.
                                     case CodingDirection.Decode:
