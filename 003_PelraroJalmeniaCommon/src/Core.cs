@@ -62,12 +62,8 @@ namespace Pelraro.Jalmenia.Common
 
         public static string FormatDate(DateTime dateTime)
         {
-            string formattedDate = string.Empty;
-
             //Admin portal date format
-            formattedDate = string.Format("{0:MMMM dd, yyyy}", dateTime);
-
-            return formattedDate;
+            return string.Format("{0:MMMM dd, yyyy}", dateTime);
         }
         /// <summary>
         /// Null gives an empty string; the currency symbol and separators follow the current

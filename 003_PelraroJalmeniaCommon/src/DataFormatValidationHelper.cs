@@ -157,8 +157,7 @@ namespace Pelraro.Jalmenia.Common
         /// </summary>
         public static string GetStrippedPhoneNumber(string phoneNumber)
         {
-            char[] actual = phoneNumber.Where(c => char.IsDigit(c)).ToArray();
-            return new string(actual);
+            return new string(phoneNumber.Where(c => char.IsDigit(c)).ToArray());
         }
 
         /// <summary>

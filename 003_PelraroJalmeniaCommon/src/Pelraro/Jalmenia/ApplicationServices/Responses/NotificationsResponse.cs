@@ -15,9 +15,8 @@ namespace Pelraro.Jalmenia.ApplicationServices.Responses
         /// </summary>
         public override string GetFormattedResponse()
         {
-            string _dumpResponse = string.Empty +
-                               "Get Notifications Response Code: " + NotificationsResponseCode + Environment.NewLine;
-            return _dumpResponse;
+            return string.Empty +
+                   "Get Notifications Response Code: " + NotificationsResponseCode + Environment.NewLine;
         }
 
 

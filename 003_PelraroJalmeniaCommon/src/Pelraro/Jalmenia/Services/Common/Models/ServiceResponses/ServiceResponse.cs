@@ -33,8 +33,7 @@ namespace Pelraro.Jalmenia.Services.Common.Models.ServiceResponses
         {
             // The flag is true only when no exception was passed, so a response built with a null
             // exception reports Status true and one built with an exception reports false.
-            bool hasError = ex == null;
-            Init(hasError);
+            Init(ex == null);
         }
 
         #endregion
