@@ -170,7 +170,7 @@ namespace Pelraro.Jalmenia.Common.DataHelpers
 
         public static string PrepBoolean(bool booleanValue)
         {
-            return !Convert.ToBoolean(booleanValue) ? "No" : "Yes";
+            return !booleanValue ? "No" : "Yes";
         }
 
         /// <summary>
