@@ -62,12 +62,8 @@ namespace Pelraro.Jalmenia.Common
 
         public static string FormatDate(DateTime dateTime)
         {
-            string formattedDate = string.Empty;
-
             //Admin portal date format
-            formattedDate = string.Format("{0:MMMM dd, yyyy}", dateTime);
-
-            return formattedDate;
+            return string.Format("{0:MMMM dd, yyyy}", dateTime);
         }
         /// <summary>
         /// Null gives an empty string; the currency symbol and separators follow the current
@@ -75,12 +71,12 @@ namespace Pelraro.Jalmenia.Common
         /// </summary>
         public static string FormatMoney(decimal? money)
         {
-            string formattedDate = string.Empty;
+            string formattedMoney = string.Empty;
             if (money != null)
             {
-                formattedDate = string.Format("{0:C2}", money.Value);
+                formattedMoney = string.Format("{0:C2}", money.Value);
             }
-            return formattedDate;
+            return formattedMoney;
         }
 
     }

@@ -157,8 +157,7 @@ namespace Pelraro.Jalmenia.Common
         /// </summary>
         public static string GetStrippedPhoneNumber(string phoneNumber)
         {
-            char[] actual = phoneNumber.Where(c => char.IsDigit(c)).ToArray();
-            return new string(actual);
+            return new string(phoneNumber.Where(c => char.IsDigit(c)).ToArray());
         }
 
         /// <summary>
@@ -270,8 +269,8 @@ namespace Pelraro.Jalmenia.Common
 
         private static bool IsPasswordContainsSpecialCharactersOrNumbers(string password)
         {
-            bool containsInvalidChars = password.Any(c => Validchars.Contains(c));
-            if(containsInvalidChars)
+            bool containsSpecialChars = password.Any(c => Validchars.Contains(c));
+            if(containsSpecialChars)
             {
                 return true;
             }
