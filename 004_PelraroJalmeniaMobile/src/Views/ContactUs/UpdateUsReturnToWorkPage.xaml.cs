@@ -23,13 +23,6 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
     [MemberNotNull(nameof(WhenDoYouExpectUnknownCheckBox))]
     void InitializeComponent()
     {
-        var resource_Garvorio_UpdateUsReturnToWork_Title2 = GarvorioResources.UpdateUs_Category_ReturnToWork;
-        var resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouReturnedToWork = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouReturnedToWork;
-        var resource_Garvorio_UpdateUsReturnToWork_Question_TellUsDuties = GarvorioResources.UpdateUs_ReturnToWork_Question_TellUsDuties;
-        var resource_Garvorio_UpdateUsReturnToWork_Question_TellUsHours = GarvorioResources.UpdateUs_ReturnToWork_Question_TellUsHours;
-        var resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouTalkedToYourEmployer = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouTalkedToYourEmployer;
-        var resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouTalkedToYourEmployer_WhenDoYou = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouTalkedToYourEmployer_WhenDoYou;
-
         Resources ??= [];
         Resources.Add("VerticalPageLayout", Application.Current!.Resources["VerticalPageLayout"]);
         Resources.Add("BorderContentBox", Application.Current!.Resources["BorderContentBox"]);
@@ -69,7 +62,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         {
             Style = (Style)Resources["CenteredSubHeadingLabel"],
             Margin = new Thickness(0),
-            Text = resource_Garvorio_UpdateUsReturnToWork_Title2
+            Text = GarvorioResources.UpdateUs_Category_ReturnToWork
         };
         verticalLayoutPageInner.Children.Add(pageDescriptionLabel);
 
@@ -81,7 +74,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         Label haveYouReturnedToWorkTitleLabel = new Label()
         {
             Style = (Style)Resources["BoldLabel"],
-            Text = resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouReturnedToWork
+            Text = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouReturnedToWork
         };
         verticalLayoutHaveYouReturnedToWorkInner.Children.Add(haveYouReturnedToWorkTitleLabel);
 
@@ -143,7 +136,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         Label tellUsDutiesTitleLabel = new Label()
         {
             Style = (Style)Resources["BoldLabel"],
-            Text = resource_Garvorio_UpdateUsReturnToWork_Question_TellUsDuties
+            Text = GarvorioResources.UpdateUs_ReturnToWork_Question_TellUsDuties
         };
         verticalLayoutReturnedToWork.Children.Add(tellUsDutiesTitleLabel);
 
@@ -199,7 +192,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         Label tellUsHoursTitleLabel = new Label()
         {
             Style = (Style)Resources["BoldLabel"],
-            Text = resource_Garvorio_UpdateUsReturnToWork_Question_TellUsHours
+            Text = GarvorioResources.UpdateUs_ReturnToWork_Question_TellUsHours
         };
         verticalLayoutReturnedToWork.Children.Add(tellUsHoursTitleLabel);
 
@@ -261,7 +254,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         Label haveYouTalkedToYourEmployerTitleLabel = new Label()
         {
             Style = (Style)Resources["BoldLabel"],
-            Text = resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouTalkedToYourEmployer
+            Text = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouTalkedToYourEmployer
         };
         verticalLayoutHaveYouTalkedToYourEmployer.Children.Add(haveYouTalkedToYourEmployerTitleLabel);
 
@@ -305,7 +298,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         Label whenDoYouExpectTitleLabel = new Label()
         {
             Style = (Style)Resources["BoldLabel"],
-            Text = resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouTalkedToYourEmployer_WhenDoYou
+            Text = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouTalkedToYourEmployer_WhenDoYou
         };
         verticalLayoutWhenDoYouExpectInner.Children.Add(whenDoYouExpectTitleLabel);
 
