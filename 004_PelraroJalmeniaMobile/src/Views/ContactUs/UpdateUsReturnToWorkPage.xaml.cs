@@ -178,8 +178,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         tellUsDutiesModifiedDutiesDescriptionInput.SetBinding(MaterialEditor.TextProperty, nameof(UpdateUsReturnToWorkViewModel.TellUsDutiesModifiedDutiesDescription));
         tellUsDutiesModifiedDutiesDescriptionInput.MaxLength = 1002;
         tellUsDutiesModifiedDutiesDescriptionInput.Placeholder = GarvorioResources.UpdateUs_ReturnToWork_PlaceHolder_ModifiedDutiesDescription;
-        var tellUsDutiesModifiedDutiesDescriptionInputBinding = new Binding(nameof(RadioButton.IsChecked), source: RadioButtonTellUsDutiesModifiedDuties);
-        tellUsDutiesModifiedDutiesDescriptionInput.SetBinding(VisualElement.IsVisibleProperty, tellUsDutiesModifiedDutiesDescriptionInputBinding);
+        tellUsDutiesModifiedDutiesDescriptionInput.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(RadioButton.IsChecked), source: RadioButtonTellUsDutiesModifiedDuties));
         verticalLayoutReturnedToWork.Children.Add(tellUsDutiesModifiedDutiesDescriptionInput);
 
         var tellUsDutiesModifiedDutiesDescriptionErrorMessageLabel = new Label();
@@ -234,8 +233,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         tellUsHoursReducedHoursDescriptionInput.SetBinding(MaterialEditor.TextProperty, nameof(UpdateUsReturnToWorkViewModel.TellUsHoursReducedHoursDescription));
         tellUsHoursReducedHoursDescriptionInput.MaxLength = 1002;
         tellUsHoursReducedHoursDescriptionInput.Placeholder = GarvorioResources.UpdateUs_ReturnToWork_PlaceHolder_ReducedHoursDescription;
-        var tellUsHoursReducedHoursDescriptionInputBinding = new Binding(nameof(RadioButton.IsChecked), source: RadioButtonTellUsHoursReducedHours);
-        tellUsHoursReducedHoursDescriptionInput.SetBinding(VisualElement.IsVisibleProperty, tellUsHoursReducedHoursDescriptionInputBinding);
+        tellUsHoursReducedHoursDescriptionInput.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(RadioButton.IsChecked), source: RadioButtonTellUsHoursReducedHours));
         verticalLayoutReturnedToWork.Children.Add(tellUsHoursReducedHoursDescriptionInput);
 
         var tellUsHoursReducedHoursDescriptionErrorMessageLabel = new Label();
@@ -380,10 +378,9 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         // Finalize by adding to main vertical stack layout and then parent ScrollView
         contentBox.Content = verticalLayoutPageInner;
         verticalLayoutContent.Children.Add(contentBox);
-        ScrollView contentScrollView = new()
+        this.Content = new ScrollView
         {
             Content = verticalLayoutContent
         };
-        this.Content = contentScrollView;
     }
 }
