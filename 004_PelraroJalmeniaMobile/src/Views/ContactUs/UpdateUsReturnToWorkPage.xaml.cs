@@ -305,12 +305,12 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         WhenDoYouExpectUnknownCheckBox.SetBinding(CheckBox.IsCheckedProperty, new Binding(nameof(UpdateUsReturnToWorkViewModel.WhenDoYouExpectUnknownCheckBoxChecked)));
         horizontalLayoutWhenDoYouExpect.Children.Add(WhenDoYouExpectUnknownCheckBox);
 
-        var haveYouUnknownCheckBoxLabel = new Label
+        var whenDoYouExpectUnknownCheckBoxLabel = new Label
         {
             Style = (Style)Resources["CheckBoxLabelStyle"],
             Text = GarvorioResources.UpdateUs_CheckboxText_Unknown
         };
-        horizontalLayoutWhenDoYouExpect.Children.Add(haveYouUnknownCheckBoxLabel);
+        horizontalLayoutWhenDoYouExpect.Children.Add(whenDoYouExpectUnknownCheckBoxLabel);
 
         verticalLayoutWhenDoYouExpectInner.Children.Add(horizontalLayoutWhenDoYouExpect);
 
