@@ -159,8 +159,7 @@ namespace Pelraro.Jalmenia.Mobile.Views.UserProfile
 			phonesLayout.Spacing = 10.0;
 			phonesLayout.Margin = new Thickness(0.0, -10.0, 0.0, 0.0);
 			phonesLayout.SetBinding(BindableLayout.ItemsSourceProperty, "LoginUserAccount.Phones");
-			var phoneTemplate = new DataTemplate(CreatePhoneItemView);
-			phonesLayout.SetValue(BindableLayout.ItemTemplateProperty, phoneTemplate);
+			phonesLayout.SetValue(BindableLayout.ItemTemplateProperty, new DataTemplate(CreatePhoneItemView));
 			pageLayout.Children.Add(phonesLayout);
 
 			var addPhoneButton = new Button();
