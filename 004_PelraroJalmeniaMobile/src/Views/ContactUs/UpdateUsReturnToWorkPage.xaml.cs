@@ -23,13 +23,6 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
     [MemberNotNull(nameof(WhenDoYouExpectUnknownCheckBox))]
     void InitializeComponent()
     {
-        var resource_Garvorio_UpdateUsReturnToWork_Title2 = GarvorioResources.UpdateUs_Category_ReturnToWork;
-        var resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouReturnedToWork = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouReturnedToWork;
-        var resource_Garvorio_UpdateUsReturnToWork_Question_TellUsDuties = GarvorioResources.UpdateUs_ReturnToWork_Question_TellUsDuties;
-        var resource_Garvorio_UpdateUsReturnToWork_Question_TellUsHours = GarvorioResources.UpdateUs_ReturnToWork_Question_TellUsHours;
-        var resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouTalkedToYourEmployer = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouTalkedToYourEmployer;
-        var resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouTalkedToYourEmployer_WhenDoYou = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouTalkedToYourEmployer_WhenDoYou;
-
         Resources ??= [];
         Resources.Add("VerticalPageLayout", Application.Current!.Resources["VerticalPageLayout"]);
         Resources.Add("BorderContentBox", Application.Current!.Resources["BorderContentBox"]);
@@ -69,7 +62,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         {
             Style = (Style)Resources["CenteredSubHeadingLabel"],
             Margin = new Thickness(0),
-            Text = resource_Garvorio_UpdateUsReturnToWork_Title2
+            Text = GarvorioResources.UpdateUs_Category_ReturnToWork
         };
         verticalLayoutPageInner.Children.Add(pageDescriptionLabel);
 
@@ -81,7 +74,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         Label haveYouReturnedToWorkTitleLabel = new Label()
         {
             Style = (Style)Resources["BoldLabel"],
-            Text = resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouReturnedToWork
+            Text = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouReturnedToWork
         };
         verticalLayoutHaveYouReturnedToWorkInner.Children.Add(haveYouReturnedToWorkTitleLabel);
 
@@ -143,7 +136,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         Label tellUsDutiesTitleLabel = new Label()
         {
             Style = (Style)Resources["BoldLabel"],
-            Text = resource_Garvorio_UpdateUsReturnToWork_Question_TellUsDuties
+            Text = GarvorioResources.UpdateUs_ReturnToWork_Question_TellUsDuties
         };
         verticalLayoutReturnedToWork.Children.Add(tellUsDutiesTitleLabel);
 
@@ -185,8 +178,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         tellUsDutiesModifiedDutiesDescriptionInput.SetBinding(MaterialEditor.TextProperty, nameof(UpdateUsReturnToWorkViewModel.TellUsDutiesModifiedDutiesDescription));
         tellUsDutiesModifiedDutiesDescriptionInput.MaxLength = 1002;
         tellUsDutiesModifiedDutiesDescriptionInput.Placeholder = GarvorioResources.UpdateUs_ReturnToWork_PlaceHolder_ModifiedDutiesDescription;
-        var tellUsDutiesModifiedDutiesDescriptionInputBinding = new Binding(nameof(RadioButton.IsChecked), source: RadioButtonTellUsDutiesModifiedDuties);
-        tellUsDutiesModifiedDutiesDescriptionInput.SetBinding(VisualElement.IsVisibleProperty, tellUsDutiesModifiedDutiesDescriptionInputBinding);
+        tellUsDutiesModifiedDutiesDescriptionInput.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(RadioButton.IsChecked), source: RadioButtonTellUsDutiesModifiedDuties));
         verticalLayoutReturnedToWork.Children.Add(tellUsDutiesModifiedDutiesDescriptionInput);
 
         var tellUsDutiesModifiedDutiesDescriptionErrorMessageLabel = new Label();
@@ -199,7 +191,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         Label tellUsHoursTitleLabel = new Label()
         {
             Style = (Style)Resources["BoldLabel"],
-            Text = resource_Garvorio_UpdateUsReturnToWork_Question_TellUsHours
+            Text = GarvorioResources.UpdateUs_ReturnToWork_Question_TellUsHours
         };
         verticalLayoutReturnedToWork.Children.Add(tellUsHoursTitleLabel);
 
@@ -241,8 +233,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         tellUsHoursReducedHoursDescriptionInput.SetBinding(MaterialEditor.TextProperty, nameof(UpdateUsReturnToWorkViewModel.TellUsHoursReducedHoursDescription));
         tellUsHoursReducedHoursDescriptionInput.MaxLength = 1002;
         tellUsHoursReducedHoursDescriptionInput.Placeholder = GarvorioResources.UpdateUs_ReturnToWork_PlaceHolder_ReducedHoursDescription;
-        var tellUsHoursReducedHoursDescriptionInputBinding = new Binding(nameof(RadioButton.IsChecked), source: RadioButtonTellUsHoursReducedHours);
-        tellUsHoursReducedHoursDescriptionInput.SetBinding(VisualElement.IsVisibleProperty, tellUsHoursReducedHoursDescriptionInputBinding);
+        tellUsHoursReducedHoursDescriptionInput.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(RadioButton.IsChecked), source: RadioButtonTellUsHoursReducedHours));
         verticalLayoutReturnedToWork.Children.Add(tellUsHoursReducedHoursDescriptionInput);
 
         var tellUsHoursReducedHoursDescriptionErrorMessageLabel = new Label();
@@ -261,7 +252,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         Label haveYouTalkedToYourEmployerTitleLabel = new Label()
         {
             Style = (Style)Resources["BoldLabel"],
-            Text = resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouTalkedToYourEmployer
+            Text = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouTalkedToYourEmployer
         };
         verticalLayoutHaveYouTalkedToYourEmployer.Children.Add(haveYouTalkedToYourEmployerTitleLabel);
 
@@ -305,7 +296,7 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         Label whenDoYouExpectTitleLabel = new Label()
         {
             Style = (Style)Resources["BoldLabel"],
-            Text = resource_Garvorio_UpdateUsReturnToWork_Question_HaveYouTalkedToYourEmployer_WhenDoYou
+            Text = GarvorioResources.UpdateUs_ReturnToWork_Question_HaveYouTalkedToYourEmployer_WhenDoYou
         };
         verticalLayoutWhenDoYouExpectInner.Children.Add(whenDoYouExpectTitleLabel);
 
@@ -314,12 +305,12 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         WhenDoYouExpectUnknownCheckBox.SetBinding(CheckBox.IsCheckedProperty, new Binding(nameof(UpdateUsReturnToWorkViewModel.WhenDoYouExpectUnknownCheckBoxChecked)));
         horizontalLayoutWhenDoYouExpect.Children.Add(WhenDoYouExpectUnknownCheckBox);
 
-        var haveYouUnknownCheckBoxLabel = new Label
+        var whenDoYouExpectUnknownCheckBoxLabel = new Label
         {
             Style = (Style)Resources["CheckBoxLabelStyle"],
             Text = GarvorioResources.UpdateUs_CheckboxText_Unknown
         };
-        horizontalLayoutWhenDoYouExpect.Children.Add(haveYouUnknownCheckBoxLabel);
+        horizontalLayoutWhenDoYouExpect.Children.Add(whenDoYouExpectUnknownCheckBoxLabel);
 
         verticalLayoutWhenDoYouExpectInner.Children.Add(horizontalLayoutWhenDoYouExpect);
 
@@ -387,10 +378,9 @@ public partial class UpdateUsReturnToWorkPage : BaseNavbarPage
         // Finalize by adding to main vertical stack layout and then parent ScrollView
         contentBox.Content = verticalLayoutPageInner;
         verticalLayoutContent.Children.Add(contentBox);
-        ScrollView contentScrollView = new()
+        this.Content = new ScrollView
         {
             Content = verticalLayoutContent
         };
-        this.Content = contentScrollView;
     }
 }
