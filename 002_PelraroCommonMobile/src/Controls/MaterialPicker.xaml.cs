@@ -168,8 +168,8 @@ public partial class MaterialPicker : ContentView
         var scaleTask = this.MPLabel?.ScaleTo(0.8, length: 100, MaterialControlConstants.AnimationEasing);
         // The horizontal offset comes from the label's measured width, so this needs a laid-out
         // label. The label rises 15 units and shrinks to 80%.
-        var translationY = MaterialControlHelper.CalculateLabelTranslateX(MPLabel.Width);
-        var translateTask = this.MPLabel?.TranslateTo(translationY, -15, length: 100);
+        var translateValue = MaterialControlHelper.CalculateLabelTranslateX(MPLabel.Width);
+        var translateTask = this.MPLabel?.TranslateTo(translateValue, -15, length: 100);
     }
 
     protected virtual void ScaleLabelUp()
