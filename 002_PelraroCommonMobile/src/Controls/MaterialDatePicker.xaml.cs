@@ -46,8 +46,8 @@ public partial class MaterialDatePicker : ContentView
         if (bindable is MaterialDatePicker control)
             switch (newValue)
             {
-                case string c:
-                    control.FieldLabel.Text = c;
+                case string label:
+                    control.FieldLabel.Text = label;
                     break;
             }
     }

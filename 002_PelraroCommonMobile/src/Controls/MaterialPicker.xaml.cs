@@ -85,9 +85,9 @@ public partial class MaterialPicker : ContentView
             typeof(MaterialPicker),
             true,
             BindingMode.OneWay,
-            propertyChanged: (bo, ov, nv) =>
+            propertyChanged: (bindable, oldValue, newValue) =>
             {
-                if (bo is MaterialPicker materialPicker)
+                if (bindable is MaterialPicker materialPicker)
                     materialPicker.UpdateIconVisibility();
             }
         );
