@@ -119,7 +119,7 @@ public partial class MaterialCurrencyEntry : ContentView
     {
         InitializeComponent();
         MELabel.SizeChanged += Label_SizeChanged;
-        bottomBorder.HeightRequest = 0.5;
+        bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightUnfocused;
     }
 
     /// <summary>
@@ -156,7 +156,7 @@ public partial class MaterialCurrencyEntry : ContentView
         ScaleLabelDown();
         // The underline is 2 while focused and 0.5 otherwise; OnEntryUnfocused and the constructor
         // restore 0.5.
-        bottomBorder.HeightRequest = 2;
+        bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightFocused;
         EntryFocused?.Invoke(this, e);
     }
 
@@ -164,17 +164,17 @@ public partial class MaterialCurrencyEntry : ContentView
     {
         // The label stays shrunk after focus leaves whenever the field holds non-whitespace text.
         if (string.IsNullOrWhiteSpace(MCEntry.Text)) ScaleLabelUp();
-        bottomBorder.HeightRequest = 0.5;
+        bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightUnfocused;
         EntryUnfocused?.Invoke(this, e);
     }
 
     protected virtual void ScaleLabelDown()
     {
-        MELabel?.ScaleTo(.8, 100, MaterialControlConstants.AnimationEasing);
+        MELabel?.ScaleTo(MaterialControlConstants.LabelScale, MaterialControlConstants.AnimationLength, MaterialControlConstants.AnimationEasing);
         // Width is read before the null-conditional calls below, so the translate value needs
         // MELabel to be laid out.
         var translateValue = MaterialControlHelper.CalculateLabelTranslateX(MELabel.Width);
-        MELabel?.TranslateTo(translateValue, -15d, 100);
+        MELabel?.TranslateTo(translateValue, MaterialControlConstants.LabelTranslateY, MaterialControlConstants.AnimationLength);
         // CurrencyShown and MDLabel visibility follow the label state: shown while shrunk, hidden
         // while it sits over the field.
         CurrencyShown = true;
@@ -183,8 +183,8 @@ public partial class MaterialCurrencyEntry : ContentView
 
     protected virtual void ScaleLabelUp()
     {
-        MELabel?.ScaleTo(1, 100, Easing.Linear);
-        MELabel?.TranslateTo(0, 0, 100);
+        MELabel?.ScaleTo(1, MaterialControlConstants.AnimationLength, Easing.Linear);
+        MELabel?.TranslateTo(0, 0, MaterialControlConstants.AnimationLength);
         CurrencyShown = false;
         if (MDLabel != null) MDLabel.IsVisible = false;
     }

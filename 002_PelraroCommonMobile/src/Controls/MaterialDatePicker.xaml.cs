@@ -131,7 +131,7 @@ public partial class MaterialDatePicker : ContentView
         // taken even if the user confirms without changing it.
         if (sender is BorderlessDatePicker picker)
             SetValue(DateProperty, picker.Date);
-        bottomBorder.HeightRequest = 2;
+        bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightFocused;
     }
 
     protected virtual void EntryUnfocused(object sender, FocusEventArgs e)
@@ -140,21 +140,21 @@ public partial class MaterialDatePicker : ContentView
             SetValue(DateProperty, picker.Date);
         // The label returns over the field only when Date has no value.
         if (!Date.HasValue) ScaleLabelUp();
-        bottomBorder.HeightRequest = 0.5;
+        bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightUnfocused;
     }
 
     protected virtual void ScaleLabelDown()
     {
-        FieldLabel?.ScaleTo(.8, 100, MaterialControlConstants.AnimationEasing);
+        FieldLabel?.ScaleTo(MaterialControlConstants.LabelScale, MaterialControlConstants.AnimationLength, MaterialControlConstants.AnimationEasing);
         // Width is read without a null check, so FieldLabel must exist and be laid out before this
         // runs.
         var translateValue = MaterialControlHelper.CalculateLabelTranslateX(FieldLabel.Width);
-        FieldLabel?.TranslateTo(translateValue, -15d, 100);
+        FieldLabel?.TranslateTo(translateValue, MaterialControlConstants.LabelTranslateY, MaterialControlConstants.AnimationLength);
     }
 
     protected virtual void ScaleLabelUp()
     {
-        FieldLabel?.ScaleTo(1, 100, Easing.Linear);
-        FieldLabel?.TranslateTo(0, 0, 100);
+        FieldLabel?.ScaleTo(1, MaterialControlConstants.AnimationLength, Easing.Linear);
+        FieldLabel?.TranslateTo(0, 0, MaterialControlConstants.AnimationLength);
     }
 }

@@ -66,7 +66,7 @@ public partial class MaterialEditor : ContentView
     {
         InitializeComponent();
         MELabel.SizeChanged += Label_SizeChanged;
-        bottomBorder.HeightRequest = 0.5;
+        bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightUnfocused;
     }
 
     /// <summary>
@@ -95,13 +95,13 @@ public partial class MaterialEditor : ContentView
     protected virtual void EntryFocused(object sender, FocusEventArgs e)
     {
         ScaleLabelDown();
-        bottomBorder.HeightRequest = 2;
+        bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightFocused;
     }
 
     protected virtual void OnEntryUnfocused(object sender, FocusEventArgs e)
     {
         if (string.IsNullOrWhiteSpace(MEEntry.Text)) ScaleLabelUp();
-        bottomBorder.HeightRequest = 0.5;
+        bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightUnfocused;
         EntryUnfocused?.Invoke(this, e);
     }
 
@@ -112,9 +112,9 @@ public partial class MaterialEditor : ContentView
         if (!string.IsNullOrWhiteSpace(Placeholder) && Placeholder.Length > PlaceHolderTruncateLength)
             MELabel.LineBreakMode = LineBreakMode.TailTruncation;
 
-        MELabel?.ScaleTo(.8, 100, MaterialControlConstants.AnimationEasing);
+        MELabel?.ScaleTo(MaterialControlConstants.LabelScale, MaterialControlConstants.AnimationLength, MaterialControlConstants.AnimationEasing);
         var translateValue = MaterialControlHelper.CalculateLabelTranslateX(MELabel.Width);
-        MELabel?.TranslateTo(translateValue, -15d, 100);
+        MELabel?.TranslateTo(translateValue, MaterialControlConstants.LabelTranslateY, MaterialControlConstants.AnimationLength);
     }
 
     protected virtual void ScaleLabelUp()
@@ -124,7 +124,7 @@ public partial class MaterialEditor : ContentView
         if (!string.IsNullOrWhiteSpace(Placeholder) && Placeholder.Length > PlaceHolderTruncateLength)
             MELabel.LineBreakMode = LineBreakMode.WordWrap;
 
-        MELabel?.ScaleTo(1, 100, Easing.Linear);
-        MELabel?.TranslateTo(0, 0, 100);
+        MELabel?.ScaleTo(1, MaterialControlConstants.AnimationLength, Easing.Linear);
+        MELabel?.TranslateTo(0, 0, MaterialControlConstants.AnimationLength);
     }
 }

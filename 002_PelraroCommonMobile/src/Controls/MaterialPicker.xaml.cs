@@ -15,7 +15,7 @@ public partial class MaterialPicker : ContentView
         BackgroundColor = Color.FromRgb(238, 238, 238);
         // The resting underline is 0.5 thick and grows to 2 while focused. Keep this in step with
         // EntryUnfocused.
-        this.bottomBorder.HeightRequest = 0.5;
+        this.bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightUnfocused;
     }
 
     /// <summary>
@@ -150,7 +150,7 @@ public partial class MaterialPicker : ContentView
     {
         ScaleLabelDown();
 
-        this.bottomBorder.HeightRequest = 2;
+        this.bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightFocused;
     }
 
     protected virtual void EntryUnfocused(object sender, FocusEventArgs e)
@@ -159,23 +159,23 @@ public partial class MaterialPicker : ContentView
         if (this.MPPicker.SelectedItem == null)
             ScaleLabelUp();
 
-        this.bottomBorder.HeightRequest = 0.5;
+        this.bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightUnfocused;
     }
 
     protected virtual void ScaleLabelDown()
     {
         // The animations are not awaited, so scaling and moving run together over 100 ms.
-        var scaleTask = this.MPLabel?.ScaleTo(0.8, length: 100, MaterialControlConstants.AnimationEasing);
+        var scaleTask = this.MPLabel?.ScaleTo(MaterialControlConstants.LabelScale, length: MaterialControlConstants.AnimationLength, MaterialControlConstants.AnimationEasing);
         // The horizontal offset comes from the label's measured width, so this needs a laid-out
         // label. The label rises 15 units and shrinks to 80%.
         var translateValue = MaterialControlHelper.CalculateLabelTranslateX(MPLabel.Width);
-        var translateTask = this.MPLabel?.TranslateTo(translateValue, -15, length: 100);
+        var translateTask = this.MPLabel?.TranslateTo(translateValue, MaterialControlConstants.LabelTranslateY, length: MaterialControlConstants.AnimationLength);
     }
 
     protected virtual void ScaleLabelUp()
     {
-        var scaleTask = this.MPLabel?.ScaleTo(1, length: 100, Easing.Linear);
-        var translateTask = this.MPLabel?.TranslateTo(0, 0, length: 100);
+        var scaleTask = this.MPLabel?.ScaleTo(1, length: MaterialControlConstants.AnimationLength, Easing.Linear);
+        var translateTask = this.MPLabel?.TranslateTo(0, 0, length: MaterialControlConstants.AnimationLength);
     }
 
     private void Image_Tapped(object sender, TappedEventArgs e)

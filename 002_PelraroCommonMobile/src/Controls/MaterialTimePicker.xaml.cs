@@ -77,25 +77,25 @@ public partial class MaterialTimePicker : ContentView
     protected virtual void EntryFocused(object sender, FocusEventArgs e)
     {
         ScaleLabelDown();
-        bottomBorder.HeightRequest = 2;
+        bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightFocused;
     }
 
     protected virtual void EntryUnfocused(object sender, FocusEventArgs e)
     {
         if (!Time.HasValue) ScaleLabelUp();
-        bottomBorder.HeightRequest = 0.5;
+        bottomBorder.HeightRequest = MaterialControlConstants.BottomBorderHeightUnfocused;
     }
 
     protected virtual void ScaleLabelDown()
     {
-        FieldLabel?.ScaleTo(.8, 100, MaterialControlConstants.AnimationEasing);
+        FieldLabel?.ScaleTo(MaterialControlConstants.LabelScale, MaterialControlConstants.AnimationLength, MaterialControlConstants.AnimationEasing);
         var translateValue = MaterialControlHelper.CalculateLabelTranslateX(FieldLabel.Width);
-        FieldLabel?.TranslateTo(translateValue, -15d, 100);
+        FieldLabel?.TranslateTo(translateValue, MaterialControlConstants.LabelTranslateY, MaterialControlConstants.AnimationLength);
     }
 
     protected virtual void ScaleLabelUp()
     {
-        FieldLabel?.ScaleTo(1, 100, Easing.Linear);
-        FieldLabel?.TranslateTo(0, 0, 100);
+        FieldLabel?.ScaleTo(1, MaterialControlConstants.AnimationLength, Easing.Linear);
+        FieldLabel?.TranslateTo(0, 0, MaterialControlConstants.AnimationLength);
     }
 }
