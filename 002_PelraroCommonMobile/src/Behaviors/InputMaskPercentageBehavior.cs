@@ -49,8 +49,7 @@ public class InputMaskPercentageBehavior : Behavior<MaterialEntry>
         {
             // Unhooked so writing the stripped text does not rerun the typing checks on it.
             entry.TextChanged -= OnTextChanged;
-            string modifiedString = Regex.Replace(entry.Text, @"[-%,]", "");
-            entry.Text = modifiedString;
+            entry.Text = Regex.Replace(entry.Text, @"[-%,]", "");
             entry.TextChanged += OnTextChanged;
         }
 

@@ -128,9 +128,7 @@ public class InputMaskSinBehavior : Behavior<MaterialEntry>
                 return;
             }
 
-            var value = args.NewTextValue;
-
-            entry.Text = FormatSinNumber(value);
+            entry.Text = FormatSinNumber(args.NewTextValue);
 
         }
     }

@@ -47,8 +47,7 @@ public class InputMaskWholeCurrencyMaterialEntryBehavior : Behavior<MaterialEntr
             entry.TextChanged -= OnTextChanged;
             // Unlike the other handlers this also removes ".", which is safe only because unfocus
             // always rounds to whole dollars.
-            var modifiedString = Regex.Replace(entry.Text, @"[-$,\.]", "");
-            entry.Text = modifiedString;
+            entry.Text = Regex.Replace(entry.Text, @"[-$,\.]", "");
             entry.TextChanged += OnTextChanged;
         }
     }

@@ -14,8 +14,7 @@ namespace Pelraro.ClientServices.Api.Models.ResponseModels
         public BaseResponse(Exception ex)
         {
             // A null exception means success, so ResponseException stays null.
-            bool status = ex == null;
-            Init(status);
+            Init(ex == null);
 
             ResponseException = ex == null
                 ? null
