@@ -165,17 +165,17 @@ public partial class MaterialPicker : ContentView
     protected virtual void ScaleLabelDown()
     {
         // The animations are not awaited, so scaling and moving run together over 100 ms.
-        var scaleTask = this.MPLabel?.ScaleTo(MaterialControlConstants.LabelScale, length: MaterialControlConstants.AnimationLength, MaterialControlConstants.AnimationEasing);
+        this.MPLabel?.ScaleTo(MaterialControlConstants.LabelScale, length: MaterialControlConstants.AnimationLength, MaterialControlConstants.AnimationEasing);
         // The horizontal offset comes from the label's measured width, so this needs a laid-out
         // label. The label rises 15 units and shrinks to 80%.
         var translateValue = MaterialControlHelper.CalculateLabelTranslateX(MPLabel.Width);
-        var translateTask = this.MPLabel?.TranslateTo(translateValue, MaterialControlConstants.LabelTranslateY, length: MaterialControlConstants.AnimationLength);
+        this.MPLabel?.TranslateTo(translateValue, MaterialControlConstants.LabelTranslateY, length: MaterialControlConstants.AnimationLength);
     }
 
     protected virtual void ScaleLabelUp()
     {
-        var scaleTask = this.MPLabel?.ScaleTo(1, length: MaterialControlConstants.AnimationLength, Easing.Linear);
-        var translateTask = this.MPLabel?.TranslateTo(0, 0, length: MaterialControlConstants.AnimationLength);
+        this.MPLabel?.ScaleTo(1, length: MaterialControlConstants.AnimationLength, Easing.Linear);
+        this.MPLabel?.TranslateTo(0, 0, length: MaterialControlConstants.AnimationLength);
     }
 
     private void Image_Tapped(object sender, TappedEventArgs e)
