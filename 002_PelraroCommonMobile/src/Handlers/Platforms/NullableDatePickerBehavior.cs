@@ -200,6 +200,6 @@ public class NullableDatePickerBehavior : PlatformBehavior<DatePicker, EditText>
         // MaxDate takes Unix epoch milliseconds; 23:59:59 makes the whole last day selectable.
         _dialog.DatePicker.MaxDate = (long)(new DateTime(_element.MaximumDate.Year,
             _element.MaximumDate.Month, _element.MaximumDate.Day, 23, 59, 59, DateTimeKind.Local).ToUniversalTime() -
-                                  new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
+                                  DateTime.UnixEpoch).TotalMilliseconds;
     }
 }
