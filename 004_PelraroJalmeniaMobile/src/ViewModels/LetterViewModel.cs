@@ -11,6 +11,7 @@ using Pelraro.Jalmenia.Mobile.Services.Helpers;
 using Pelraro.Jalmenia.Mobile.Services.Interfaces;
 using Pelraro.Jalmenia.SecureProxy.Api.Models;
 using Claim = Pelraro.Jalmenia.SecureProxy.Api.Models.Claim;
+using ResponseCodes = Pelraro.Jalmenia.ApplicationServices.DataAccess.Codes.ResponseCodes;
 using SystemEventRequest = Pelraro.Jalmenia.SecureProxy.Api.Models.RequestObjects.SystemEventRequest;
 
 namespace Pelraro.Jalmenia.Mobile.ViewModels;
@@ -165,7 +166,7 @@ public partial class LetterViewModel : BaseViewModel
                 // reset on a later successful load, except IsLettersEmpty below.
                 if (lettersResponse.Letters == null || lettersResponse.Letters.Count <= 0)
                 {
-                    if ((int)lettersResponse.BaseResponseCode == 504)
+                    if (lettersResponse.BaseResponseCode == ResponseCodes.ServiceUnavailable)
                     {
                         IsLettersUnavailable = true;
                     }
