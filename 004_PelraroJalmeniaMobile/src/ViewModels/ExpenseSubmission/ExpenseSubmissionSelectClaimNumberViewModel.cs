@@ -185,8 +185,7 @@ public partial class ExpenseSubmissionSelectClaimNumberViewModel : ExpenseSubmis
                 _isPageLoaded = true;
 
                 // The introduction page is shown only to users without a recent submitted expense.
-                bool hasUserEverCreatedAnExpense = await _claimService.UserHasSubmittedRecentExpense();
-                if (!hasUserEverCreatedAnExpense)
+                if (!await _claimService.UserHasSubmittedRecentExpense())
                 {
                     await NavigationService.ShellPushAsync<ExpenseSubmissionEducationPage>(false);
                 }
