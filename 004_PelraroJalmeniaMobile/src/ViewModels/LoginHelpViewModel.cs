@@ -66,7 +66,7 @@ namespace Pelraro.Jalmenia.Mobile.ViewModels
         public Task SendEmailAddress(string emailAddress)
         {
             // The address is trimmed. The subject is fixed and the body is empty.
-            EmailHelper.OpenEmailClient(emailAddress.ToString().Trim(), "myPELRARO mobile app technical assistance",
+            EmailHelper.OpenEmailClient(emailAddress.Trim(), "myPELRARO mobile app technical assistance",
                 string.Empty);
 
             return Task.CompletedTask;
