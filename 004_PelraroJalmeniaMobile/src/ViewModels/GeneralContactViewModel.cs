@@ -22,11 +22,11 @@ public class GeneralContactViewModel : BaseViewModel
 
         // Built when the page is shown, after the page bound to the view model, so the binding
         // is told of it.
-        SendEmailAddressCommand = new Command(x =>
+        SendEmailAddressCommand = new Command(emailAddress =>
         {
             // The parameter must be non-null; a null tap parameter throws on ToString. The
             // returned task is discarded, so failures surface only inside the helper.
-            _ = EmailHelper.OpenEmailClient(x.ToString().Trim(), "myPELRARO mobile app technical assistance", string.Empty);
+            _ = EmailHelper.OpenEmailClient(emailAddress.ToString().Trim(), "myPELRARO mobile app technical assistance", string.Empty);
         });
         OnPropertyChanged(nameof(SendEmailAddressCommand));
     }
