@@ -111,24 +111,24 @@ public partial class App : Application
 
     private async Task ShowWelcomePage()
     {
-        var internalProps = Preferences.Default;
+        var preferences = Preferences.Default;
 
         try
         {
             // Shown on first run or after any version change: a stored "2.3" against a running
             // "2.4" shows the pages again.
-            if (!internalProps.ContainsKey(ShowWelcomePagesKey) || !internalProps.Get<string>(ShowWelcomePagesKey, string.Empty).Equals(AppInfo.VersionString))
+            if (!preferences.ContainsKey(ShowWelcomePagesKey) || !preferences.Get<string>(ShowWelcomePagesKey, string.Empty).Equals(AppInfo.VersionString))
             {
                 await _navigationService.ShellPushAsync<Views.Welcome.WelcomePage>();
                 // Stored only after the push returns, so a failed push leaves the pages due on the
                 // next start.
-                internalProps.Set(ShowWelcomePagesKey, AppInfo.VersionString);
+                preferences.Set(ShowWelcomePagesKey, AppInfo.VersionString);
             }
         }
         catch (Exception)
         {
             // Something didn't work, just continue on
-            internalProps.Remove(ShowWelcomePagesKey);
+            preferences.Remove(ShowWelcomePagesKey);
             // The key was removed above, so the welcome pages are retried on the next start; login
             // is the fallback for now.
             await GoToLoginPage();
