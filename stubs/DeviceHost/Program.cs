@@ -1,5 +1,5 @@
 // The phone stand-in (not part of the app): a console program that plays the phone's part for the
-// app, as shared DESIGN.md ("Running it here") describes. It gives MAUI what a phone platform gives
+// app. It gives MAUI what a phone platform gives
 // (a UI thread, Essentials, answers to alerts and popups), starts the app through its own
 // MauiProgram.CreateMauiApp(), creates the window, sends start, then reads commands from stdin:
 //   show | type TARGET TEXT | tap TARGET | pick TARGET ITEM | date TARGET yyyy-MM-dd
