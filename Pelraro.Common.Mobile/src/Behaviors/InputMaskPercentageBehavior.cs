@@ -58,7 +58,7 @@ public class InputMaskPercentageBehavior : Behavior<MaterialEntry>
 
     private void OnTextChanged(object sender, TextChangedEventArgs e)
     {
-        if (sender == null) return;
+        if (sender == null || e.NewTextValue == null) return;
 
         var entry = (MaterialEntry)sender;
         string text = e.NewTextValue;

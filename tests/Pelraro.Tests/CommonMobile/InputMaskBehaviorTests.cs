@@ -151,6 +151,16 @@ public class InputMaskBehaviorTests
     }
 
     [Fact]
+    public void Percentage_takes_a_null_reset_and_a_rejected_edit_back_to_null()
+    {
+        using var _ = UseCulture("en-CA");
+        var entry = Attach(new InputMaskPercentageBehavior(), maxLength: 9, text: "12");
+        entry.Text = null;
+        entry.Text = "1.2.3";
+        Assert.Null(entry.Text);
+    }
+
+    [Fact]
     public void Percentage_keeps_its_value_under_a_comma_decimal_culture()
     {
         using var _ = UseCulture("fr-CA");

@@ -7,11 +7,12 @@ namespace Pelraro.ClientServices.Api.Models.ResponseModels
         public bool? Result { get; }
 
         /// <summary>
-        /// Chains to the parameterless base constructor, so Status starts true and Data stays
-        /// unset.
+        /// Status is true only for ResponseStatus.Ok; Data stays unset.
         /// </summary>
         public OutageResponse(ResponseStatus status, ErrorResponse error, bool? result)
         {
+            Status = status == ResponseStatus.Ok;
+            ResponseException = error;
             Result = result;
         }
     }
